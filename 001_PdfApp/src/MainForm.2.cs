@@ -1,0 +1,790 @@
+using WelvoTec;
+using Telerik.WinControls.UI;
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using PdfApp.Model;
+using Telerik.WinControls.Data;
+using Telerik.WinControls;
+using System.Resources;
+using Valbetra.Common.AiLogging;
+using log4net;
+using log4net.Config;
+using AutoUpdaterDotNET;
+
+namespace PdfApp
+{
+    public partial class MainForm : RadForm
+    {
+        /// <summary>
+        /// Returns true for "optimize" and for any action not listed, so only the listed actions
+        /// restrict file types. Each rejected path is added to inValidFiles for the caller to
+        /// report.
+        /// </summary>
+        bool IsProcessAllowable(string pdfFilePath, string option)
+        {
+            // The option is lowercased before matching, so "Merge" from menuMerge_Click matches
+            // the "merge" case.
+            switch (option.ToLower())
+            {
+                case "optimize":
+                    break;
+                case "converttopdf":
+                    // These are the source types accepted for conversion to PDF. A path passes if
+                    // it contains any one of them.
+                    var imageTypes = new[] { ".csv", ".doc", ".docx", ".xls", ".xlsx", ".txt", ".htm", ".html", ".xml", ".png", ".jpeg", ".jpg", ".gif",
+                ".tiff",
+                ".bmp",
+                ".ppt",
+                ".pptx",
+                ".jb2",
+                ".jp2",
+                ".jpx",
+                ".pbm"  };
+                    return Validate(imageTypes, pdfFilePath, "Please select document files for generating Image");
+                case "convertfrompdf":
+                    return ValidatePDF(pdfFilePath, "Please select a PDF files for processing OCR");
+                case "pdfa":
+                    return ValidatePDF(pdfFilePath, "Please select a PDF files for processing PDFA");
+                case "stamp":
+                    return ValidatePDF(pdfFilePath, "Please select a PDF files for processing Stamp");
+                case "image":
+                    return ValidatePDF(pdfFilePath, "Please select PDF files for generating Image");
+                case "extract":
+                    return ValidatePDF(pdfFilePath, "Please select a PDF files for Extracting");
+                case "split":
+                    return ValidatePDF(pdfFilePath, "Please select a PDF files for Spliting");
+                case "readbarcode":
+                    return ValidatePDF(pdfFilePath, "Please select a PDF files for processing Barcode");
+                case "merge":
+                    return ValidatePDF(pdfFilePath, "Please select a PDF files for processing Barcode");
+                case "splitbybarcode":
+                    return ValidatePDF(pdfFilePath, "Please select a PDF files for processing Split by barcode");
+                case "swissqrbill":
+                    return ValidatePDF(pdfFilePath, "Please select a PDF files for processing Swiss QR bill");
+                default:
+                    break;
+
+            }
+            return true;
+        }
+        /// <summary>
+        /// Adds a rejected path to inValidFiles as InValidPdf and returns false. The list is not
+        /// cleared here; menuMerge_Click clears it before and after each run.
+        /// </summary>
+        private bool ValidatePDF(string pdfFilePath, string msg)
+        {
+            // The lowercased path is checked, so ".PDF" and ".pdf" are treated the same.
+            if (pdfFilePath.ToLower().Contains(".pdf"))
+            {
+                return true;
+            }
+            else
+            {
+                inValidFiles.Add(new InValidFile(pdfFilePath, InValidFileType.InValidPdf));
+                return false;
+            }
+        }
+        /// <summary>
+        /// Returns on the first accepted type that matches. Only when none match is the path
+        /// recorded once, as InValidDocument.
+        /// </summary>
+        private bool Validate(string[] fileType, string pdfFilePath, string msg)
+        {
+            foreach (var file in fileType)
+            {
+                if (pdfFilePath.ToLower().Contains(file))
+                {
+                    return true;
+                }
+            }
+            inValidFiles.Add(new InValidFile(pdfFilePath, InValidFileType.InValidDocument));
+            return false;
+        }
+
+        /// <summary>
+        /// Builds the action list in this order: built-in action names, an empty entry, job flow
+        /// names from the service, then "New Action/Job".
+        /// </summary>
+        public async void ReloadActions()
+        {
+            List<string> actions = new List<string>();
+            actions.Add(ValbetraActionActionType.ConvertImageToPDF.ToString());
+            actions.Add(ValbetraActionActionType.OcrPdf.ToString());
+            actions.Add(ValbetraActionActionType.ConvertPdfToPDFA.ToString());
+            actions.Add(ValbetraActionActionType.StampPdf.ToString());
+            actions.Add(ValbetraActionActionType.GeneratePdfImage.ToString());
+            actions.Add(ValbetraActionActionType.PdfMergeByFilesEx.ToString());
+            actions.Add(ValbetraActionActionType.ExtractRange.ToString());
+            actions.Add(ValbetraActionActionType.SplitRange.ToString());
+            actions.Add(ValbetraActionActionType.ExtractAllPageBarcodes.ToString());
+            actions.Add(ValbetraActionActionType.SplitByBarCode.ToString());
+            // The empty entry is drawn as a disabled divider by
+            // radDropDownList1_VisualListItemFormatting, separating built-in actions from job
+            // flows.
+            actions.Add("");
+
+            //add jobconfig names
+            try
+            {
+                // A failure here is only logged. The list still gets its closing "New Action/Job"
+                // entry, just without job flows.
+                var res = await WelvoTec.Valbetra.Instance.JobClient.GetJobFlowsAsync(CorrelationId: null);
+                foreach (var jobConfig in res)
+                {
+                    actions.Add(jobConfig.Name);
+                }
+            }
+            catch (Exception ex)
+            {
+                _logger.Error("ReloadActions Exception  -> " + ex.Message);
+                AiLogger.LogError(WorkingSet.Instance.MainForm.LogTrace, "WelvoTec MainForm ReloadActions Exception   " + ex.Message);
+            }
+            actions.Add("New Action/Job");
+        }
+
+        private void radDropDownList1_VisualListItemFormatting(object sender, VisualItemFormattingEventArgs args)
+        {
+            RadListVisualItem s = args.VisualItem;
+
+            if (s != null)
+            {
+                // Items with empty text become disabled, 10-pixel-high separators with a 2-pixel
+                // line.
+                if (s.Text == "")
+                {
+                    s.Enabled = false;
+                    s.ShowHorizontalLine = true;
+                    s.HorizontalLineWidth = 2;
+                    s.UseDefaultDisabledPaint = false;
+                    s.StretchVertically = false;
+                    s.BackColor = Color.White;
+                    s.Size = new Size(0, 10);
+                }
+                else
+                {
+                    // List visual items are reused while scrolling. The separator line settings
+                    // must be reset locally when the same element shows a normal item, or the line
+                    // stays on it.
+                    s.ResetValue(LightVisualElement.ShowHorizontalLineProperty, Telerik.WinControls.ValueResetFlags.Local);
+                    s.ResetValue(LightVisualElement.HorizontalLineWidthProperty, Telerik.WinControls.ValueResetFlags.Local);
+                }
+            }
+        }
+
+        private void InitGrid()
+        {
+            CreateHeader(radGridView1);
+        }
+        private void InitNotifyIcon()
+        {
+            // The tray menu gives "Valbetra Service" a submenu with Start and Stop.
+            iconContextMenu = new RadContextMenu();
+
+            RadMenuItem intro = new RadMenuItem("Drag And Drop");
+            intro.ForeColor = Color.Red;
+            intro.Click += deleteMenu_Click;
+            RadMenuItem svcMenu = new RadMenuItem("Valbetra Service");
+            SvcMenuStart = new RadMenuItem("Start");
+            SvcMenuStart.Click += iconMenu_SvcStart;
+            SvcMenuStop = new RadMenuItem("Stop");
+            SvcMenuStop.Click += iconMenu_SvcStop;
+            svcMenu.Items.Add(SvcMenuStart);
+            svcMenu.Items.Add(SvcMenuStop);
+
+            iconContextMenu.Items.Add(intro);
+            iconContextMenu.Items.Add(svcMenu);
+        }
+        private void InitGridMenu()
+        {
+            // The grid context menu keeps Merge and Thumbnail in fields, while the other items are
+            // local.
+            gridContextMenu = new RadContextMenu();
+
+            RadMenuItem menuDelete = new RadMenuItem("Delete");
+            menuDelete.Click += deleteMenu_Click;
+            RadMenuItem menuCopy = new RadMenuItem("Copy");
+            menuCopy.Click += copyMenu_Click;
+            _menuMerge = new RadMenuItem("Merge");
+            _menuMerge.Click += menuMerge_Click;
+            RadMenuItem menuOpenFile = new RadMenuItem("Open File");
+            menuOpenFile.Click += openFileContext_Click;
+            menuThumbnail = new RadMenuItem("Thumbnail");
+            menuThumbnail.Click += menuThumbnail_Click;
+            RadMenuItem menuDownload = new RadMenuItem("Download");
+            menuDownload.Click += menuDownload_Click;
+
+            gridContextMenu.Items.Add(menuDelete);
+            gridContextMenu.Items.Add(menuCopy);
+            gridContextMenu.Items.Add(_menuMerge);
+            gridContextMenu.Items.Add(menuThumbnail);
+            gridContextMenu.Items.Add(menuOpenFile);
+            gridContextMenu.Items.Add(menuDownload);
+        }
+        /// <summary>
+        /// Saves each selected file under a path the user picks. Selected top-level rows use their
+        /// own entries; child rows use the parent's InnerFiles.
+        /// </summary>
+        void menuDownload_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                List<PdfFile> newDdFiles = new List<PdfFile>();
+                VirtualGridSelection virtualGrid = radGridView1.Selection;
+                List<string> options = new List<string>();
+                SelectionRegion region = radGridView1.VirtualGridElement.Selection.SelectedRegion;
+                // Maps each display name to its source path. Dictionary.Add throws on a duplicate
+                // name, and the outer handler catches and logs that, so no dialogs open.
+                Dictionary<string, string> fileSaveNameMapping = new Dictionary<string, string>();
+                if (radGridView1.RowCount > 0)
+                {
+                    bool IsRowsSelected = false;
+                    for (int i = 0; i < radGridView1.RowCount; i++)
+                    {
+                        if (virtualGrid.RowContainsSelection(i, virtualGrid.SelectedRegion.ViewInfo))
+                        {
+                            IsRowsSelected = true;
+                            // At level 0, the grid row index equals the ddFiles index.
+                            if (virtualGrid.SelectedRegion.ViewInfo.HierarchyLevel == 0)
+                            {
+                                fileSaveNameMapping.Add(ddFiles[i].Name, ddFiles[i].FullPath);
+                            }
+                            else if (virtualGrid.SelectedRegion.ViewInfo.HierarchyLevel > 0 && virtualGrid.SelectedRegion.ViewInfo.ParentRowIndex > -1)
+                            {
+                                for (int j = 0; j < ddFiles[virtualGrid.SelectedRegion.ViewInfo.ParentRowIndex].InnerFiles.Count; j++)
+                                {
+                                    // Child rows are tested against the parent's child view, not
+                                    // the selected region's view, so j indexes the parent's
+                                    // InnerFiles.
+                                    if (virtualGrid.RowContainsSelection(j, radGridView1.VirtualGridElement.MasterViewInfo.GetChildViewInfo(virtualGrid.SelectedRegion.ViewInfo.ParentRowIndex)))
+                                    {
+                                        fileSaveNameMapping.Add(ddFiles[virtualGrid.SelectedRegion.ViewInfo.ParentRowIndex].InnerFiles[j].Name, ddFiles[virtualGrid.SelectedRegion.ViewInfo.ParentRowIndex].InnerFiles[j].FullPath);
+                                    }
+
+                                }
+                                // A child selection lies under a single parent, so scanning stops
+                                // after that parent.
+                                break;
+                            }
+                        }
+                    }
+                    // When no region selection was found, the current child row is used instead.
+                    // Index 0 is not taken by this fallback.
+                    if (fileSaveNameMapping.Count < 1 && virtualGrid.CurrentRowIndex > 0 && virtualGrid.CurrentViewInfo != null)
+                    {
+                        if (ddFiles[virtualGrid.CurrentViewInfo.ParentRowIndex].InnerFiles != null && ddFiles[virtualGrid.CurrentViewInfo.ParentRowIndex].InnerFiles.Count > virtualGrid.CurrentRowIndex)
+                        {
+                            IsRowsSelected = true;
+                            fileSaveNameMapping.Add(ddFiles[virtualGrid.SelectedRegion.ViewInfo.ParentRowIndex].InnerFiles[virtualGrid.CurrentRowIndex].Name, ddFiles[virtualGrid.CurrentViewInfo.ParentRowIndex].InnerFiles[virtualGrid.CurrentRowIndex].FullPath);
+                        }
+                    }
+                    foreach (var fileName in fileSaveNameMapping)
+                    {
+                        // A separate dialog opens for each file. Cancelling one skips only that
+                        // file, and an existing target file is overwritten.
+                        using (var wb = new SaveFileDialog())
+                        {
+                            wb.FileName = fileName.Key;
+                            if (wb.ShowDialog(this) == DialogResult.OK)
+                                File.Copy(fileName.Value, wb.FileName, true);
+                        }
+                    }
+                    // This message appears only when neither the region scan nor the fallback
+                    // found a row.
+                    if (!IsRowsSelected)
+                        RadMessageBox.Show(this, "Please select files for action");
+                }
+                else
+                {
+                    RadMessageBox.Show(this, "Please drag & drop files.");
+                }
+
+            }
+            catch (Exception ex)
+            {
+                _logger.Error(string.Format("menuDownload_Click Exception  -> {0}", ex));
+                AiLogger.LogError(WorkingSet.Instance.MainForm.LogTrace, "WelvoTec MainForm menuDownload_Click Exception  " + ex.Message);
+            }
+        }
+        /// <summary>
+        /// Appends the selected entries to the list with new DocumentIds, then resizes the grid to
+        /// match.
+        /// </summary>
+        void copyMenu_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                VirtualGridSelection virtualGrid = radGridView1.Selection;
+                List<string> options = new List<string>();
+                SelectionRegion region = radGridView1.VirtualGridElement.Selection.SelectedRegion;
+                List<PdfFile> newDdFiles = new List<PdfFile>();
+                if (radGridView1.RowCount > 0)
+                {
+                    bool IsRowsSelected = false;
+                    for (int i = 0; i < radGridView1.RowCount; i++)
+                    {
+                        if (virtualGrid.RowContainsSelection(i, virtualGrid.SelectedRegion.ViewInfo))
+                        {
+                            IsRowsSelected = true;
+                            if (virtualGrid.SelectedRegion.ViewInfo.HierarchyLevel == 0)
+                            {
+                                PdfFile pdfFile = ddFiles[i];
+                                pdfFile.DocumentId = Guid.NewGuid();
+                                ddFiles.Add(pdfFile);
+                            }
+                            else if (virtualGrid.SelectedRegion.ViewInfo.HierarchyLevel > 0 && virtualGrid.SelectedRegion.ViewInfo.ParentRowIndex > -1)
+                            {
+                                if (virtualGrid.HasSelection && virtualGrid.CurrentRowIndex > -1)
+                                {
+                                    for (int j = virtualGrid.MinRowIndex; j <= virtualGrid.MaxRowIndex; j++)
+                                    {
+                                        PdfFile pdfFile = ddFiles[virtualGrid.SelectedRegion.ViewInfo.ParentRowIndex].InnerFiles[j];
+                                        pdfFile.DocumentId = Guid.NewGuid();
+                                        ddFiles[virtualGrid.SelectedRegion.ViewInfo.ParentRowIndex].InnerFiles.Add(pdfFile);
+                                    }
+                                }
+                                break;
+                            }
+                        }
+                        // The virtual grid shows only RowCount rows, so RowCount has to follow
+                        // ddFiles.Count or appended rows stay hidden.
+                        radGridView1.RowCount = ddFiles.Count;
+                        // Row synchronization failures are ignored, so the copy still reports
+                        // success.
+                        try
+                        {
+                            radGridView1.TableElement.SynchronizeRows(true, true);
+                            radGridView1.VirtualGridElement.TableElement.SynchronizeRows(true, true);
+                        }
+                        catch { }
+                    }
+                    if (!IsRowsSelected)
+                        RadMessageBox.Show(this, "Please select files for action");
+                    else
+                        RadMessageBox.Show(this, "Successfully Copied");
+                }
+                else
+                {
+                    RadMessageBox.Show(this, "Please drag && drop files.");
+                }
+                // Clearing the selection keeps the next menu action from acting on the rows just
+                // copied.
+                radGridView1.VirtualGridElement.Selection.ClearSelection();
+            }
+            catch (Exception ex)
+            {
+                _logger.Error(string.Format("copyMenu_Click Exception  -> {0}", ex));
+                AiLogger.LogError(WorkingSet.Instance.MainForm.LogTrace, "WelvoTec MainForm copyMenu_Click Exception  " + ex.Message);
+
+            }
+        }
+        /// <summary>
+        /// Gives the copy a new DocumentId and copies the other fields by assignment. InnerFiles,
+        /// Parent and ReferedFile refer to the same objects as the source.
+        /// </summary>
+        private PdfFile copyPdfFileObject(PdfFile pdffile)
+        {
+            PdfFile _pdfFile = new PdfFile
+            {
+                Action = pdffile.Action,
+                DocumentId = Guid.NewGuid(),
+                FullPath = pdffile.FullPath,
+                InnerFiles = pdffile.InnerFiles,
+                Name = pdffile.Name,
+                PageNr = pdffile.PageNr,
+                Parent = pdffile.Parent,
+                ReferedFile = pdffile.ReferedFile,
+                Size = pdffile.Size,
+                Status = pdffile.Status,
+                UploadPercent = pdffile.UploadPercent
+            };
+            return _pdfFile;
+        }
+        /// <summary>
+        /// Uses the same selection rules as download but collects only paths. Each path is opened
+        /// through Helper.OpenAnyDoc.
+        /// </summary>
+        void openFileContext_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                List<PdfFile> newDdFiles = new List<PdfFile>();
+                VirtualGridSelection virtualGrid = radGridView1.Selection;
+                List<string> options = new List<string>();
+                SelectionRegion region = radGridView1.VirtualGridElement.Selection.SelectedRegion;
+                List<string> strPath = new List<string>();
+                if (radGridView1.RowCount > 0)
+                {
+                    bool IsRowsSelected = false;
+                    for (int i = 0; i < radGridView1.RowCount; i++)
+                    {
+                        if (virtualGrid.RowContainsSelection(i, virtualGrid.SelectedRegion.ViewInfo))
+                        {
+                            IsRowsSelected = true;
+                            if (virtualGrid.SelectedRegion.ViewInfo.HierarchyLevel == 0)
+                            {
+                                strPath.Add(ddFiles[i].FullPath);
+                            }
+                            else if (virtualGrid.SelectedRegion.ViewInfo.HierarchyLevel > 0 && virtualGrid.SelectedRegion.ViewInfo.ParentRowIndex > -1)
+                            {
+                                for (int j = 0; j < ddFiles[virtualGrid.SelectedRegion.ViewInfo.ParentRowIndex].InnerFiles.Count; j++)
+                                {
+                                    if (virtualGrid.RowContainsSelection(j, radGridView1.VirtualGridElement.MasterViewInfo.GetChildViewInfo(virtualGrid.SelectedRegion.ViewInfo.ParentRowIndex)))
+                                    {
+                                        strPath.Add(ddFiles[virtualGrid.SelectedRegion.ViewInfo.ParentRowIndex].InnerFiles[j].FullPath);
+                                    }
+
+                                }
+                            }
+                        }
+                    }
+                    // This fallback to the current child row applies only when the region scan
+                    // found nothing.
+                    if (strPath.Count < 1 && virtualGrid.CurrentRowIndex > 0 && virtualGrid.CurrentViewInfo != null)
+                    {
+                        if (ddFiles[virtualGrid.CurrentViewInfo.ParentRowIndex].InnerFiles != null && ddFiles[virtualGrid.CurrentViewInfo.ParentRowIndex].InnerFiles.Count > virtualGrid.CurrentRowIndex)
+                        {
+                            IsRowsSelected = true;
+                            strPath.Add(ddFiles[virtualGrid.CurrentViewInfo.ParentRowIndex].InnerFiles[virtualGrid.CurrentRowIndex].FullPath);
+                        }
+                    }
+                    foreach (var str in strPath)
+                        Helper.OpenAnyDoc(str, false);
+                    if (!IsRowsSelected)
+                        RadMessageBox.Show(this, "Please select files for action");
+                }
+                else
+                {
+                    RadMessageBox.Show(this, "Please drag && drop files.");
+                }
+
+            }
+            catch (Exception ex)
+            {
+                _logger.Error(string.Format("openFileContext_Click Exception  -> {0}", ex));
+                AiLogger.LogError(WorkingSet.Instance.MainForm.LogTrace, "WelvoTec MainForm openFileContext_Click Exception  " + ex.Message);
+            }
+        }
+        /// <summary>
+        /// Builds a thumbnail for each selected path. The steps are awaited one at a time in
+        /// selection order.
+        /// </summary>
+        async void menuThumbnail_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                List<PdfFile> newDdFiles = new List<PdfFile>();
+                VirtualGridSelection virtualGrid = radGridView1.Selection;
+                List<string> options = new List<string>();
+                SelectionRegion region = radGridView1.VirtualGridElement.Selection.SelectedRegion;
+                List<string> strPath = new List<string>();
+                if (radGridView1.RowCount > 0)
+                {
+                    bool IsRowsSelected = false;
+                    for (int i = 0; i < radGridView1.RowCount; i++)
+                    {
+                        if (virtualGrid.RowContainsSelection(i, virtualGrid.SelectedRegion.ViewInfo))
+                        {
+                            IsRowsSelected = true;
+                            if (virtualGrid.SelectedRegion.ViewInfo.HierarchyLevel == 0)
+                            {
+                                strPath.Add(ddFiles[i].FullPath);
+                            }
+                            else if (virtualGrid.SelectedRegion.ViewInfo.HierarchyLevel > 0 && virtualGrid.SelectedRegion.ViewInfo.ParentRowIndex > -1)
+                            {
+                                for (int j = 0; j < ddFiles[virtualGrid.SelectedRegion.ViewInfo.ParentRowIndex].InnerFiles.Count; j++)
+                                {
+                                    if (virtualGrid.RowContainsSelection(j, radGridView1.VirtualGridElement.MasterViewInfo.GetChildViewInfo(virtualGrid.SelectedRegion.ViewInfo.ParentRowIndex)))
+                                    {
+                                        strPath.Add(ddFiles[virtualGrid.SelectedRegion.ViewInfo.ParentRowIndex].InnerFiles[j].FullPath);
+                                    }
+
+                                }
+                            }
+                        }
+                    }
+                    if (strPath.Count < 1 && virtualGrid.CurrentRowIndex > 0 && virtualGrid.CurrentViewInfo != null)
+                    {
+                        if (ddFiles[virtualGrid.CurrentViewInfo.ParentRowIndex].InnerFiles != null && ddFiles[virtualGrid.CurrentViewInfo.ParentRowIndex].InnerFiles.Count > virtualGrid.CurrentRowIndex)
+                        {
+                            IsRowsSelected = true;
+                            strPath.Add(ddFiles[virtualGrid.CurrentViewInfo.ParentRowIndex].InnerFiles[virtualGrid.CurrentRowIndex].FullPath);
+                        }
+                    }
+                    foreach (var f in strPath)
+                    {
+                        // Only Name and FullPath are set, because the thumbnail helper receives
+                        // the file bytes separately.
+                        PdfFile pdfFile = new PdfFile
+                        {
+                            Name = Path.GetFileName(f),
+                            FullPath = f
+                        };
+
+                        // Reads the whole file into memory. Any read or thumbnail failure stops
+                        // the remaining files and is logged by the outer handler.
+                        await Helper.CallCreateThumbnailImage(pdfFile, File.ReadAllBytes(f), true, false);
+                    }
+
+                    if (!IsRowsSelected)
+                        RadMessageBox.Show(this, "Please select files for action");
+                }
+                else
+                {
+                    RadMessageBox.Show(this, "Please drag && drop files.");
+                }
+
+            }
+            catch (Exception ex)
+            {
+                _logger.Error(string.Format("menuThumbnail_Click Exception  -> {0}", ex));
+                AiLogger.LogError(WorkingSet.Instance.MainForm.LogTrace, "WelvoTec MainForm menuThumbnail_Click  " + ex.Message);
+            }
+        }
+        /// <summary>
+        /// Removes selected top-level entries or selected children, then resizes the grid and
+        /// clears the selection.
+        /// </summary>
+        void deleteMenu_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                // Row state is reset before the selection is read.
+                radGridView_RowRest();
+                VirtualGridSelection virtualGrid = radGridView1.Selection;
+                SelectionRegion region = radGridView1.VirtualGridElement.Selection.SelectedRegion;
+                if (radGridView1.RowCount > 0)
+                {
+                    // Walking from the end keeps the lower indices valid after RemoveAt.
+                    for (int i = ddFiles.Count; i > -1; i--)
+                    {
+                        if (virtualGrid.RowContainsSelection(i, virtualGrid.SelectedRegion.ViewInfo))
+                        {
+                            if (virtualGrid.SelectedRegion.ViewInfo.HierarchyLevel == 0)
+                            {
+                                if (ddFiles[i].InnerFiles == null)
+                                {
+                                    ddFiles.RemoveAt(i);
+                                }
+                                else if (ddFiles[i].InnerFiles != null)
+                                {
+                                    for (int j = 0; j < ddFiles[i].InnerFiles.Count; j++)
+                                    {
+                                        ddFiles[i].InnerFiles.RemoveAt(j);
+                                    }
+                                    ddFiles.Remove(ddFiles[i]);
+                                }
+                            }
+                            else if (virtualGrid.SelectedRegion.ViewInfo.HierarchyLevel > 0 && virtualGrid.SelectedRegion.ViewInfo.ParentRowIndex > -1)
+                            {
+                                // Children are also removed from the end so earlier child indices
+                                // stay valid.
+                                for (int j = ddFiles[virtualGrid.SelectedRegion.ViewInfo.ParentRowIndex].InnerFiles.Count; j > -1; j--)
+                                {
+                                    if (virtualGrid.RowContainsSelection(j, radGridView1.VirtualGridElement.MasterViewInfo.GetChildViewInfo(virtualGrid.SelectedRegion.ViewInfo.ParentRowIndex)))
+                                    {
+                                        ddFiles[virtualGrid.SelectedRegion.ViewInfo.ParentRowIndex].InnerFiles.RemoveAt(j);
+                                        // Collapsing and expanding the parent rebuilds its child
+                                        // view after a child is removed.
+                                        radGridView1.TableElement.CollapseRow(virtualGrid.SelectedRegion.ViewInfo.ParentRowIndex);
+                                        radGridView1.TableElement.ExpandRow(virtualGrid.SelectedRegion.ViewInfo.ParentRowIndex);
+                                    }
+                                }
+                                // A child selection lies under a single parent, so the outer scan
+                                // stops here.
+                                break;
+                            }
+                        }
+                    }
+                }
+                // RowCount follows ddFiles.Count after removals, including when the grid was
+                // empty.
+                radGridView1.RowCount = ddFiles.Count;
+                try
+                {
+                    radGridView1.VirtualGridElement.TableElement.SynchronizeRows();
+                }
+                catch
+                {
+                }
+                // Both selection stores are cleared so indices from the removed rows are not
+                // reused.
+                radGridView1.Selection.ClearSelectedRegions();
+                radGridView1.VirtualGridElement.Selection.ClearSelection();
+            }
+            catch (Exception ex)
+            {
+                _logger.Error(string.Format("deleteMenu_Click Exception  -> {0}", ex));
+                AiLogger.LogError(WorkingSet.Instance.MainForm.LogTrace, "WelvoTec MainForm deleteMenu_Click  " + ex.Message);
+
+            }
+        }
+        void iconMenu_SvcStart(object sender, EventArgs e)
+        {
+            // Each click creates a new ProfileControl to start or stop the service.
+            var pc = new ProfileControl();
+            pc.StartProcessService();
+        }
+        void iconMenu_SvcStop(object sender, EventArgs e)
+        {
+            var pc = new ProfileControl();
+            pc.StopProcessService();
+        }
+        void menuMerge_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                List<PdfFile> newDdFiles = new List<PdfFile>();
+                // inValidFiles is cleared here and again after raiseMessages, so the messages
+                // cover only this merge.
+                inValidFiles.Clear();
+                VirtualGridSelection virtualGrid = radGridView1.Selection;
+                SelectionRegion region = radGridView1.VirtualGridElement.Selection.SelectedRegion;
+                if (radGridView1.RowCount > 0)
+                {
+                    bool IsRowsSelected = false;
+                    for (int i = 0; i < radGridView1.RowCount; i++)
+                    {
+                        if (virtualGrid.RowContainsSelection(i, virtualGrid.SelectedRegion.ViewInfo))
+                        {
+                            IsRowsSelected = true;
+                            if (virtualGrid.SelectedRegion.ViewInfo.HierarchyLevel == 0)
+                            {
+                                IsRowsSelected = true;
+                                // The grid row's DocumentId is reused for the merge input so
+                                // results can be tied back to the row.
+                                string DocumentId = ddFiles[i].DocumentId.ToString();
+                                // Entries that fail the PDF check are left out of the merge but
+                                // still count as selected.
+                                if (IsProcessAllowable(ddFiles[i].FullPath, "Merge"))
+                                {
+                                    PdfFile pdfFile = new PdfFile
+                                    {
+                                        JobId = WorkingSet.Instance.CurrentJobId,
+                                        DocumentId = new Guid(DocumentId),
+                                        FullPath = ddFiles[i].FullPath,
+                                        Name = ddFiles[i].Name,
+                                        Size = (int)new System.IO.FileInfo(ddFiles[i].FullPath).Length
+                                    };
+                                    newDdFiles.Add(pdfFile);
+                                }
+                            }
+                            else if (virtualGrid.SelectedRegion.ViewInfo.HierarchyLevel > 0 && virtualGrid.SelectedRegion.ViewInfo.ParentRowIndex > -1)
+                            {
+                                // The outer index is replaced by the parent index for the child
+                                // lookup. The break below ends the outer loop, so the scan does
+                                // not resume from it.
+                                i = virtualGrid.SelectedRegion.ViewInfo.ParentRowIndex;
+                                if (virtualGrid.HasSelection && virtualGrid.CurrentRowIndex > -1)
+                                {
+                                    // The child range comes from the selection's minimum and
+                                    // maximum row indices.
+                                    for (int j = virtualGrid.MinRowIndex; j <= virtualGrid.MaxRowIndex; j++)
+                                    {
+                                        IsRowsSelected = true;
+                                        string DocumentId = ddFiles[i].InnerFiles[j].DocumentId.ToString();
+                                        if (IsProcessAllowable(ddFiles[i].InnerFiles[j].FullPath, "Merge"))
+                                        {
+                                            PdfFile pdfFile = new PdfFile
+                                            {
+                                                JobId = WorkingSet.Instance.CurrentJobId,
+                                                DocumentId = new Guid(DocumentId),
+                                                FullPath = ddFiles[i].InnerFiles[j].FullPath,
+                                                Name = ddFiles[i].InnerFiles[j].Name,
+                                                Size = (int)new System.IO.FileInfo(ddFiles[i].InnerFiles[j].FullPath).Length
+                                            };
+                                            newDdFiles.Add(pdfFile);
+                                        }
+                                    }
+                                }
+                                break;
+                            }
+                        }
+                    }
+                    if (!IsRowsSelected)
+                        RadMessageBox.Show(this, "Please select files for action");
+                    else
+                    {
+                        // RunActions runs only if at least one selected file passed validation.
+                        // Otherwise only the invalid-file messages appear.
+                        if (newDdFiles.Count > 0)
+                        {
+                            IsProcessing = true;
+                            RunActions(newDdFiles, "Merge", null);
+                        }
+
+                    }
+                }
+                else
+                {
+                    RadMessageBox.Show(this, "Please drag && drop files.");
+                }
+                // Runs in every case, so files rejected by IsProcessAllowable are reported even
+                // when no merge started.
+                raiseMessages();
+                inValidFiles.Clear();
+            }
+            catch (Exception ex)
+            {
+                _logger.Error(string.Format("menuMerge_Click Exception  -> {0}", ex));
+                AiLogger.LogError(WorkingSet.Instance.MainForm.LogTrace, "WelvoTec MainForm menuMerge_Click " + ex.Message);
+
+            }
+
+        }
+        void radGridView1_DragEnter(object sender, DragEventArgs e)
+        {
+            // Only file-drop data is accepted; any other drag shows no drop effect.
+            if (e.Data.GetDataPresent(DataFormats.FileDrop) == true)
+                e.Effect = DragDropEffects.All;
+            else
+                e.Effect = DragDropEffects.None;
+            radGridView_RowRest();
+        }
+
+        void ribbonTab_MouseHover(object sender, EventArgs e)
+        {
+            var ribbonTab = (RibbonTab)sender;
+            ribbonTab.BackColor = Color.DarkRed;
+        }
+        void ribbonTab_Mouseleave(object sender, EventArgs e)
+        {
+            var ribbonTab = (RibbonTab)sender;
+            if (!ribbonTab.IsSelected)
+                ribbonTab.BackColor = Color.Transparent;
+        }
+        private void ribbonTab_ResetBack()
+        {
+        }
+
+        /// <summary>
+        /// This local ddFiles list holds only the dropped files and is handed to UpdateData.
+        /// </summary>
+        private void radGridView1_DragDrop(object sender, DragEventArgs e)
+        {
+            List<PdfFile> ddFiles = new List<PdfFile>();
+            // FileDrop data gives full paths. Each path's size is read from disk, and a dropped
+            // folder makes FileInfo.Length throw.
+            string[] files = (string[])e.Data.GetData(DataFormats.FileDrop, false);
+            for (int i = 0; i < files.Length; i++)
+            {
+                ddFiles.Add(new PdfFile
+                {
+                    JobId = WorkingSet.Instance.CurrentJobId,
+                    DocumentId = Guid.NewGuid(),
+                    FullPath = files[i],
+                    Name = Path.GetFileName(files[i]),
+                    PageNr = 0,
+                    Size = (int)new System.IO.FileInfo(files[i]).Length,
+                    Status = "",
+                    UploadPercent = 0
+                });
+            }
+            UpdateData(ddFiles, true, null);
+        }
+
+    }
+}

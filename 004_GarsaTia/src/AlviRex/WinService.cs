@@ -1,0 +1,107 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.ServiceProcess;
+using System.Timers;
+using Newtonsoft.Json;
+using GarsaTia;
+using WelvoTec;
+
+namespace AlviRex
+{
+    partial class WinService : ServiceBase
+    {
+        System.Threading.CancellationTokenSource cts = new System.Threading.CancellationTokenSource();
+        private System.Timers.Timer timer;
+        private bool _status;
+        public WinService()
+        {
+            InitializeComponent();
+        }
+
+        protected override void OnStart(string[] args)
+        {
+            // A failed start is left for the timer to retry every thirty seconds rather than
+            // stopping the service.
+            if (!GarsaTia.ServiceManager.Instance.StartService(cts.Token))
+            {
+                _status = false;
+            }
+
+            // Create a timer and set a thirty second interval.  
+            timer = new System.Timers.Timer();
+            timer.Interval = 30000;
+
+            // Hook up the Elapsed event for the timer.   
+            timer.Elapsed += timer_Elapsed;
+            timer.AutoReset = true;
+            timer.Enabled = true;
+        }
+
+        protected override void OnStop()
+        {
+            // Marks the machine as not alive before the timer stops and pending work is cancelled.
+            GarsaTia.ServiceManager.Instance.SaveMachine(false);
+            timer.Enabled = false;
+            timer = null;
+            cts.Cancel();
+        }
+     
+        private void timer_Elapsed(object sender, ElapsedEventArgs e)
+        {
+
+            if (!_status)
+            {
+                _status = GarsaTia.ServiceManager.Instance.StartService(cts.Token);
+            }
+
+            if (_status)
+            {
+
+                GarsaTia.ServiceManager.Instance.IsAlive();
+
+                List<JobFlow> newJobFlows = GarsaTia.ServiceManager.Instance.GetJobFlows();
+                List<JobFlow> oldJobFlows = GarsaTia.JobConfigRepo.Instance.JobFlowConfigs;
+
+                // Only a changed job flow list triggers a reload, so an unchanged poll does no
+                // folder work.
+                if (IsJobFlowUpdated(newJobFlows, oldJobFlows))
+                {
+                    // Folder locations are read before the new configs are stored, so they come
+                    // from the configs being replaced.
+                    List<string> folderLocations = JobConfigRepo.Instance.GetFolderLocationsToTrigger();
+                    GarsaTia.JobConfigRepo.Instance.JobFlowConfigs = newJobFlows;
+                    GarsaTia.ServiceManager.Instance.ReloadServiceData(cts.Token, folderLocations);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Comparison is by position: the same flows in a different order count as updated. Throws
+        /// if either list is null.
+        /// </summary>
+        public static bool IsJobFlowUpdated(List<JobFlow> list1, List<JobFlow> list2)
+        {
+            if (list1.Count != list2.Count)
+                return true;
+
+            for (int i = 0; i < list1.Count; i++)
+            {
+                // Each pair is compared by its serialized JSON, so any property difference counts
+                // as a change.
+                if (!JsonConvert.SerializeObject(list1[i]).Equals(JsonConvert.SerializeObject(list2[i])))
+                {
+                    return true;
+                }
+            }
+            return false;
+        }
+
+        internal void TestStartupAndStop(string[] args)
+        {
+            this.OnStart(args);
+        }
+
+       
+    }
+}

@@ -1,0 +1,54 @@
+using System;
+using System.Collections.Generic;
+
+using System.IO;
+using System.Threading.Tasks;
+using WelvoTec;
+
+namespace GarsaTia
+{
+    public class FileProcessor : ProcessorBase
+    {
+       
+        public FileProcessor(Worker worker) : base(worker)
+        {
+        }
+
+        public async override Task<bool> Process(FileRequest fileRequest)
+        {
+            string folder = Path.GetDirectoryName(fileRequest.FileName);
+            List<JobFlow> jobConfigs = JobConfigRepo.Instance.GetJobConfig(folder);
+            bool IsMultipleConfigsAvailable = false;
+            int countJobConfigs = 0;
+            // Each job receives the request returned by the previous one, so jobs run as a chain
+            // in list order.
+            foreach (var jobConfig in jobConfigs)
+            {
+                if (jobConfig.ActionFlow != null && jobConfig.ActionFlow.Actions != null)
+                {
+                    countJobConfigs++;
+                    // True for every job except the last in the list, counted among those with
+                    // actions. With three usable jobs the flag is true, true, false.
+                    if (countJobConfigs > jobConfigs.Count - 1)
+                        IsMultipleConfigsAvailable = false;
+                    else
+                        IsMultipleConfigsAvailable = true;
+                    try
+                    {
+                        // Blocks on the result; a failing job is skipped and the chain continues
+                        // with the last good request.
+                        FileRequest fileResponse = ExecutionEngine.Instance.RunJobFlowAction(jobConfig, fileRequest,IsMultipleConfigsAvailable).Result;
+
+                        fileRequest = fileResponse;
+                    }
+                    catch (Exception)
+                    {
+                    }
+
+                }
+            }
+            // Always reports success, even when every job failed.
+            return true;
+        }
+    }
+}
