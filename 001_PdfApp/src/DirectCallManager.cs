@@ -132,7 +132,7 @@ namespace  PdfApp
                 _logger.Error($"DirectCallManager Exception > {ex}");
                 // Only the message goes to AiLogger, while log4net above gets the full exception
                 // with its stack trace. This line reads MainForm from WorkingSet.
-                AiLogger.LogError(WorkingSet.Instance.MainForm.LogTrace, "WelvoTec DirectCallManager  " + ex.Message);
+                AiLogger.LogError(WorkingSet.Instance.MainForm?.LogTrace, "WelvoTec DirectCallManager  " + ex.Message);
             }
         }
     }

@@ -522,7 +522,7 @@ namespace PdfApp
                 File.WriteAllBytes(fn, res.Document.DocData);
                 _logger.Debug("Helper > CallConvertToPdf Done > " + fn);
                 if (!openDoc)
-                    AiLogger.LogInfo(WorkingSet.Instance.MainForm.LogTrace, "WelvoTec CallConvertToPdf " + fn);
+                    AiLogger.LogInfo(WorkingSet.Instance.MainForm?.LogTrace, "WelvoTec CallConvertToPdf " + fn);
                 if (openDoc)
                     OpenAnyDoc(fn, sync);
             }
@@ -563,7 +563,7 @@ namespace PdfApp
                 res.Document.FileName = fn;
                 _logger.Debug("Helper > CallPdfA Done > " + fn);
                 if (!openDoc)
-                    AiLogger.LogInfo(WorkingSet.Instance.MainForm.LogTrace, "WelvoTec CallPdfA " + fn);
+                    AiLogger.LogInfo(WorkingSet.Instance.MainForm?.LogTrace, "WelvoTec CallPdfA " + fn);
                 if (openDoc)
                     OpenAnyDoc(res.Document.FileName, sync);
             }
@@ -609,7 +609,7 @@ namespace PdfApp
                 res.Document.FileName = fn;
                 _logger.Debug("Helper > CallOcrDocument Done > " + fn);
                 if (!openDoc)
-                    AiLogger.LogInfo(WorkingSet.Instance.MainForm.LogTrace, "WelvoTec CallOcrDocument " + fn);
+                    AiLogger.LogInfo(WorkingSet.Instance.MainForm?.LogTrace, "WelvoTec CallOcrDocument " + fn);
                 if (openDoc)
                     OpenAnyDoc(fn, sync);
             }
@@ -650,7 +650,7 @@ namespace PdfApp
                 res.Document.FileName = fn;
                 _logger.Debug("Helper > CallExtractDocument Done > " + fn);
                 if (!openDoc)
-                    AiLogger.LogInfo(WorkingSet.Instance.MainForm.LogTrace, "WelvoTec CallExtractDocument " + fn);
+                    AiLogger.LogInfo(WorkingSet.Instance.MainForm?.LogTrace, "WelvoTec CallExtractDocument " + fn);
                 if (openDoc)
                     OpenAnyDoc(fn, sync);
             }
@@ -780,7 +780,7 @@ namespace PdfApp
                 }
                 _logger.Debug("Helper > CallCreateImage Done");
                 if (!openDoc)
-                    AiLogger.LogInfo(WorkingSet.Instance.MainForm.LogTrace, "WelvoTec CallCreateImage");
+                    AiLogger.LogInfo(WorkingSet.Instance.MainForm?.LogTrace, "WelvoTec CallCreateImage");
             }
             else
             {
@@ -819,7 +819,7 @@ namespace PdfApp
                 res.Document.FileName = fn;
                 _logger.Debug("Helper > CallStamp Done > " + fn);
                 if (!openDoc)
-                    AiLogger.LogInfo(WorkingSet.Instance.MainForm.LogTrace, "WelvoTec CallStamp " + fn);
+                    AiLogger.LogInfo(WorkingSet.Instance.MainForm?.LogTrace, "WelvoTec CallStamp " + fn);
                 if (openDoc)
                     OpenAnyDoc(fn, sync);
             }
@@ -872,7 +872,7 @@ namespace PdfApp
                 }
                 _logger.Debug("Helper > CallSplit Done");
                 if (!openDoc)
-                    AiLogger.LogInfo(WorkingSet.Instance.MainForm.LogTrace, "WelvoTec CallSplit");
+                    AiLogger.LogInfo(WorkingSet.Instance.MainForm?.LogTrace, "WelvoTec CallSplit");
             }
             else
             {
@@ -928,7 +928,7 @@ namespace PdfApp
                 }
                 _logger.Debug("Helper > CallBarcode Done");
                 if (!openDoc)
-                    AiLogger.LogInfo(WorkingSet.Instance.MainForm.LogTrace, "WelvoTec CallBarcode");
+                    AiLogger.LogInfo(WorkingSet.Instance.MainForm?.LogTrace, "WelvoTec CallBarcode");
             }
             else
             {
@@ -1321,7 +1321,7 @@ namespace PdfApp
             try
             {
                 using (var client = new System.Net.WebClient())
-                using (var stream = client.OpenRead("https://www.google.com/"))
+                using (var stream = client.OpenRead(ConfigurationManager.AppSettings["ConnectivityCheckUrl"]))
                 {
                     return true;
                 }

@@ -7,16 +7,9 @@ using System.Security.Cryptography;
 using System.Threading;
 using System.Windows.Forms;
 using AutoUpdaterDotNET;
-using Microsoft.Identity.Client;
 using Newtonsoft.Json;
 using WelvoTec;
-using WelvoTec.Api;
-using WelvoTec.Client;
-using WelvoTec.Model;
-using PdfApp.Classes;
-using PdfApp.Control;
 using PdfApp.Model;
-using PdfApp.Properties;
 using Telerik.WinControls;
 using Telerik.WinControls.UI;
 using System.ServiceProcess;
@@ -25,7 +18,6 @@ using log4net;
 using Microsoft.Win32;
 using System.Runtime;
 using System.Net.Http;
-using Core;
 
 namespace PdfApp
 {

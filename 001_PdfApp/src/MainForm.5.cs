@@ -1,14 +1,8 @@
-using AppSdkPackage.CE;
 using AutoUpdaterDotNET;
 using Newtonsoft.Json;
 using Valbetra.App;
-using Valbetra.App.Pages;
 using Valbetra.Common.AiLogging;
 using WelvoTec;
-using WelvoTecApi.Api;
-using WelvoTecApi.Client;
-using WelvoTecApi.Model;
-using WelvoTecLogger;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;

@@ -17,14 +17,12 @@ using Newtonsoft.Json;
 using Valbetra.App.Properties;
 using Valbetra.Common.AiLogging;
 using PdfApp.Model;
-using PdfApp.View;
 using Telerik.WinControls;
 using Telerik.WinControls.Themes;
 using Telerik.WinControls.UI;
 using Telerik.WinControls.UI.Localization;
 using log4net;
 using WelvoTec;
-using AuthType = WelvoTec.AuthType;
 using Timer = System.Windows.Forms.Timer;
 
 #endregion
@@ -192,7 +190,7 @@ namespace PdfApp
         /// The same manifest URL is used both for the version check and for starting the forced
         /// update.
         /// </summary>
-        private const string updateXmlPath = "https://storage.example/app/Valbetra.xml";
+        private static readonly string updateXmlPath = ConfigurationManager.AppSettings["UpdateManifestUrl"];
         private Timer usageTimer = new Timer();
 
         internal List<string> menus = new List<string>();

@@ -1,0 +1,12 @@
+using WelvoTec;
+
+namespace PdfApp
+{
+    /// <summary>
+    /// Action names cast to ValbetraActionActionType, so each carries the same number.
+    /// </summary>
+    public enum EnumActionName
+    {
+        stamp = ValbetraActionActionType.stamp
+    }
+}

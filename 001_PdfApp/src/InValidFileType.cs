@@ -1,0 +1,11 @@
+namespace PdfApp
+{
+    /// <summary>
+    /// Why a dropped file was refused for an action.
+    /// </summary>
+    public enum InValidFileType
+    {
+        InValidPdf,
+        InValidDocument
+    }
+}

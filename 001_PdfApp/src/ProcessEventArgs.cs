@@ -1,0 +1,8 @@
+using System;
+
+namespace PdfApp
+{
+    public class ProcessEventArgs : EventArgs
+    {
+    }
+}

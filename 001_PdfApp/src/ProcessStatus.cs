@@ -1,0 +1,13 @@
+namespace PdfApp
+{
+    /// <summary>
+    /// State of the Windows service "ValbetraService" as sc.exe reports it.
+    /// </summary>
+    public enum ProcessStatus
+    {
+        undef,
+        Stopped,
+        Running,
+        NotInstalled
+    }
+}
