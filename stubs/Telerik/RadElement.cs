@@ -214,12 +214,19 @@ namespace Telerik.WinControls
         public bool ApplyShapeToControl { get; set; }
     }
 
+    /// <summary>The element trees of the controls built on a WinForms control other than RadControl.</summary>
+    internal static class ElementTrees
+    {
+        private static readonly System.Runtime.CompilerServices.ConditionalWeakTable<Control, RootRadElement> roots =
+            new System.Runtime.CompilerServices.ConditionalWeakTable<Control, RootRadElement>();
+
+        public static RootRadElement Of(Control control) => roots.GetValue(control, c => new RootRadElement(c));
+    }
+
     /// <summary>Base of the controls that are not built on a WinForms control of their own.</summary>
     public class RadControl : Control, ISupportInitialize
     {
-        private RootRadElement rootElement;
-
-        public RootRadElement RootElement => rootElement ?? (rootElement = new RootRadElement(this));
+        public RootRadElement RootElement => ElementTrees.Of(this);
 
         public virtual string ThemeName { get; set; } = "";
 
