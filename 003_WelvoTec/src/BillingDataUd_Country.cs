@@ -507,5 +507,7 @@ namespace WelvoTec
 		Zambia = 247,
 		[System.Runtime.Serialization.EnumMember(Value = @"zimbabwe")]
 		Zimbabwe = 248,
+		[System.Runtime.Serialization.EnumMember(Value = @"cH")]
+		CH = 249,
 	}
 }

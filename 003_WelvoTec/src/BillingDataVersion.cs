@@ -12,5 +12,7 @@ namespace WelvoTec
 	{
 		[System.Runtime.Serialization.EnumMember(Value = @"v20")]
 		V20 = 0,
+		[System.Runtime.Serialization.EnumMember(Value = @"0200")]
+		Item0200 = 1,
 	}
 }

@@ -13,5 +13,9 @@ namespace WelvoTec
 		Draft = 0,
 		[System.Runtime.Serialization.EnumMember(Value = @"high")]
 		High = 1,
+		[System.Runtime.Serialization.EnumMember(Value = @"omnipageProfessional")]
+		OmnipageProfessional = 2,
+		[System.Runtime.Serialization.EnumMember(Value = @"quality")]
+		Quality = 3,
 	}
 }

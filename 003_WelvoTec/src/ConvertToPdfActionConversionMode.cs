@@ -13,5 +13,7 @@ namespace WelvoTec
 		Fast = 0,
 		[System.Runtime.Serialization.EnumMember(Value = @"detailed")]
 		Detailed = 1,
+		[System.Runtime.Serialization.EnumMember(Value = @"default")]
+		Default = 2,
 	}
 }

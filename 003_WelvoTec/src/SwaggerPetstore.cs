@@ -752,6 +752,8 @@ namespace WelvoTec
 
 		[System.Runtime.Serialization.EnumMember(Value = @"zimbabwe")]
 		Zimbabwe = 248,
+		[System.Runtime.Serialization.EnumMember(Value = @"cH")]
+		CH = 249,
 	}
 
 	[System.CodeDom.Compiler.GeneratedCode("NJsonSchema", "10.0.27.0 (Newtonsoft.Json v11.0.0.0)")]

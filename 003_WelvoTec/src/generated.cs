@@ -511,5 +511,7 @@ namespace WelvoTec
 		S = 0,
 		[System.Runtime.Serialization.EnumMember(Value = @"k")]
 		K = 1,
+		[System.Runtime.Serialization.EnumMember(Value = @"regularStructured")]
+		RegularStructured = 2,
 	}
 }
