@@ -1,0 +1,4 @@
+namespace GarsaTia
+{
+    public delegate void FolderChangedEventHandler(object sender, FolderChangedEventArgs e);
+}
