@@ -7,6 +7,6 @@ namespace PdfApp
     /// </summary>
     public enum EnumActionName
     {
-        stamp = ValbetraActionActionType.stamp
+        stamp = (int)ValbetraActionActionType.stamp
     }
 }
