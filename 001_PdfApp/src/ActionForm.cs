@@ -200,6 +200,7 @@ namespace PdfApp
                             evtArgs.BarCodeProperties = processBarCodeControl((BarCodeControl)((ActionForm)sender).ActiveControl);
                             break;
 
+                        case ValbetraActionActionType.convertFromPdf:
                         case ValbetraActionActionType.ocr:
                             evtArgs.OcrProperties = processOcrControl((OcrDocumentControl)((ActionForm)sender).ActiveControl);
                             break;
@@ -287,23 +288,24 @@ namespace PdfApp
             action.UseProfile = cbUseProfile.Checked;
             // With a profile in use, the four individual flags are forced to false and
             // ThresholdDPI is never set. Profile is only assigned when the drop-down is enabled
-            // and shows Web, Print or Max; otherwise it keeps its default.
+            // and shows web, print or max; otherwise it keeps its default.
             if (cbUseProfile.Checked)
             {
                 RadDropDownList cbOptimizeProfile = (RadDropDownList)control.Controls.Find("cbOptimizeProfile", true).FirstOrDefault();
                 if (cbOptimizeProfile.Enabled)
                 {
-                    switch (cbOptimizeProfile.SelectedItem.Text)
+                    // The items show the profile names, which are lower case ("web").
+                    switch (cbOptimizeProfile.SelectedItem.Text.ToLowerInvariant())
                     {
-                        case "Web":
+                        case "web":
                             action.Profile = OptimizeActionProfile.web;
                             break;
 
-                        case "Print":
+                        case "print":
                             action.Profile = OptimizeActionProfile.print;
                             break;
 
-                        case "Max":
+                        case "max":
                             action.Profile = OptimizeActionProfile.max;
                             break;
                     }

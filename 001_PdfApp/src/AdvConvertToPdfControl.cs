@@ -75,8 +75,9 @@ namespace PdfApp
         }
 
         /// <summary>
-        /// Stores the job and action references. The action's stored config is not applied to the
-        /// dropdowns.
+        /// Stores the job and action references and shows the action's stored config. The
+        /// handlers are wired, so as in AdvOptimizeControl.SetAction the shown values also go to
+        /// the working set and the preference.
         /// </summary>
         public void SetAction(JobFlow jobConfig, ValbetraAction action)
         {
@@ -84,7 +85,11 @@ namespace PdfApp
             _action = action;
             if (!string.IsNullOrEmpty(action.ActionConfig))
             {
-               
+                var stepAction = JsonConvert.DeserializeObject<ConvertToPdfAction>(action.ActionConfig);
+                if (stepAction.PdfConformance.HasValue)
+                    cbConformance.SelectedValue = stepAction.PdfConformance;
+                if (stepAction.ConversionMode.HasValue)
+                    cbConversionMode.SelectedValue = stepAction.ConversionMode;
             }
         }
 

@@ -256,7 +256,9 @@ namespace PdfApp
         /// </summary>
         private void SaveUserPreference()
         {
-            _optAction = new OptimizeAction();
+            // A local, not the field: SetAction is still reading the step's settings from the
+            // field when the handlers it sets off call this.
+            var _optAction = new OptimizeAction();
 
             _optAction.UseProfile = cbOptimizeProfile.Enabled;
             _optAction.Profile = (OptimizeActionProfile)Enum.Parse(typeof(OptimizeActionProfile), cbOptimizeProfile.SelectedItem.Text, true);

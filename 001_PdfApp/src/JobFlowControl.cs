@@ -189,20 +189,22 @@ namespace PdfApp
 
         /// <summary>
         /// Finds which action the dialog edited. The active control's name minus "Control" must
-        /// equal the enum name, for example "SplitControl" matches Split. The ActionId check keeps
-        /// other actions of the same type from being overwritten.
+        /// equal the enum name ignoring case, for example "SplitControl" matches split. The
+        /// ActionId check keeps other actions of the same type from being overwritten.
         /// </summary>
         private void ActionForm_GetControlValue(ActionForm sender, ActionFormEventArgs e)
         {
             var actionControlName = sender.ActiveControl.Name;
-            // The OCR editor is named differently from its enum value, so its name is mapped onto
-            // ConvertFromPdf before matching.
+            // The OCR and barcode editors are named differently from their enum values, so their
+            // names are mapped onto ConvertFromPdf and ReadBarcode before matching.
             if (actionControlName == "OcrDocumentControl")
                 actionControlName = "ConvertFromPdfControl";
+            if (actionControlName == "BarCodeControl")
+                actionControlName = "ReadBarcodeControl";
 
             foreach (var action in _jobFlowTemp.ActionFlow.Actions)
             {
-                if (action.ActionType.Value.ToString() == actionControlName.Replace("Control", "")
+                if (string.Equals(action.ActionType.Value.ToString(), actionControlName.Replace("Control", ""), StringComparison.OrdinalIgnoreCase)
                     && e.EventAction.ActionId == action.ActionId)
                 {
                     // Each case stores only the property set that belongs to its type, as JSON, in

@@ -16,9 +16,14 @@ namespace Telerik.WinControls.UI
 
     public delegate void StateChangedEventHandler(object sender, StateChangedEventArgs args);
 
-    /// <summary>A check box that also reports each change, by code or by the user, as ToggleStateChanged.</summary>
+    /// <summary>
+    /// A check box that sizes itself to its text and also reports each change, by code or by the
+    /// user, as ToggleStateChanged.
+    /// </summary>
     public class RadCheckBox : CheckBox, ISupportInitialize
     {
+        public RadCheckBox() { AutoSize = true; }
+
         public event StateChangedEventHandler ToggleStateChanged;
 
         /// <summary>Set through CheckState, so that CheckStateChanged is raised under Mono too.</summary>
@@ -74,6 +79,7 @@ namespace Telerik.WinControls.UI
         public RadToggleSwitch()
         {
             Appearance = Appearance.Button;
+            BackColor = System.Drawing.SystemColors.Control;
             TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             base.Text = offText;
         }

@@ -52,11 +52,16 @@ namespace Telerik.WinControls.UI
 
     /// <summary>
     /// A button that takes no focus when clicked, so a dialog's ActiveControl stays the control
-    /// being edited when its Ok or Cancel button closes it.
+    /// being edited when its Ok or Cancel button closes it. Its face keeps the button colours
+    /// instead of taking the parent's.
     /// </summary>
     public class RadButton : Button, ISupportInitialize
     {
-        public RadButton() { SetStyle(ControlStyles.Selectable, false); }
+        public RadButton()
+        {
+            SetStyle(ControlStyles.Selectable, false);
+            BackColor = System.Drawing.SystemColors.Control;
+        }
 
         /// <summary>Raises Click; the WinForms one does nothing for a button that takes no focus.</summary>
         public new void PerformClick() => OnClick(System.EventArgs.Empty);
