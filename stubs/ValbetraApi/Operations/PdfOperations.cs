@@ -11,7 +11,7 @@ namespace ValbetraApi.Operations
 {
     internal static class PdfOperations
     {
-        /// <summary>Re-saves the PDF with compressed streams; PDFsharp drops the objects nothing
+        /// <summary>Re-saves the PDF with every stream compressed; PDFsharp drops the objects nothing
         /// refers to. A result larger than the input gives the input back.</summary>
         public static Document Optimize(Document doc, OptimizeAction action)
         {
@@ -22,6 +22,10 @@ namespace ValbetraApi.Operations
                 : action.OptimizeResources.GetValueOrDefault() || action.RemoveRedundantObjects.GetValueOrDefault();
             pdf.Options.FlateEncodeMode = strong ? PdfFlateEncodeMode.BestCompression : PdfFlateEncodeMode.Default;
             pdf.Options.EnableCcittCompressionForBilevelImages = strong;
+            // PDFsharp compresses only what it writes itself: the streams read unfiltered are zipped here.
+            foreach (var dict in pdf.Internals.GetAllObjects().OfType<PdfDictionary>())
+                if (dict.Stream != null && !dict.Stream.IsFiltered())
+                    dict.Stream.Zip();
             var pageCount = pdf.PageCount;
             var data = PdfTools.Save(pdf);
             if (data.Length > doc.DocData.Length)
