@@ -95,7 +95,6 @@ namespace ValbetraApi.Operations
 
         private static PdfDocument FromText(string text)
         {
-            PdfTools.UseSystemFonts();
             var pdf = new PdfDocument();
             var font = new XFont("Arial", 10);
             const double margin = 50, lineHeight = 13;

@@ -54,7 +54,6 @@ namespace ValbetraApi.Operations
             }
 
             var pdf = action.SwissQrOnPdfRequired == false ? new PdfDocument() : PdfTools.Open(doc, PdfDocumentOpenMode.Modify);
-            PdfTools.UseSystemFonts();
             var page = pdf.AddPage();
             page.Size = PdfSharp.PageSize.A4;
             using (var g = XGraphics.FromPdfPage(page))
