@@ -1,4 +1,5 @@
 // Stand-in for the Valbetra API server: optimize, merge, extract, split and stamp, done with PDFsharp.
+// Optimize recompresses the streams and drops unused objects; it does not downsample images or subset fonts.
 using System;
 using System.Collections.Generic;
 using System.Linq;
