@@ -81,7 +81,7 @@ namespace PdfApp
             ExtractAction stampAction = WorkingSet.Instance.ExtractAction;
             tbExtractPage.Text = string.Join(",", stampAction.ExtractPages.ToArray());
 
-            menuNavigation1.InitValues(ValbetraActionActionType.PDFExtract, this);
+            menuNavigation1.InitValues(ValbetraActionActionType.Extract, this);
         }
 
         internal void SetAction(JobFlow jobConfig, ValbetraAction action)

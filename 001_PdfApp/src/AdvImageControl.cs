@@ -140,7 +140,7 @@ namespace PdfApp
             ddImageFormat.SelectedValue = imageAction.ImageExtension.ToString();
             tbPages.Text = string.Join(",", imageAction.PageSelection.PageNrs.ToArray());
             seWidth.Value = Convert.ToDecimal(imageAction.WidthPixel);
-            menuNavigation1.InitValues(ValbetraActionActionType.ToImage, this);
+            menuNavigation1.InitValues(ValbetraActionActionType.CreateImage, this);
         }
 
         public void SetAction(WelvoTec.JobFlow jobConfig, WelvoTec.ValbetraAction action)

@@ -7,6 +7,6 @@ namespace PdfApp
     /// </summary>
     public enum EnumActionName
     {
-        stamp = (int)ValbetraActionActionType.stamp
+        stamp = (int)ValbetraActionActionType.Stamp
     }
 }

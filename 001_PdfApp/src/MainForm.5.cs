@@ -86,63 +86,63 @@ namespace PdfApp
                             radRibbonBar1.CommandTabs.Insert(isLeft ? (index - 2) : (index + 2), ribbonTabPdfA);
                             radRibbonBar1.CommandTabs.Insert(isLeft ? (index - 1) : (index + 3), ribbonTabPdfASettings);
                             break;
-                        case ValbetraActionActionType.StampDocument:
+                        case ValbetraActionActionType.Stamp:
                             ribbonTabStampSettings.IsSelected = false;
                             index = radRibbonBar1.CommandTabs.IndexOf(ribbonTabStamp);
-                            menus.Remove(ValbetraActionActionType.StampDocument.ToString());
+                            menus.Remove(ValbetraActionActionType.Stamp.ToString());
                             radRibbonBar1.CommandTabs.Remove(ribbonTabStamp);
                             radRibbonBar1.CommandTabs.Remove(ribbonTabStampSettings);
-                            menus.Insert(isLeft ? index / 2 - 1 : index / 2 + 1, ValbetraActionActionType.StampDocument.ToString());
+                            menus.Insert(isLeft ? index / 2 - 1 : index / 2 + 1, ValbetraActionActionType.Stamp.ToString());
                             radRibbonBar1.CommandTabs.Insert(isLeft ? (index - 2) : (index + 2), ribbonTabStamp);
                             radRibbonBar1.CommandTabs.Insert(isLeft ? (index - 1) : (index + 3), ribbonTabStampSettings);
                             break;
-                        case ValbetraActionActionType.OcrDocument:
+                        case ValbetraActionActionType.OcrAsync:
                             ribbonTabOcrDocumentSettings.IsSelected = false;
                             index = radRibbonBar1.CommandTabs.IndexOf(ribbonTabOcrDocument);
-                            menus.Remove(ValbetraActionActionType.OcrDocument.ToString());
+                            menus.Remove(ValbetraActionActionType.OcrAsync.ToString());
                             radRibbonBar1.CommandTabs.Remove(ribbonTabOcrDocument);
                             radRibbonBar1.CommandTabs.Remove(ribbonTabOcrDocumentSettings);
-                            menus.Insert(isLeft ? index / 2 - 1 : index / 2 + 1, ValbetraActionActionType.OcrDocument.ToString());
+                            menus.Insert(isLeft ? index / 2 - 1 : index / 2 + 1, ValbetraActionActionType.OcrAsync.ToString());
                             radRibbonBar1.CommandTabs.Insert(isLeft ? (index - 2) : (index + 2), ribbonTabOcrDocument);
                             radRibbonBar1.CommandTabs.Insert(isLeft ? (index - 1) : (index + 3), ribbonTabOcrDocumentSettings);
                             break;
-                        case ValbetraActionActionType.CreateImages:
+                        case ValbetraActionActionType.CreateImage:
                             ribbonTabCreateImageSettings.IsSelected = false;
                             index = radRibbonBar1.CommandTabs.IndexOf(ribbonTabCreateImage);
-                            menus.Remove(ValbetraActionActionType.CreateImages.ToString());
+                            menus.Remove(ValbetraActionActionType.CreateImage.ToString());
                             radRibbonBar1.CommandTabs.Remove(ribbonTabCreateImage);
                             radRibbonBar1.CommandTabs.Remove(ribbonTabCreateImageSettings);
-                            menus.Insert(isLeft ? index / 2 - 1 : index / 2 + 1, ValbetraActionActionType.CreateImages.ToString());
+                            menus.Insert(isLeft ? index / 2 - 1 : index / 2 + 1, ValbetraActionActionType.CreateImage.ToString());
                             radRibbonBar1.CommandTabs.Insert(isLeft ? (index - 2) : (index + 2), ribbonTabCreateImage);
                             radRibbonBar1.CommandTabs.Insert(isLeft ? (index - 1) : (index + 3), ribbonTabCreateImageSettings);
                             break;
-                        case ValbetraActionActionType.ExtractText:
+                        case ValbetraActionActionType.Extract:
                             ribbonTabExtractSettings.IsSelected = false;
                             index = radRibbonBar1.CommandTabs.IndexOf(ribbonTabExtract);
-                            menus.Remove(ValbetraActionActionType.ExtractText.ToString());
+                            menus.Remove(ValbetraActionActionType.Extract.ToString());
                             radRibbonBar1.CommandTabs.Remove(ribbonTabExtract);
                             radRibbonBar1.CommandTabs.Remove(ribbonTabExtractSettings);
-                            menus.Insert(isLeft ? index / 2 - 1 : index / 2 + 1, ValbetraActionActionType.ExtractText.ToString());
+                            menus.Insert(isLeft ? index / 2 - 1 : index / 2 + 1, ValbetraActionActionType.Extract.ToString());
                             radRibbonBar1.CommandTabs.Insert(isLeft ? (index - 2) : (index + 2), ribbonTabExtract);
                             radRibbonBar1.CommandTabs.Insert(isLeft ? (index - 1) : (index + 3), ribbonTabExtractSettings);
                             break;
-                        case ValbetraActionActionType.SplitPdfAtPage:
+                        case ValbetraActionActionType.Split:
                             ribbonTabSplitSettings.IsSelected = false;
                             index = radRibbonBar1.CommandTabs.IndexOf(ribbonTabSplit);
-                            menus.Remove(ValbetraActionActionType.SplitPdfAtPage.ToString());
+                            menus.Remove(ValbetraActionActionType.Split.ToString());
                             radRibbonBar1.CommandTabs.Remove(ribbonTabSplit);
                             radRibbonBar1.CommandTabs.Remove(ribbonTabSplitSettings);
-                            menus.Insert(isLeft ? index / 2 - 1 : index / 2 + 1, ValbetraActionActionType.SplitPdfAtPage.ToString());
+                            menus.Insert(isLeft ? index / 2 - 1 : index / 2 + 1, ValbetraActionActionType.Split.ToString());
                             radRibbonBar1.CommandTabs.Insert(isLeft ? (index - 2) : (index + 2), ribbonTabSplit);
                             radRibbonBar1.CommandTabs.Insert(isLeft ? (index - 1) : (index + 3), ribbonTabSplitSettings);
                             break;
-                        case ValbetraActionActionType.BarCode:
+                        case ValbetraActionActionType.Barcode:
                             ribbonTabBarCodeSettings.IsSelected = false;
                             index = radRibbonBar1.CommandTabs.IndexOf(ribbonTabBarCode);
-                            menus.Remove(ValbetraActionActionType.BarCode.ToString());
+                            menus.Remove(ValbetraActionActionType.Barcode.ToString());
                             radRibbonBar1.CommandTabs.Remove(ribbonTabBarCode);
                             radRibbonBar1.CommandTabs.Remove(ribbonTabBarCodeSettings);
-                            menus.Insert(isLeft ? index / 2 - 1 : index / 2 + 1, ValbetraActionActionType.BarCode.ToString());
+                            menus.Insert(isLeft ? index / 2 - 1 : index / 2 + 1, ValbetraActionActionType.Barcode.ToString());
                             radRibbonBar1.CommandTabs.Insert(isLeft ? (index - 2) : (index + 2), ribbonTabBarCode);
                             radRibbonBar1.CommandTabs.Insert(isLeft ? (index - 1) : (index + 3), ribbonTabBarCodeSettings);
                             break;
@@ -156,23 +156,23 @@ namespace PdfApp
                             radRibbonBar1.CommandTabs.Insert(isLeft ? (index - 2) : (index + 2), ribbonTabSplitByBarcode);
                             radRibbonBar1.CommandTabs.Insert(isLeft ? (index - 1) : (index + 3), ribbonTabSplitByBarcodeSettings);
                             break;
-                        case ValbetraActionActionType.ExecuteJobFlow:
+                        case ValbetraActionActionType.Workflow:
                             ribbonTabJobFlowSettings.IsSelected = false;
                             index = radRibbonBar1.CommandTabs.IndexOf(ribbonTabJobFlow);
-                            menus.Remove(ValbetraActionActionType.ExecuteJobFlow.ToString());
+                            menus.Remove(ValbetraActionActionType.Workflow.ToString());
                             radRibbonBar1.CommandTabs.Remove(ribbonTabJobFlow);
                             radRibbonBar1.CommandTabs.Remove(ribbonTabJobFlowSettings);
-                            menus.Insert(isLeft ? index / 2 - 1 : index / 2 + 1, ValbetraActionActionType.ExecuteJobFlow.ToString());
+                            menus.Insert(isLeft ? index / 2 - 1 : index / 2 + 1, ValbetraActionActionType.Workflow.ToString());
                             radRibbonBar1.CommandTabs.Insert(isLeft ? (index - 2) : (index + 2), ribbonTabJobFlow);
                             radRibbonBar1.CommandTabs.Insert(isLeft ? (index - 1) : (index + 3), ribbonTabJobFlowSettings);
                             break;
-                        case ValbetraActionActionType.SwissQrBill:
+                        case ValbetraActionActionType.SwissQRBill:
                             ribbonTabSwissQRBillSettings.IsSelected = false;
                             index = radRibbonBar1.CommandTabs.IndexOf(ribbonTabSwissQRBill);
-                            menus.Remove(ValbetraActionActionType.SwissQrBill.ToString());
+                            menus.Remove(ValbetraActionActionType.SwissQRBill.ToString());
                             radRibbonBar1.CommandTabs.Remove(ribbonTabSwissQRBill);
                             radRibbonBar1.CommandTabs.Remove(ribbonTabSwissQRBillSettings);
-                            menus.Insert(isLeft ? index / 2 - 1 : index / 2 + 1, ValbetraActionActionType.SwissQrBill.ToString());
+                            menus.Insert(isLeft ? index / 2 - 1 : index / 2 + 1, ValbetraActionActionType.SwissQRBill.ToString());
                             radRibbonBar1.CommandTabs.Insert(isLeft ? (index - 2) : (index + 2), ribbonTabSwissQRBill);
                             radRibbonBar1.CommandTabs.Insert(isLeft ? (index - 1) : (index + 3), ribbonTabSwissQRBillSettings);
                             break;
