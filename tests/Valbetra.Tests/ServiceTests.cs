@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Text;
+using System.Threading.Tasks;
 using AlviRex;
 using GarsaTia;
 using Newtonsoft.Json;
@@ -11,13 +13,67 @@ using Xunit;
 namespace Valbetra.Tests
 {
     /// <summary>
-    /// The service's job flow configs: which plans make a folder watched, which flows a dropped
-    /// file runs, and when the timer reloads. JobConfigRepo is one per process, so the service
-    /// tests share a collection and run one at a time.
+    /// The service (004_GarsaTia) against the API stand-in: the folder job, which plans make a
+    /// folder watched and which flows a dropped file runs, and when the timer reloads. The service's
+    /// state is one per process, so these tests run in the server's collection, one at a time.
     /// </summary>
-    [Collection("Service")]
+    [Collection("ApiServer")]
     public class ServiceTests
     {
+        private readonly ApiServerFixture _server;
+
+        public ServiceTests(ApiServerFixture server)
+        {
+            _server = server;
+        }
+
+        [Fact]
+        public async Task ADroppedPdfRunsThroughThePlansJobFlowIntoTheTargetFolder()
+        {
+            string root = Path.Combine(Path.GetTempPath(), "garsatia-" + Guid.NewGuid().ToString("N"));
+            string source = Directory.CreateDirectory(Path.Combine(root, "in")).FullName;
+            string target = Directory.CreateDirectory(Path.Combine(root, "out")).FullName;
+            var flow = Flow("Stamp incoming", Plan(source, target));
+            flow.ActionFlow.Actions.Add(new ValbetraAction { ActionId = Guid.NewGuid(), ActionType = ValbetraActionActionType.stamp, ActionConfig = "{\"text\":{\"value\":\"SERVICE\"}}" });
+            var jobClient = new JobClient(_server.Client());
+            await jobClient.SaveJobFlowAsync(new JobFlow { JobFlowId = flow.JobFlowId, Name = flow.Name, ActionFlow = flow.ActionFlow });
+            var plan = flow.JobFlowPlans.Single();
+            plan.JobFlowId = flow.JobFlowId;
+            await jobClient.SaveJobFlowPlanAsync(plan);
+            await new UserClient(_server.Client()).SaveUserPreferenceAsync(new UserPreference { PrefKey = "WelvoTec_KeepFile", PreferenceData = "False" });
+            // The settings the app saves for the service (Helper.SaveValbetraSettings' second copy).
+            string settings = ServiceManager.SettingsFilePath;
+            Directory.CreateDirectory(settings.Substring(0, settings.LastIndexOf('\\')));
+            File.WriteAllText(settings, JsonConvert.SerializeObject(new { ApiToken = ApiServerFixture.SeedToken, ApiUri = _server.BaseUri }));
+            Func<Task<bool?>> running = async () => (await jobClient.GetMachinesAsync()).Machines
+                .Single(m => m.MachineIdExt == MachineIdentity.GetMachineId()).Enabled;
+
+            var service = new WinService();
+            service.TestStartupAndStop(new string[0]);
+            try
+            {
+                Assert.True(await running());
+                Assert.False(WinService.IsJobFlowUpdated(ServiceManager.Instance.GetJobFlows(), JobConfigRepo.Instance.JobFlowConfigs));
+                byte[] pdf = Pdf();
+                File.WriteAllBytes(Path.Combine(source, "report.pdf"), pdf);
+                for (int i = 0; i < 120 && (File.Exists(Path.Combine(source, "report.pdf")) || Directory.GetFiles(target).Length == 0); i++)
+                    await Task.Delay(250);
+
+                string result = Assert.Single(Directory.GetFiles(target));
+                Assert.StartsWith("report_", Path.GetFileName(result));
+                Assert.EndsWith(".pdf", result);
+                byte[] stamped = File.ReadAllBytes(result);
+                Assert.StartsWith("%PDF", Encoding.ASCII.GetString(stamped, 0, 4));
+                Assert.NotEqual(pdf, stamped);
+                Assert.False(File.Exists(Path.Combine(source, "report.pdf")));
+            }
+            finally
+            {
+                service.Stop();
+            }
+            Assert.False(await running());
+            Directory.Delete(root, true);
+        }
         internal static JobFlowConfig Flow(string name, params JobFlowPlan[] plans) => new JobFlowConfig
         {
             JobFlowId = Guid.NewGuid(),
@@ -73,6 +129,30 @@ namespace Valbetra.Tests
             var planSwitchedOff = Reloaded();
             ((JobFlowConfig)planSwitchedOff[1]).JobFlowPlans.First().Enabled = false;
             Assert.True(WinService.IsJobFlowUpdated(planSwitchedOff, new List<JobFlow> { a, b }));
+        }
+
+        /// <summary>A one-page PDF with its cross-reference table.</summary>
+        private static byte[] Pdf()
+        {
+            var objects = new[]
+            {
+                "<< /Type /Catalog /Pages 2 0 R >>",
+                "<< /Type /Pages /Kids [3 0 R] /Count 1 >>",
+                "<< /Type /Page /Parent 2 0 R /MediaBox [0 0 200 200] >>",
+            };
+            var pdf = new StringBuilder("%PDF-1.4\n");
+            var offsets = new List<int>();
+            for (int i = 0; i < objects.Length; i++)
+            {
+                offsets.Add(pdf.Length);
+                pdf.Append(i + 1).Append(" 0 obj\n").Append(objects[i]).Append("\nendobj\n");
+            }
+            int xref = pdf.Length;
+            pdf.Append("xref\n0 ").Append(objects.Length + 1).Append("\n0000000000 65535 f \n");
+            foreach (int offset in offsets)
+                pdf.Append(offset.ToString("D10")).Append(" 00000 n \n");
+            pdf.Append("trailer\n<< /Size ").Append(objects.Length + 1).Append(" /Root 1 0 R >>\nstartxref\n").Append(xref).Append("\n%%EOF\n");
+            return Encoding.ASCII.GetBytes(pdf.ToString());
         }
     }
 }

@@ -34,7 +34,7 @@ namespace GarsaTia
             get
             {
                 string localAppData = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData);
-                return localAppData.Substring(0, localAppData.IndexOf("\\") + 1) + @"Temp\ValbeTra\clientsettings.json";
+                return Path.GetFullPath(localAppData.Substring(0, localAppData.IndexOf("\\") + 1) + @"Temp\ValbeTra\clientsettings.json");
             }
         }
 
@@ -54,8 +54,7 @@ namespace GarsaTia
                     if (string.IsNullOrWhiteSpace(settings?.ApiToken))
                         return false;
 
-                    if (Config == null || Config.ApiToken != settings.ApiToken || Config.ApiUri != settings.ApiUri)
-                        Valbetra.Instance.Init(settings.ApiUri, settings.ApiToken);
+                    Valbetra.Instance.Init(settings.ApiUri, settings.ApiToken);
                     Config = new ClientServiceConfig { ApiToken = settings.ApiToken, ApiUri = settings.ApiUri, CancellationToken = cancellationToken };
 
                     if (!SaveMachine(true))
