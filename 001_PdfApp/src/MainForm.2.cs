@@ -63,7 +63,7 @@ namespace PdfApp
                     return ValidatePDF(pdfFilePath, "Please select a PDF files for processing Barcode");
                 case "splitbybarcode":
                     return ValidatePDF(pdfFilePath, "Please select a PDF files for processing Split by barcode");
-                case "swissqrbill":
+                case "swissqrcode":
                     return ValidatePDF(pdfFilePath, "Please select a PDF files for processing Swiss QR bill");
                 default:
                     break;

@@ -215,6 +215,7 @@ namespace Telerik.WinControls.UI
             FlatStyle = FlatStyle.Flat;
             FlatAppearance.BorderSize = 0;
             AutoSize = true;
+            AutoSizeMode = AutoSizeMode.GrowAndShrink;
             Margin = new Padding(1);
             Padding = new Padding(6, 2, 6, 2);
             TabStop = false;
