@@ -354,7 +354,6 @@ namespace PdfApp
             this.Controls.Add(this.radPanelSplash);
             this.Controls.Add(this.radStatusStrip1);
             this.KeyPreview = true;
-            this.MaximizeBox = false;
             this.Name = "MainForm";
             this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "ValbeTra";

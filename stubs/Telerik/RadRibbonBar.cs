@@ -225,6 +225,7 @@ namespace Telerik.WinControls.UI
                 backstage = value;
                 if (value != null)
                     value.Ribbon = this;
+                UpdateStrip();
             }
         }
 
@@ -449,11 +450,12 @@ namespace Telerik.WinControls.UI
             UpdateContent();
             content.Dock = DockStyle.None;
             form.Controls.Add(content);
+            if (!RibbonBarElement.Popup.IsPopupOpen)
+                Application.AddMessageFilter(this);
             RibbonBarElement.Popup.IsPopupOpen = true;
             PlacePopup();
             content.Visible = true;
             content.BringToFront();
-            Application.AddMessageFilter(this);
             RibbonBarElement.Popup.RaiseOpened();
         }
 
