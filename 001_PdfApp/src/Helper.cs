@@ -84,9 +84,9 @@ namespace PdfApp
             }
             File.WriteAllText(fullFilePath, JsonConvert.SerializeObject(clientConfig));
 
-            if (!System.IO.Directory.Exists(displayLabel + @"Temp\ValbeTra"))
+            if (!System.IO.Directory.Exists(displayLabel + Path.Combine("Temp", "ValbeTra")))
             {
-                System.IO.Directory.CreateDirectory(displayLabel + @"Temp\ValbeTra");
+                System.IO.Directory.CreateDirectory(displayLabel + Path.Combine("Temp", "ValbeTra"));
             }
             // The second copy sits at a fixed drive-root path, separate from the user's temp
             // folder. GetValbetraSettings reads only the first copy.
