@@ -13,12 +13,7 @@ using Telerik.WinControls.UI.Data;
 
 namespace Telerik.WinControls.UI.Data
 {
-    public class PositionChangedEventArgs : EventArgs
-    {
-        public PositionChangedEventArgs(int position) { Position = position; }
-
-        public int Position { get; }
-    }
+    public class PositionChangedEventArgs : EventArgs { }
 
     public delegate void PositionChangedEventHandler(object sender, PositionChangedEventArgs e);
 }
@@ -33,12 +28,11 @@ namespace Telerik.WinControls.UI
 
         public RadListDataItem() { }
         public RadListDataItem(string text) { this.text = text; }
-        public RadListDataItem(string text, object value) : this(text) { Value = value; }
 
         public RadDropDownList Owner { get; internal set; }
 
         /// <summary>The data source entry the item shows, or null for an item added by hand.</summary>
-        public object DataBoundItem { get; internal set; }
+        internal object DataBoundItem { get; set; }
 
         public string Text
         {
@@ -66,8 +60,6 @@ namespace Telerik.WinControls.UI
             }
         }
 
-        public object Tag { get; set; }
-
         internal static object Member(object entry, string member)
         {
             if (string.IsNullOrEmpty(member))
@@ -86,7 +78,6 @@ namespace Telerik.WinControls.UI
 
         public RadCheckedListDataItem() { }
         public RadCheckedListDataItem(string text) : base(text) { }
-        public RadCheckedListDataItem(string text, bool isChecked) : base(text) { this.isChecked = isChecked; }
 
         public bool Checked
         {
@@ -109,14 +100,6 @@ namespace Telerik.WinControls.UI
         private readonly RadDropDownList owner;
 
         internal RadListDataItemCollection(RadDropDownList owner) { this.owner = owner; }
-
-        public void AddRange(IEnumerable<RadListDataItem> items)
-        {
-            foreach (var item in items)
-                Add(item);
-        }
-
-        public void Add(string text) => Add(owner.CreateItem(text));
 
         protected override void InsertItem(int index, RadListDataItem item)
         {
@@ -167,7 +150,6 @@ namespace Telerik.WinControls.UI
     /// <summary>A row of the drop-down list, as handed to item formatting.</summary>
     public class RadListVisualItem : LightVisualElement
     {
-        public RadListDataItem Data { get; set; }
         public bool UseDefaultDisabledPaint { get; set; } = true;
     }
 
@@ -304,7 +286,7 @@ namespace Telerik.WinControls.UI
         protected override void OnSelectedIndexChanged(EventArgs e)
         {
             base.OnSelectedIndexChanged(e);
-            SelectedIndexChanged?.Invoke(this, new PositionChangedEventArgs(SelectedIndex));
+            SelectedIndexChanged?.Invoke(this, new PositionChangedEventArgs());
         }
     }
 
@@ -319,7 +301,7 @@ namespace Telerik.WinControls.UI
 
     /// <summary>
     /// A drop-down list whose items have check marks. Picking an item in the list checks or
-    /// unchecks it; the text is the checked items' texts joined by the separator.
+    /// unchecks it.
     /// </summary>
     public class RadCheckedDropDownList : RadDropDownList
     {
@@ -330,21 +312,8 @@ namespace Telerik.WinControls.UI
 
         public event RadCheckedListDataItemEventHandler ItemCheckedChanged;
 
-        public string TextSeparator { get; set; } = ";";
-
         public IEnumerable<RadCheckedListDataItem> CheckedItems
             => Items.OfType<RadCheckedListDataItem>().Where(i => i.Checked).ToList();
-
-        public override string Text
-        {
-            get => Items == null ? "" : string.Join(TextSeparator, CheckedItems.Select(i => i.Text));
-            set
-            {
-                var texts = new HashSet<string>((value ?? "").Split(new[] { TextSeparator }, StringSplitOptions.RemoveEmptyEntries).Select(t => t.Trim()));
-                foreach (RadCheckedListDataItem item in Items.OfType<RadCheckedListDataItem>())
-                    item.Checked = texts.Contains(item.Text);
-            }
-        }
 
         internal override RadListDataItem CreateItem(string text) => new RadCheckedListDataItem(text);
 

@@ -3,16 +3,10 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Telerik.WinControls.Enumerations;
 
 namespace Telerik.WinControls.UI
 {
-    public class StateChangedEventArgs : EventArgs
-    {
-        public StateChangedEventArgs(ToggleState toggleState) { ToggleState = toggleState; }
-
-        public ToggleState ToggleState { get; }
-    }
+    public class StateChangedEventArgs : EventArgs { }
 
     public delegate void StateChangedEventHandler(object sender, StateChangedEventArgs args);
 
@@ -33,12 +27,6 @@ namespace Telerik.WinControls.UI
             set => CheckState = value ? CheckState.Checked : CheckState.Unchecked;
         }
 
-        public ToggleState ToggleState
-        {
-            get => CheckState == CheckState.Checked ? ToggleState.On : CheckState == CheckState.Indeterminate ? ToggleState.Indeterminate : ToggleState.Off;
-            set => CheckState = value == ToggleState.On ? CheckState.Checked : value == ToggleState.Indeterminate ? CheckState.Indeterminate : CheckState.Unchecked;
-        }
-
         public RootRadElement RootElement => ElementTrees.Of(this);
         public string ThemeName { get; set; } = "";
         public virtual void BeginInit() { }
@@ -47,7 +35,7 @@ namespace Telerik.WinControls.UI
         protected override void OnCheckStateChanged(EventArgs e)
         {
             base.OnCheckStateChanged(e);
-            ToggleStateChanged?.Invoke(this, new StateChangedEventArgs(ToggleState));
+            ToggleStateChanged?.Invoke(this, new StateChangedEventArgs());
         }
     }
 
@@ -84,8 +72,6 @@ namespace Telerik.WinControls.UI
             base.Text = offText;
         }
 
-        public event EventHandler ValueChanged;
-
         public bool Value { get => Checked; set => Checked = value; }
 
         public string OnText { get => onText; set { onText = value; ShowState(); } }
@@ -100,7 +86,6 @@ namespace Telerik.WinControls.UI
         {
             base.OnCheckedChanged(e);
             ShowState();
-            ValueChanged?.Invoke(this, e);
         }
 
         private void ShowState() => base.Text = Checked ? onText : offText;

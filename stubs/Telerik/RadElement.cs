@@ -33,8 +33,6 @@ namespace Telerik.WinControls
 
         public static RadProperty Register(string name, Type propertyType, Type ownerType, object defaultValue)
             => new RadProperty(name, propertyType, ownerType, defaultValue);
-
-        public override string ToString() => OwnerType.Name + "." + Name;
     }
 
     public class RadElement : INotifyPropertyChanged
@@ -42,13 +40,11 @@ namespace Telerik.WinControls
         public static readonly RadProperty VisibilityProperty = RadProperty.Register("Visibility", typeof(ElementVisibility), typeof(RadElement), ElementVisibility.Visible);
         public static readonly RadProperty EnabledProperty = RadProperty.Register("Enabled", typeof(bool), typeof(RadElement), true);
         public static readonly RadProperty PaddingProperty = RadProperty.Register("Padding", typeof(Padding), typeof(RadElement), Padding.Empty);
-        public static readonly RadProperty MarginProperty = RadProperty.Register("Margin", typeof(Padding), typeof(RadElement), Padding.Empty);
         public static readonly RadProperty BorderThicknessProperty = RadProperty.Register("BorderThickness", typeof(Padding), typeof(RadElement), Padding.Empty);
         public static readonly RadProperty ForeColorProperty = RadProperty.Register("ForeColor", typeof(Color), typeof(RadElement), Color.Empty);
         public static readonly RadProperty BackColorProperty = RadProperty.Register("BackColor", typeof(Color), typeof(RadElement), Color.Empty);
         public static readonly RadProperty FontProperty = RadProperty.Register("Font", typeof(Font), typeof(RadElement), null);
         public static readonly RadProperty SizeProperty = RadProperty.Register("Size", typeof(Size), typeof(RadElement), Size.Empty);
-        public static readonly RadProperty StretchHorizontallyProperty = RadProperty.Register("StretchHorizontally", typeof(bool), typeof(RadElement), true);
         public static readonly RadProperty StretchVerticallyProperty = RadProperty.Register("StretchVertically", typeof(bool), typeof(RadElement), true);
         public static readonly RadProperty AutoSizeProperty = RadProperty.Register("AutoSize", typeof(bool), typeof(RadElement), true);
         public static readonly RadProperty ZIndexProperty = RadProperty.Register("ZIndex", typeof(int), typeof(RadElement), 0);
@@ -60,7 +56,6 @@ namespace Telerik.WinControls
         public event PropertyChangedEventHandler PropertyChanged;
 
         public string Name { get; set; } = "";
-        public object Tag { get; set; }
         public RadElement Parent { get; internal set; }
 
         public RadElementCollection Children => children ?? (children = new RadElementCollection(this));
@@ -71,13 +66,11 @@ namespace Telerik.WinControls
         public ElementVisibility Visibility { get => (ElementVisibility)GetValue(VisibilityProperty); set => SetValue(VisibilityProperty, value); }
         public bool Enabled { get => (bool)GetValue(EnabledProperty); set => SetValue(EnabledProperty, value); }
         public Padding Padding { get => (Padding)GetValue(PaddingProperty); set => SetValue(PaddingProperty, value); }
-        public Padding Margin { get => (Padding)GetValue(MarginProperty); set => SetValue(MarginProperty, value); }
         public Padding BorderThickness { get => (Padding)GetValue(BorderThicknessProperty); set => SetValue(BorderThicknessProperty, value); }
         public Color ForeColor { get => (Color)GetValue(ForeColorProperty); set => SetValue(ForeColorProperty, value); }
         public Color BackColor { get => (Color)GetValue(BackColorProperty); set => SetValue(BackColorProperty, value); }
         public Font Font { get => (Font)GetValue(FontProperty) ?? ElementTreeControl?.Font ?? Control.DefaultFont; set => SetValue(FontProperty, value); }
         public Size Size { get => (Size)GetValue(SizeProperty); set => SetValue(SizeProperty, value); }
-        public bool StretchHorizontally { get => (bool)GetValue(StretchHorizontallyProperty); set => SetValue(StretchHorizontallyProperty, value); }
         public bool StretchVertically { get => (bool)GetValue(StretchVerticallyProperty); set => SetValue(StretchVerticallyProperty, value); }
         public bool AutoSize { get => (bool)GetValue(AutoSizeProperty); set => SetValue(AutoSizeProperty, value); }
         public int ZIndex { get => (int)GetValue(ZIndexProperty); set => SetValue(ZIndexProperty, value); }
@@ -98,8 +91,6 @@ namespace Telerik.WinControls
             OnPropertyChanged(property.Name);
         }
 
-        public void ResetValue(RadProperty property) => ResetValue(property, ValueResetFlags.All);
-
         public void ResetValue(RadProperty property, ValueResetFlags flags)
         {
             if (flags != ValueResetFlags.None && values.Remove(property))
@@ -117,14 +108,6 @@ namespace Telerik.WinControls
         private readonly RadElement owner;
 
         public RadElementCollection(RadElement owner) { this.owner = owner; }
-
-        public RadElement Owner => owner;
-
-        public void AddRange(params RadElement[] elements)
-        {
-            foreach (var element in elements)
-                Add(element);
-        }
 
         protected override void InsertItem(int index, RadElement item)
         {

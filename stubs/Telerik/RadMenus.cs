@@ -78,7 +78,6 @@ namespace Telerik.WinControls.UI
     {
         public RadMenuItem() { }
         public RadMenuItem(string text) : base(text) { }
-        public RadMenuItem(string text, object tag) : base(text) { Tag = tag; }
 
         public RadItemOwnerCollection Items { get; } = new RadItemOwnerCollection();
     }
@@ -128,11 +127,7 @@ namespace Telerik.WinControls.UI
         }
     }
 
-    public class RadLabelElement : RadItem
-    {
-        public RadLabelElement() { }
-        public RadLabelElement(string text) : base(text) { }
-    }
+    public class RadLabelElement : RadItem { }
 
     public class RadButtonElement : RadItem
     {
@@ -160,8 +155,8 @@ namespace Telerik.WinControls.UI
 
     /// <summary>
     /// A small topmost window at the bottom right of the screen showing a caption and a text;
-    /// the HTML-like markup of both is shown as plain text. It closes on a click or after
-    /// AutoCloseDelay seconds.
+    /// the HTML-like markup of both is shown as plain text. It closes on a click or after ten
+    /// seconds.
     /// </summary>
     public class RadDesktopAlert : Component
     {
@@ -172,9 +167,6 @@ namespace Telerik.WinControls.UI
 
         public string CaptionText { get; set; } = "";
         public string ContentText { get; set; } = "";
-        public bool AutoClose { get; set; } = true;
-        public int AutoCloseDelay { get; set; } = 10;
-        public Size FixedSize { get; set; } = new Size(329, 120);
         public string ThemeName { get; set; } = "";
 
         public void Show()
@@ -187,20 +179,17 @@ namespace Telerik.WinControls.UI
                 ShowInTaskbar = false,
                 TopMost = true,
                 Text = PlainText(CaptionText),
-                Size = FixedSize,
+                Size = new Size(329, 120),
             };
             var content = new Label { Dock = DockStyle.Fill, Text = PlainText(ContentText), Padding = new Padding(8) };
             content.Click += (s, e) => Hide();
             window.Controls.Add(content);
             Rectangle area = Screen.PrimaryScreen.WorkingArea;
             window.Location = new Point(area.Right - window.Width - 8, area.Bottom - window.Height - 8);
-            if (AutoClose)
-            {
-                var timer = new Timer { Interval = Math.Max(1, AutoCloseDelay) * 1000 };
-                timer.Tick += (s, e) => { timer.Dispose(); Hide(); };
-                window.FormClosed += (s, e) => timer.Dispose();
-                timer.Start();
-            }
+            var timer = new Timer { Interval = 10000 };
+            timer.Tick += (s, e) => { timer.Dispose(); Hide(); };
+            window.FormClosed += (s, e) => timer.Dispose();
+            timer.Start();
             window.Show();
         }
 

@@ -15,20 +15,8 @@ namespace Telerik.WinControls
         public static DialogResult Show(string text)
             => Show(null, text, "", MessageBoxButtons.OK, RadMessageIcon.None);
 
-        public static DialogResult Show(string text, string caption)
-            => Show(null, text, caption, MessageBoxButtons.OK, RadMessageIcon.None);
-
         public static DialogResult Show(IWin32Window parent, string text)
             => Show(parent, text, "", MessageBoxButtons.OK, RadMessageIcon.None);
-
-        public static DialogResult Show(IWin32Window parent, string text, string caption)
-            => Show(parent, text, caption, MessageBoxButtons.OK, RadMessageIcon.None);
-
-        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, RadMessageIcon icon)
-            => Show(null, text, caption, buttons, icon);
-
-        public static DialogResult Show(IWin32Window parent, string text, string caption, MessageBoxButtons buttons)
-            => Show(parent, text, caption, buttons, RadMessageIcon.None);
 
         public static DialogResult Show(IWin32Window parent, string text, string caption, MessageBoxButtons buttons, RadMessageIcon icon)
         {

@@ -7,9 +7,7 @@ using Telerik.WinControls.Enumerations;
 
 namespace Telerik.WinControls.UI
 {
-    public class BaseWaitingBarIndicatorElement : RadElement { }
-
-    public class SegmentedRingWaitingBarIndicatorElement : BaseWaitingBarIndicatorElement { }
+    public class SegmentedRingWaitingBarIndicatorElement : RadElement { }
 
     public class RadWaitingBar : RadControl
     {
@@ -39,7 +37,7 @@ namespace Telerik.WinControls.UI
             set => timer.Interval = Math.Max(1, (100 - Math.Max(0, Math.Min(100, value))) * 5 + 1);
         }
 
-        public bool IsWaiting => timer.Enabled;
+        private bool IsWaiting => timer.Enabled;
 
         public void StartWaiting()
         {
