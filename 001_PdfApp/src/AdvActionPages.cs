@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using Telerik.WinControls.UI;
 using WelvoTec;
@@ -23,7 +24,14 @@ namespace PdfApp
             _initValues = initValues;
             Color pageColor = Color.FromArgb(32, 32, 32);
             radPanel1 = new RadPanel { Name = "radPanel1", BackColor = pageColor, Location = new Point(0, 0), Size = new Size(621, 106), ThemeName = "VisualStudio2012Dark" };
-            settingsControl.Location = new Point(0, 0);
+            // The ribbon control is wider than the page; it moves left, where it has room, so that
+            // its last field is seen whole.
+            int left = settingsControl.Controls.Cast<Control>().Select(c => c.Left).DefaultIfEmpty(0).Min();
+            int right = settingsControl.Controls.Cast<Control>().Select(c => c.Right).DefaultIfEmpty(0).Max();
+            settingsControl.Location = new Point(-Math.Max(0, Math.Min(left - 10, right - 610)), 0);
+            settingsControl.BackColor = pageColor;
+            foreach (RadCheckBox checkBox in settingsControl.Controls.OfType<RadCheckBox>())
+                checkBox.ForeColor = Color.White;
             radPanel1.Controls.Add(settingsControl);
             radPanel2 = new RadPanel { Name = "radPanel2", BackColor = pageColor, Location = new Point(0, 107), Size = new Size(621, 346), ThemeName = "VisualStudio2012Dark" };
             menuNavigation1 = new MenuNavigation { Name = "menuNavigation1", BackColor = pageColor, Location = new Point(339, 409), Margin = new Padding(0) };

@@ -34,6 +34,7 @@ namespace PdfApp
         internal void InitValues(ValbetraActionActionType actionType, UserControl owner)
         {
             _actionType = actionType;
+            ToggleButtons();
         }
 
         /// <summary>
