@@ -565,10 +565,18 @@ namespace Telerik.WinControls.UI
 
         internal void OnRowExpanding(VirtualGridRowExpandingEventArgs e) => RowExpanding?.Invoke(this, e);
 
+        /// <summary>Marks the rows for a new layout and repaints; from a worker thread the repaint is posted to the UI thread.</summary>
         internal void RequestLayout()
         {
             layoutDirty = true;
-            if (!IsDisposed)
+            if (IsDisposed)
+                return;
+            if (InvokeRequired)
+            {
+                if (IsHandleCreated)
+                    BeginInvoke((MethodInvoker)Invalidate);
+            }
+            else
                 Invalidate();
         }
 
