@@ -1,0 +1,176 @@
+using System;
+using System.Collections.Generic;
+using System.Configuration;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Newtonsoft.Json;
+using PdfApp;
+using PdfApp.Model;
+using Xunit;
+
+namespace Valbetra.Tests
+{
+    /// <summary>
+    /// The app in this test process, for the tests of the "App" collection: its own API stand-in,
+    /// its own temp folder (TMPDIR, so the saved settings and the result folders stay there), and
+    /// one STA UI thread with a message loop (Application.Run) on which MainForm is built and the
+    /// tests' code runs. The app's three addresses (app.config) point at the stand-in.
+    /// </summary>
+    public sealed class AppFixture : IDisposable
+    {
+        private readonly Thread _ui;
+        private Control _marshal;
+
+        public ApiServerFixture Server { get; } = new ApiServerFixture();
+
+        /// <summary>
+        /// The app's temp folder: Path.GetTempPath of this process, which Mono reads once from
+        /// TMPDIR; the test project's run settings set it to tests/Valbetra.Tests/bin/apptemp.
+        /// </summary>
+        public string Temp { get; }
+
+        public MainForm Form { get; private set; }
+
+        public AppFixture()
+        {
+            Temp = Path.GetTempPath();
+            SetAppSetting("ValbetraApiUrl", Server.BaseUri);
+            SetAppSetting("ConnectivityCheckUrl", Server.BaseUri + "ping");
+            SetAppSetting("UpdateManifestUrl", Server.BaseUri + "update/manifest.xml");
+
+            var ready = new ManualResetEventSlim();
+            _ui = new Thread(() =>
+            {
+                _marshal = new Control();
+                _marshal.CreateControl();
+                ready.Set();
+                Application.Run(new ApplicationContext());
+            }) { IsBackground = true, Name = "app UI" };
+            _ui.SetApartmentState(ApartmentState.STA);
+            _ui.Start();
+            ready.Wait();
+            Start();
+        }
+
+        /// <summary>
+        /// (Re)starts the app as Program does: a new MainForm, shown; it waits until the window
+        /// shows the main panel (signed in) or, when not signed in, the sign-in screen. signedIn
+        /// writes the saved settings with the seed token first, else they are removed.
+        /// </summary>
+        public void Start(bool signedIn = true, string action = null, params string[] files)
+        {
+            Ui(f => { f?.Close(); f?.Dispose(); });
+            var saved = Path.Combine(Temp, "ValbeTra", "clientsettings.json");
+            Directory.CreateDirectory(Path.GetDirectoryName(saved));
+            if (signedIn)
+                File.WriteAllText(saved, JsonConvert.SerializeObject(new ValbetraSettings { ApiToken = ApiServerFixture.SeedToken, ApiUri = Server.BaseUri }));
+            else
+                File.Delete(saved);
+            _marshal.Invoke((Action)(() =>
+            {
+                Form = new MainForm(action, files.ToList());
+                Form.Show();
+            }));
+            WaitFor(f => f.Visible && (Field<Control>(f, "radPanelMain").Visible
+                || Field<Control>(f, "radPanelSplash").Controls.Cast<Control>().Any(c => !(c is SplashNew))), "the window");
+        }
+
+        /// <summary>
+        /// Sets a value of ConfigurationManager.AppSettings for this process: Mono builds that
+        /// collection anew from the cached configuration's appSettings section on each read.
+        /// </summary>
+        public static void SetAppSetting(string key, string value)
+        {
+            var system = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            var config = (Configuration)system.GetType().GetProperty("Configuration", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(system);
+            config.AppSettings.Settings.Remove(key);
+            config.AppSettings.Settings.Add(key, value);
+        }
+
+        /// <summary>Runs code on the UI thread and gives its result.</summary>
+        public T Ui<T>(Func<MainForm, T> code)
+        {
+            return (T)_marshal.Invoke(code, Form);
+        }
+
+        public void Ui(Action<MainForm> code)
+        {
+            _marshal.Invoke(code, Form);
+        }
+
+        /// <summary>Waits (on the test thread) until the condition holds on the UI thread.</summary>
+        public void WaitFor(Func<MainForm, bool> condition, string what, int seconds = 60)
+        {
+            for (var deadline = DateTime.UtcNow.AddSeconds(seconds); !Ui(condition); Thread.Sleep(100))
+            {
+                if (DateTime.UtcNow > deadline)
+                    throw new TimeoutException("Waited in vain for " + what);
+            }
+        }
+
+        /// <summary>The grid's rows (MainForm.ddFiles), read on the UI thread.</summary>
+        public List<PdfFile> Rows
+        {
+            get { return Ui(f => Field<List<PdfFile>>(f, "ddFiles").ToList()); }
+        }
+
+        /// <summary>A private field of the app's object (a control of MainForm, say).</summary>
+        public static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).GetValue(owner);
+        }
+
+        /// <summary>
+        /// Waits until no row and no child row is being worked on (status empty, "Finished" or
+        /// "Error: ..."), and gives the rows.
+        /// </summary>
+        public List<PdfFile> WaitForRows(int seconds = 120)
+        {
+            Func<PdfFile, bool> done = r => string.IsNullOrEmpty(r.Status) || r.Status == "Finished" || r.Status.StartsWith("Error");
+            WaitFor(f => Rows.All(r => done(r) && (r.InnerFiles ?? new List<PdfFile>()).All(done)), "the rows to be done", seconds);
+            return Rows;
+        }
+
+        /// <summary>
+        /// Runs code on the UI thread that opens a message box, and gives the box's text after
+        /// closing it (null when none opened within the time).
+        /// </summary>
+        public string Message(Action<MainForm> code, int seconds = 30)
+        {
+            _marshal.BeginInvoke(code, Form);
+            for (var deadline = DateTime.UtcNow.AddSeconds(seconds); DateTime.UtcNow < deadline; Thread.Sleep(100))
+            {
+                var text = Ui(f =>
+                {
+                    var box = Application.OpenForms.Cast<Form>().FirstOrDefault(o => o.GetType().Name == "MessageBoxForm");
+                    if (box == null)
+                        return null;
+                    var message = (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
+                    box.Close();
+                    return message;
+                });
+                if (text != null)
+                    return text;
+            }
+            return null;
+        }
+
+        public void Dispose()
+        {
+            try
+            {
+                Ui(f => { f?.Close(); Application.ExitThread(); });
+            }
+            catch (Exception) { }
+            Server.Dispose();
+        }
+    }
+
+    [CollectionDefinition("App")]
+    public class AppCollection : ICollectionFixture<AppFixture>
+    {
+    }
+}
