@@ -194,7 +194,7 @@ namespace PdfApp
                             Name = ddFile.Name,
                             PageNr = ddFile.PageNr,
                             Parent = ddFile.Parent,
-                            ReferedFile = ddFile.Action == "Image" ? ddFile : ddFile.ReferedFile,
+                            ReferedFile = string.Equals(ddFile.Action, "Image", StringComparison.OrdinalIgnoreCase) ? ddFile : ddFile.ReferedFile,
                             Size = ddFile.Size,
                             Status = ddFile.Status,
                             UploadPercent = ddFile.UploadPercent,

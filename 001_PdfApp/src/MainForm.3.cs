@@ -186,6 +186,9 @@ namespace PdfApp
                             // The exception text becomes the row status, so the failure shows in
                             // the grid instead of closing the task silently.
                             ddfile.Status = "Error: " + ex.Message;
+                            // As on success, the cleared action takes the parent out of
+                            // "Spliting"; the parent row then shows the error.
+                            ddfile.Action = null;
 
                             if (parentFile != null)
                                 UpdateDdFile(ddfile, parentFile);
@@ -1014,7 +1017,7 @@ namespace PdfApp
 
                 PdfFile f = getFile(ddFiles, file);
                 f.Action = String.Empty;
-                f.Status = String.Empty;
+                f.Status = ddFile.Status != null && ddFile.Status.StartsWith("Error") ? ddFile.Status : String.Empty;
                 isexapand = true;
             }
             else if (parentFile != null)
@@ -1032,7 +1035,7 @@ namespace PdfApp
                     fd.PageNr = ddFile.PageNr;
                     fd.UploadPercent = ddFile.UploadPercent;
                 }
-                else if (ddFile.Action == "Image")
+                else if (string.Equals(ddFile.Action, "Image", StringComparison.OrdinalIgnoreCase))
                 {
                     // Image results are attached under the top-level row, even when they started
                     // from a child.
@@ -1059,6 +1062,7 @@ namespace PdfApp
                     }
 
                     fd.InnerFiles.Add(ddFile);
+                    isexapand = true;
                 }
             }
             radGridView1.RowCount = ddFiles.Count;
