@@ -45,11 +45,11 @@ namespace PdfApp
 
         public OptimizeAction OptimizeAction { get; set; } = new OptimizeAction { Profile = OptimizeActionProfile.Default };
         public ConvertToPdfAction ConvertToPdfAction { get; set; } = new ConvertToPdfAction();
-        public PdfAAction PdfAAction { get; set; } = new PdfAAction();
+        public PdfAAction PdfAAction { get; set; } = new PdfAAction { Compliance = PdfAActionCompliance.PdfA1b, OutputIntentProfile = PdfAActionOutputIntentProfile.SRgb };
         public ConvertFromPdfAction ConvertFromPdfAction { get; set; } = new ConvertFromPdfAction();
         public ExtractAction ExtractAction { get; set; } = new ExtractAction();
-        public ImageAction ImageAction { get; set; } = new ImageAction();
-        public StampAction StampAction { get; set; } = new StampAction();
+        public ImageAction ImageAction { get; set; } = new ImageAction { ImageExtension = ImageActionImageExtension.Png };
+        public StampAction StampAction { get; set; } = new StampAction { AlignX = StampActionAlignX.Left, AlignY = StampActionAlignY.Top };
         public SplitAction SplitAction { get; set; } = new SplitAction();
         public ReadBarcodeAction ReadBarcodeAction { get; set; } = new ReadBarcodeAction();
         public SplitByBarcodeAction SplitByBarcodeAction { get; set; } = new SplitByBarcodeAction { BarcodeFilter = SplitByBarcodeActionBarcodeFilter.All, BarcodeType = SplitByBarcodeActionBarcodeType.All };
