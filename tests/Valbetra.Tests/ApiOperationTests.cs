@@ -26,7 +26,7 @@ namespace Valbetra.Tests
         }
 
         /// <summary>A PDF whose page n reads "Page n"; a page of barcodes also carries a Code 128 barcode.</summary>
-        private static byte[] Pdf(int pageCount, Dictionary<int, string> barcodes = null, int repeat = 1)
+        internal static byte[] Pdf(int pageCount, Dictionary<int, string> barcodes = null, int repeat = 1)
         {
             var objects = new List<string> { "<< /Type /Catalog /Pages 2 0 R >>", null, "<< /Type /Font /Subtype /Type1 /BaseFont /Helvetica >>" };
             var kids = new List<string>();

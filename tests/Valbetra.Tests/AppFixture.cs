@@ -134,6 +134,45 @@ namespace Valbetra.Tests
             return Rows;
         }
 
+        /// <summary>Writes a file of the test into the temp folder's "files" and gives its path.</summary>
+        public string WriteFile(string name, byte[] data)
+        {
+            var path = Path.Combine(Temp, "files", name);
+            Directory.CreateDirectory(Path.GetDirectoryName(path));
+            File.WriteAllBytes(path, data);
+            return path;
+        }
+
+        /// <summary>Drops files on the grid as Explorer does (DragDrop with FileDrop data).</summary>
+        public void Drop(params string[] paths)
+        {
+            var data = new DataObject(DataFormats.FileDrop, paths);
+            Ui(f => Call(f, "radGridView1_DragDrop", null, new DragEventArgs(data, 0, 0, 0, DragDropEffects.All, DragDropEffects.All)));
+        }
+
+        /// <summary>Selects top-level rows of the grid, as clicks (with Ctrl) do.</summary>
+        public void Select(params int[] rows)
+        {
+            Ui(f =>
+            {
+                var grid = Field<Telerik.WinControls.UI.RadVirtualGrid>(f, "radGridView1");
+                foreach (var row in rows)
+                    Call(grid.Selection, "Select", row, 0, grid.MasterViewInfo, false, row != rows[0]);
+            });
+        }
+
+        /// <summary>Clicks a ribbon tab, named by its MainForm field (e.g. "ribbonTabOptimize").</summary>
+        public void ClickTab(string tab)
+        {
+            Ui(f => Call(Field<Telerik.WinControls.UI.RadRibbonBar>(f, "radRibbonBar1"), "SelectTab", Field<object>(f, tab)));
+        }
+
+        /// <summary>Calls a private method of the app's object.</summary>
+        public static object Call(object owner, string name, params object[] args)
+        {
+            return owner.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).Invoke(owner, args);
+        }
+
         /// <summary>
         /// Runs code on the UI thread that opens a message box, and gives the box's text after
         /// closing it (null when none opened within the time).
