@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using Newtonsoft.Json;
 using UglyToad.PdfPig;
 using UglyToad.PdfPig.Content;
@@ -19,23 +20,26 @@ namespace Valbetra.Tests
             _server = server;
         }
 
-        [Fact]
-        public void ExplorerDirectSwitch_RunsTheActionWithNoWindow_ResultsBesideTheSource()
+        /// <summary>
+        /// Runs Valbetra.exe "&lt;temp&gt;/report.pdf" -&lt;switch&gt; (a PDF of two pages) as the Explorer menu starts it,
+        /// with its own temp folder, signed in (the saved token) or not; gives that folder.
+        /// </summary>
+        private string RunExplorerSwitch(string switchName, bool signedIn)
         {
             // The saved settings sit in <temp>\ValbeTra\clientsettings.json; TMPDIR gives the app its own temp.
             var temp = Path.Combine(Path.GetTempPath(), "valbetra-app-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(Path.Combine(temp, "ValbeTra"));
-            File.WriteAllText(Path.Combine(temp, "ValbeTra", "clientsettings.json"),
-                JsonConvert.SerializeObject(new { ApiToken = ApiServerFixture.SeedToken, ApiUri = _server.BaseUri }));
+            if (signedIn)
+                File.WriteAllText(Path.Combine(temp, "ValbeTra", "clientsettings.json"),
+                    JsonConvert.SerializeObject(new { ApiToken = ApiServerFixture.SeedToken, ApiUri = _server.BaseUri }));
             var builder = new PdfDocumentBuilder();
             builder.AddPage(PageSize.A4);
             builder.AddPage(PageSize.A4);
             var source = Path.Combine(temp, "report.pdf");
             File.WriteAllBytes(source, builder.Build());
 
-            // As the Explorer menu starts it: Valbetra.exe "<file>" -<switch>.
             var exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Valbetra.exe");
-            var start = new ProcessStartInfo("mono", $"\"{exe}\" \"{source}\" -split_direct_recurring_1") { UseShellExecute = false };
+            var start = new ProcessStartInfo("mono", $"\"{exe}\" \"{source}\" -{switchName}") { UseShellExecute = false };
             start.EnvironmentVariables["TMPDIR"] = temp;
             start.EnvironmentVariables["HOME"] = temp;
             start.EnvironmentVariables["MONO_IOMAP"] = "all";
@@ -44,12 +48,61 @@ namespace Valbetra.Tests
                 Assert.True(process.WaitForExit(120000), "Valbetra.exe did not end (a window was opened?)");
                 Assert.Equal(0, process.ExitCode);
             }
+            return temp;
+        }
 
+        [Fact]
+        public void ExplorerDirectSwitch_RunsTheActionWithNoWindow_ResultsBesideTheSource()
+        {
+            var temp = RunExplorerSwitch("split_direct_recurring_1", true);
             foreach (var part in new[] { "report_1.pdf", "report_2.pdf" })
             {
                 using (var pdf = PdfDocument.Open(Path.Combine(temp, part)))
                     Assert.Equal(1, pdf.NumberOfPages);
             }
+        }
+
+        /// <summary>A direct switch with no saved token (not signed in), or one the app doesn't know, writes nothing.</summary>
+        [Theory]
+        [InlineData("split_direct_recurring_1", false)]
+        [InlineData("split_direct_recuring_1", true)]
+        public void ExplorerDirectSwitch_NotSignedInOrUnknown_WritesNothing(string switchName, bool signedIn)
+        {
+            var temp = RunExplorerSwitch(switchName, signedIn);
+            Assert.Equal(new[] { "report.pdf" }, Directory.GetFiles(temp).Select(Path.GetFileName));
+        }
+    }
+}
+
+namespace Valbetra.Tests
+{
+    /// <summary>Job 10: an app switch of the Explorer menu opens the window with the file in the grid and the action run.</summary>
+    [Collection("App")]
+    public class AppStartSwitchTests
+    {
+        private readonly AppFixture _app;
+
+        public AppStartSwitchTests(AppFixture app)
+        {
+            _app = app;
+        }
+
+        [Fact]
+        public void ExplorerAppSwitch_OpensWithTheFileInTheGrid_AndRunsTheAction()
+        {
+            var builder = new PdfDocumentBuilder();
+            for (var i = 0; i < 3; i++)
+                builder.AddPage(PageSize.A4);
+            var source = _app.WriteFile("explorer.pdf", builder.Build());
+
+            // Program hands Valbetra.exe "<file>" -optimize to MainForm as the action and the files.
+            _app.Start(true, "optimize", source);
+            var row = _app.WaitForRows().Single();
+            Assert.Equal(("explorer.pdf", "Finished", 3), (row.Name, row.Status, row.PageNr));
+            // The row opens the result, written to the temp folder.
+            Assert.StartsWith(Path.Combine(_app.Temp, "ValbeTra"), row.FullPath);
+            using (var pdf = PdfDocument.Open(row.FullPath))
+                Assert.Equal(3, pdf.NumberOfPages);
         }
     }
 }
