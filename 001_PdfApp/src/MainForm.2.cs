@@ -331,9 +331,7 @@ namespace PdfApp
                             IsRowsSelected = true;
                             if (virtualGrid.SelectedRegion.ViewInfo.HierarchyLevel == 0)
                             {
-                                PdfFile pdfFile = ddFiles[i];
-                                pdfFile.DocumentId = Guid.NewGuid();
-                                ddFiles.Add(pdfFile);
+                                ddFiles.Add(copyPdfFileObject(ddFiles[i]));
                             }
                             else if (virtualGrid.SelectedRegion.ViewInfo.HierarchyLevel > 0 && virtualGrid.SelectedRegion.ViewInfo.ParentRowIndex > -1)
                             {
@@ -341,8 +339,7 @@ namespace PdfApp
                                 {
                                     for (int j = virtualGrid.MinRowIndex; j <= virtualGrid.MaxRowIndex; j++)
                                     {
-                                        PdfFile pdfFile = ddFiles[virtualGrid.SelectedRegion.ViewInfo.ParentRowIndex].InnerFiles[j];
-                                        pdfFile.DocumentId = Guid.NewGuid();
+                                        PdfFile pdfFile = copyPdfFileObject(ddFiles[virtualGrid.SelectedRegion.ViewInfo.ParentRowIndex].InnerFiles[j]);
                                         ddFiles[virtualGrid.SelectedRegion.ViewInfo.ParentRowIndex].InnerFiles.Add(pdfFile);
                                     }
                                 }
