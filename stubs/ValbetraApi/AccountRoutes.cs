@@ -38,7 +38,11 @@ namespace ValbetraApi
                 return new SaveJobFlowRes();
             });
             app.MapApiPost<JobFlow>("api/job/deletejobflow", (a, flow) =>
-                new DeleteJobFlowRes { Success = a.JobFlows.RemoveAll(f => f.JobFlowId == flow.JobFlowId) > 0 });
+            {
+                // The flow's plans go with it, as the app tells the user.
+                a.JobFlowPlans.RemoveAll(p => p.JobFlowId == flow.JobFlowId);
+                return new DeleteJobFlowRes { Success = a.JobFlows.RemoveAll(f => f.JobFlowId == flow.JobFlowId) > 0 };
+            });
 
             app.MapApiGet("api/job/getalljobflowplans", (a, r) => new GetJobFlowPlanRes { JobFlowPlans = new HashSet<JobFlowPlan>(a.JobFlowPlans) });
             app.MapApiGet("api/job/getjobflowplansbymachine", (a, r) => new GetJobFlowPlanRes { JobFlowPlans = new HashSet<JobFlowPlan>(PlansOf(a, r)) });

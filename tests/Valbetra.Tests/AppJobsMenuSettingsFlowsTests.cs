@@ -187,6 +187,79 @@ namespace Valbetra.Tests
         }
 
         [Fact]
+        public void RibbonTabs_PastTheLimit_AreRefused_AndTheSwitchGoesBack()
+        {
+            _app.Start();
+            var before = _app.Ui(f => F<List<string>>(f, "menus").ToList());
+            var shown = new List<MenuNavigation>();
+            string refused = null;
+            try
+            {
+                foreach (var page in new[] { "advOptimizeControl", "advConvertToPdfControl", "advPdfAControl", "advStampControl", "advOcrDocumentControl", "advImageControl",
+                    "advExtractControl", "advSplitControl", "advBarCodeControl", "advSwissQRBillControl", "advSplitByBarcodeControl", "advJobFlowsControl" })
+                {
+                    var show = _app.Ui(f => F<RadCheckBox>(Nav(f, page), "chkShowInMenu"));
+                    if (_app.Ui(f => show.Checked))
+                        continue;
+                    if (_app.Ui(f => F<RadRibbonBar>(f, "radRibbonBar1").CommandTabs.Count) > 18)
+                    {
+                        refused = _app.Message(f => show.Checked = true);
+                        _app.WaitFor(f => !show.Checked, "the switch back off");
+                        break;
+                    }
+                    _app.Ui(f => show.Checked = true);
+                    shown.Add(_app.Ui(f => Nav(f, page)));
+                }
+                Assert.Equal("You have added maximum allowed menu's.", refused);
+            }
+            finally
+            {
+                _app.Ui(f => shown.ForEach(nav => F<RadCheckBox>(nav, "chkShowInMenu").Checked = false));
+                WaitFor(() => JsonConvert.DeserializeObject<List<string>>(Preference("WelvoTec_TopMenu") ?? "[]").SequenceEqual(before), "the tabs as they were");
+            }
+        }
+
+        [Fact]
+        public void JobFlowAndPlanDialogs_RefuseWhatCannotBeSaved()
+        {
+            _app.Start();
+            var job = _app.Ui(f => F<JobControl>(f, "jobControl"));
+
+            // A flow without a name.
+            Later(f => AppFixture.Call(job, "btnAddJobFlow_Click", null, EventArgs.Empty));
+            var editor = Dialog<JobFlowControl>();
+            _app.Ui(f => F<RadButton>(editor, "btnSave").PerformClick());
+            Assert.True(_app.Ui(f => editor.FindForm().Visible), "the dialog stays open");
+            _app.Ui(f => F<RadButton>(editor, "btnCancel").PerformClick());
+            Assert.Empty(Jobs.GetAllJobFlowsAsync().Result.JobFlows ?? new HashSet<JobFlow>());
+
+            // Plans: no flow chosen; the same source and target; a source another plan watches.
+            var flow = new JobFlow { JobFlowId = Guid.NewGuid(), Name = "Checked", ActionFlow = new ActionFlow { Actions = new HashSet<ValbetraAction>() } };
+            Jobs.SaveJobFlowAsync(flow).Wait();
+            var used = Path.Combine(_app.Temp, "watched");
+            Jobs.SaveJobFlowPlanAsync(new JobFlowPlan { JobFlowPlanId = Guid.NewGuid(), JobFlowId = flow.JobFlowId, MachineId = MachineIdentity.GetMachineId(),
+                SourceFolder = new StorageFolder { FolderName = used }, TargetFolder = new StorageFolder { FolderName = used + "-out" } }).Wait();
+            _app.Ui(f => { AppFixture.Call(job, "BtnRefreshJobFlow_Click", null, EventArgs.Empty); AppFixture.Call(job, "BtnRefreshFlowPlan_Click", null, EventArgs.Empty); });
+            Later(f => AppFixture.Call(job, "btnAddJobFlowPlan_Click", null, EventArgs.Empty));
+            var plan = Dialog<JobFlowPlanControl>();
+            foreach (var (chosen, source, target) in new[] { (-1, "a", "b"), (0, "same", "same"), (0, used, "b") })
+            {
+                _app.Ui(f =>
+                {
+                    F<RadDropDownList>(plan, "ddlJobFlow").SelectedIndex = chosen;
+                    F<RadTextBox>(plan, "txtSource").Text = source;
+                    F<RadTextBox>(plan, "txtTarget").Text = target;
+                    F<RadButton>(plan, "btSave").PerformClick();
+                });
+                Assert.True(_app.Ui(f => plan.FindForm().Visible), "the dialog stays open");
+            }
+            _app.Ui(f => F<RadButton>(plan, "btCancel").PerformClick());
+            Assert.Single(Jobs.GetAllJobFlowPlansAsync().Result.JobFlowPlans);
+
+            Jobs.DeleteJobFlowAsync(flow).Wait();
+        }
+
+        [Fact]
         public void JobFlowsPage_FlowOfTwoSteps_EditedAndDeleted_PlanForThisMachine_MachinesList()
         {
             _app.Start();
