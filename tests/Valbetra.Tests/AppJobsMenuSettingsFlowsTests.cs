@@ -72,6 +72,20 @@ namespace Valbetra.Tests
             });
         }
 
+        /// <summary>The job flows page of a freshly started app.</summary>
+        private JobControl JobPage()
+        {
+            _app.Start();
+            return _app.Ui(f => F<JobControl>(f, "jobControl"));
+        }
+
+        /// <summary>Clicks a button of the job flows page that opens a dialog, and gives the dialog's control.</summary>
+        private T Open<T>(JobControl job, string click) where T : Control
+        {
+            Later(f => AppFixture.Call(job, click, null, EventArgs.Empty));
+            return Dialog<T>();
+        }
+
         /// <summary>Selects a row of a grid, as a click on it does.</summary>
         private static void SelectRow(RadGridView grid, int row)
         {
@@ -222,12 +236,10 @@ namespace Valbetra.Tests
         [Fact]
         public void JobFlowAndPlanDialogs_RefuseWhatCannotBeSaved()
         {
-            _app.Start();
-            var job = _app.Ui(f => F<JobControl>(f, "jobControl"));
+            var job = JobPage();
 
             // A flow without a name.
-            Later(f => AppFixture.Call(job, "btnAddJobFlow_Click", null, EventArgs.Empty));
-            var editor = Dialog<JobFlowControl>();
+            var editor = Open<JobFlowControl>(job, "btnAddJobFlow_Click");
             _app.Ui(f => F<RadButton>(editor, "btnSave").PerformClick());
             Assert.True(_app.Ui(f => editor.FindForm().Visible), "the dialog stays open");
             _app.Ui(f => F<RadButton>(editor, "btnCancel").PerformClick());
@@ -240,8 +252,7 @@ namespace Valbetra.Tests
             Jobs.SaveJobFlowPlanAsync(new JobFlowPlan { JobFlowPlanId = Guid.NewGuid(), JobFlowId = flow.JobFlowId, MachineId = MachineIdentity.GetMachineId(),
                 SourceFolder = new StorageFolder { FolderName = used }, TargetFolder = new StorageFolder { FolderName = used + "-out" } }).Wait();
             _app.Ui(f => { AppFixture.Call(job, "BtnRefreshJobFlow_Click", null, EventArgs.Empty); AppFixture.Call(job, "BtnRefreshFlowPlan_Click", null, EventArgs.Empty); });
-            Later(f => AppFixture.Call(job, "btnAddJobFlowPlan_Click", null, EventArgs.Empty));
-            var plan = Dialog<JobFlowPlanControl>();
+            var plan = Open<JobFlowPlanControl>(job, "btnAddJobFlowPlan_Click");
             foreach (var (chosen, source, target) in new[] { (-1, "a", "b"), (0, "same", "same"), (0, used, "b") })
             {
                 _app.Ui(f =>
@@ -262,12 +273,10 @@ namespace Valbetra.Tests
         [Fact]
         public void JobFlowsPage_FlowOfTwoSteps_EditedAndDeleted_PlanForThisMachine_MachinesList()
         {
-            _app.Start();
-            var job = _app.Ui(f => F<JobControl>(f, "jobControl"));
+            var job = JobPage();
 
             // A new flow of two steps, each step's settings in its own ActionForm.
-            Later(f => AppFixture.Call(job, "btnAddJobFlow_Click", null, EventArgs.Empty));
-            var editor = Dialog<JobFlowControl>();
+            var editor = Open<JobFlowControl>(job, "btnAddJobFlow_Click");
             foreach (var (type, settings) in new (string, Action)[]
             {
                 ("PdfA", () => Step<PdfAControl>(s => F<RadCheckBox>(s, "cbAllowUpgrade").Checked = true)),
@@ -288,8 +297,7 @@ namespace Valbetra.Tests
             // Edited: renamed, and the stamp step's text changed.
             _app.WaitFor(f => F<RadGridView>(job, "gvJobFlow").Rows.Count == 1, "the flow's row");
             _app.Ui(f => SelectRow(F<RadGridView>(job, "gvJobFlow"), 0));
-            Later(f => AppFixture.Call(job, "btnEditJobFlow_Click", null, EventArgs.Empty));
-            editor = Dialog<JobFlowControl>();
+            editor = Open<JobFlowControl>(job, "btnEditJobFlow_Click");
             _app.Ui(f => SelectRow(F<RadGridView>(editor, "gvActions"), 1));
             Later(f => AppFixture.Call(editor, "OpenActionConfigure"));
             Step<StampControl>(s => F<RadTextBox>(s, "tbText").Text = "FINAL");
@@ -303,8 +311,7 @@ namespace Valbetra.Tests
             // A plan for this machine with a source and a target folder, enabled in the grid.
             var source = Path.Combine(_app.Temp, "plan-in");
             var target = Path.Combine(_app.Temp, "plan-out");
-            Later(f => AppFixture.Call(job, "btnAddJobFlowPlan_Click", null, EventArgs.Empty));
-            var planEditor = Dialog<JobFlowPlanControl>();
+            var planEditor = Open<JobFlowPlanControl>(job, "btnAddJobFlowPlan_Click");
             _app.Ui(f =>
             {
                 F<RadDropDownList>(planEditor, "ddlJobFlow").SelectedIndex = 0;
