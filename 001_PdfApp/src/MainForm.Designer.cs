@@ -185,7 +185,8 @@ namespace PdfApp
                             JobId = WorkingSet.Instance.CurrentJobId,
                             DocumentId = Guid.NewGuid(),
                             FullPath = strFile,
-                            Name = System.IO.Path.GetFileName(strFile)
+                            Name = System.IO.Path.GetFileName(strFile),
+                            Size = (int)new System.IO.FileInfo(strFile).Length
                         };
                         ddFilesPaste.Add(f);
                     }

@@ -107,7 +107,8 @@ namespace Valbetra.Tests
             for (var deadline = DateTime.UtcNow.AddSeconds(seconds); !Ui(condition); Thread.Sleep(100))
             {
                 if (DateTime.UtcNow > deadline)
-                    throw new TimeoutException("Waited in vain for " + what);
+                    throw new TimeoutException("Waited in vain for " + what + "; rows: "
+                        + string.Join("; ", Rows.Select(r => r.Name + " " + r.Status + " [" + string.Join(", ", (r.InnerFiles ?? new List<PdfFile>()).Select(c => c.Name + " " + c.Status)) + "]")));
             }
         }
 
@@ -179,22 +180,28 @@ namespace Valbetra.Tests
         /// </summary>
         public string Message(Action<MainForm> code, int seconds = 30)
         {
+            // A box an earlier test left open is not this one.
+            var before = Ui(f => Boxes());
             _marshal.BeginInvoke(code, Form);
             for (var deadline = DateTime.UtcNow.AddSeconds(seconds); DateTime.UtcNow < deadline; Thread.Sleep(100))
             {
                 var text = Ui(f =>
                 {
-                    var box = Application.OpenForms.Cast<Form>().FirstOrDefault(o => o.GetType().Name == "MessageBoxForm");
+                    var box = Boxes().FirstOrDefault(b => !before.Contains(b));
                     if (box == null)
                         return null;
-                    var message = (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
                     box.Close();
-                    return message;
+                    return Field<string>(box, "msgbox_text");
                 });
                 if (text != null)
                     return text;
             }
             return null;
+        }
+
+        private static List<Form> Boxes()
+        {
+            return Application.OpenForms.Cast<Form>().Where(o => o.GetType().Name == "MessageBoxForm").ToList();
         }
 
         public void Dispose()
