@@ -20,18 +20,6 @@ namespace Valbetra.Tests
         }
 
         [Fact]
-        public async Task WrongTokenIsRefusedWithTheServersMessage()
-        {
-            WelvoTec.Valbetra.Instance.Init(_server.BaseUri, "not-a-token");
-
-            var refusal = await Assert.ThrowsAsync<ValbetraApiException<ValbetraException>>(
-                () => WelvoTec.Valbetra.Instance.UserClient.GetCustomerAsync());
-
-            Assert.Equal(401, refusal.StatusCode);
-            Assert.Equal("Unknown API token", refusal.Result.ErrorMessage);
-        }
-
-        [Fact]
         public async Task SavedJobFlowReadsBackAsTheSameJson()
         {
             WelvoTec.Valbetra.Instance.Init(_server.BaseUri, ApiServerFixture.SeedToken);

@@ -1,11 +1,9 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using System.Net.Http;
 using System.Text;
 using System.Threading.Tasks;
-using Newtonsoft.Json;
 using WelvoTec;
 using Xunit;
 using ZXing;
@@ -13,8 +11,8 @@ using PdfReader = UglyToad.PdfPig.PdfDocument;
 
 namespace Valbetra.Tests
 {
-    /// <summary>The document operations of the API stand-in, called through the WelvoTec clients with documents
-    /// made here; each result is read back (pages, text, barcode value, image size).</summary>
+    /// <summary>The document operations of the API stand-in that no app test (AppJobsActionTests) takes, called
+    /// through the WelvoTec clients with documents made here; each result is read back.</summary>
     [Collection("ApiServer")]
     public class ApiOperationTests
     {
@@ -75,27 +73,6 @@ namespace Valbetra.Tests
         }
 
         [Fact]
-        public async Task OptimizeShrinksAPdfWithRedundantContentAndCountsTheOperation()
-        {
-            var input = Pdf(2, repeat: 200);
-
-            var res = await new OptimizeClient(_http).OptimizeAsync(new Optimize { Document = Doc(input), OptimizeAction = new OptimizeAction { UseProfile = true, Profile = OptimizeActionProfile.web } });
-
-            Assert.True(res.Document.DocData.Length < input.Length / 4);
-            Assert.Equal(2, Pages(res.Document.DocData).Count);
-            Assert.Equal(2, res.Document.DocMetadata.PageCount);
-            Assert.True(res.SubscriptionUsage.SubCostCurrent > 0);
-        }
-
-        [Fact]
-        public async Task MergeJoinsThePagesInOrder()
-        {
-            var res = await new MergeClient(_http).MergeAsync(new Merge { Documents = new HashSet<Document> { Doc(Pdf(2)), Doc(Pdf(1)) } });
-
-            Assert.Equal(new[] { "Page 1", "Page 2", "Page 1" }, Pages(res.Document.DocData));
-        }
-
-        [Fact]
         public async Task ConvertToPdfMakesAPageOfAnImageAndPagesOfText()
         {
             // A 40 x 20 bitmap, 24 bits, all white.
@@ -125,70 +102,6 @@ namespace Valbetra.Tests
         }
 
         [Fact]
-        public async Task PdfAMarksThePdfAsPdfA()
-        {
-            var res = await new PdfAClient(_http).PdfAAsync(new CreatePdfA { Document = Doc(Pdf(1)), PdfAAction = new PdfAAction() });
-
-            Assert.Contains("pdfaid:part", Encoding.ASCII.GetString(res.Document.DocData));
-            Assert.Equal(new[] { "Page 1" }, Pages(res.Document.DocData));
-        }
-
-        [Fact]
-        public async Task ConvertFromPdfGivesTheTextOfThePdf()
-        {
-            var res = await new ConvertFromPdfClient(_http).ConvertFromPdfAsync(new ConvertFromPdf
-            {
-                Document = Doc(Pdf(2)),
-                ConvertFromPdfAction = new ConvertFromPdfAction { OutputFormat = ConvertFromPdfActionOutputFormat.TextOcr },
-            });
-
-            Assert.EndsWith(".txt", res.Document.Name);
-            Assert.Equal("Page 1\n\nPage 2", Encoding.UTF8.GetString(res.Document.DocData).Replace("\r", ""));
-        }
-
-        [Fact]
-        public async Task ExtractTakesTheChosenPages()
-        {
-            var res = await new ExtractClient(_http).ExtractAsync(new Extract { Document = Doc(Pdf(4)), ExtractAction = new ExtractAction { ExtractPages = new HashSet<int> { 2, 4 } } });
-
-            Assert.Equal(new[] { "Page 2", "Page 4" }, Pages(res.Document.DocData));
-        }
-
-        [Fact]
-        public async Task CreateImagesGivesOnePngPerChosenPageAtTheWidthAsked()
-        {
-            var res = await new ImageClient(_http).CreateImagesAsync(new CreateImages
-            {
-                Document = Doc(Pdf(3)),
-                ImageAction = new ImageAction { ImageExtension = ImageActionImageExtension.Png, WidthPixel = 200, PageSelection = new PageSelection { PageNrs = new HashSet<int> { 1, 3 } } },
-            });
-
-            Assert.Equal(new int?[] { 1, 3 }, res.Document.Pages.Select(p => p.PageNumber));
-            foreach (var page in res.Document.Pages)
-            {
-                Assert.Equal("png", page.ImageFormat);
-                // The PNG header holds width and height, big-endian, at bytes 16 and 20.
-                Assert.Equal(200, (page.Thumbnail[18] << 8) | page.Thumbnail[19]);
-                Assert.Equal(258, (page.Thumbnail[22] << 8) | page.Thumbnail[23]);
-            }
-        }
-
-        [Fact]
-        public async Task StampPutsTheTextOnTheChosenPagesOnly()
-        {
-            var res = await new StampClient(_http).StampAsync(new Stamp
-            {
-                Document = Doc(Pdf(3)),
-                StampAction = new StampAction { Text = new Text { Value = "APPROVED", Size = 30, Rotate = new RotateConfig { Angle = 45 } }, PageSequence = "2-3", Alpha = 0.5 },
-            });
-
-            var pages = Pages(res.Document.DocData);
-            Assert.DoesNotContain("APPROVED", pages[0]);
-            Assert.Contains("APPROVED", pages[1]);
-            Assert.Contains("APPROVED", pages[2]);
-        }
-
-        [Fact]
         public async Task SplitCutsAfterAPageEveryNPagesOrAfterEachPageOfASequence()
         {
             var client = new SplitClient(_http);
@@ -198,87 +111,6 @@ namespace Valbetra.Tests
             Assert.Equal(new[] { 2, 3 }, await Split(new SplitAction { SplitAfterPage = 2 }));
             Assert.Equal(new[] { 2, 2, 1 }, await Split(new SplitAction { RecurringSplitAfterPage = 2 }));
             Assert.Equal(new[] { 1, 3, 1 }, await Split(new SplitAction { SplitSequence = new HashSet<int> { 4, 1 } }));
-        }
-
-        [Fact]
-        public async Task ReadBarcodesGivesTheValueOfTheBarcode()
-        {
-            var res = await new BarcodeClient(_http).ReadBarcodesAsync(new ReadBarcodes
-            {
-                Document = Doc(Pdf(2, new Dictionary<int, string> { [2] = "VB-4711" })),
-                ReadBarcodeAction = new ReadBarcodeAction { BarcodeTypes = new HashSet<BarcodeTypes> { BarcodeTypes.Code128 } },
-            });
-
-            Assert.Equal(new[] { "VB-4711" }, res.Barcodes.Select(b => Encoding.UTF8.GetString(b.BarcodeData)));
-        }
-
-        [Fact]
-        public async Task SplitByBarcodeStartsANewDocumentAtTheBarcodePage()
-        {
-            var res = await new BarcodeClient(_http).SplitByBarcodeAsync(new SplitByBarcodeReq
-            {
-                Document = Doc(Pdf(4, new Dictionary<int, string> { [3] = "SEP-1" })),
-                SplitByBarcodeAction = new SplitByBarcodeAction
-                {
-                    BarcodeFilter = SplitByBarcodeActionBarcodeFilter.StartsWith,
-                    BarcodeString = "SEP",
-                    SplitBarcodePage = SplitByBarcodeActionSplitBarcodePage.Remove,
-                },
-            });
-
-            Assert.Equal(new[] { "Page 1,Page 2", "Page 4" }, res.SplittedDocuments.Select(d => string.Join(",", Pages(d.DocData))));
-        }
-
-        [Fact]
-        public async Task SwissQrBillAddsAPageWhoseQrCodeHoldsTheBill()
-        {
-            var action = new SwissQrCreatorAction { LanguageType = SwissQrCreatorActionLanguageType.English, SwissQrOnPdfRequired = true };
-            action.BillingData = new BillingData
-            {
-                Iban = "CH4431999123000889012",
-                Cr_AddressType = BillingDataCr_AddressType.S,
-                Cr_Name = "Robert Schneider AG",
-                Cr_StreetOrAddressLine1 = "Rue du Lac",
-                Cr_BuildNoOrAddressLine2 = "1268",
-                Cr_PostalCode = "2501",
-                Cr_City = "Biel",
-                Cr_Country = BillingDataCr_Country.CH,
-                Amount = 1949.75,
-                Currency = BillingDataCurrency.CHF,
-                ReferenceType = BillingDataReferenceType.QRR,
-                Reference = "210000000003139471430009017",
-            };
-
-            var bill = await new SwissQRClient(_http).CreateSwissQrBillAsync(new SwissQrCreatorReq { Document = Doc(Pdf(1)), SwissQrCreatorAction = action });
-            var qr = await new BarcodeClient(_http).ReadBarcodesAsync(new ReadBarcodes
-            {
-                Document = Doc(bill.Document.DocData),
-                ReadBarcodeAction = new ReadBarcodeAction { BarcodeTypes = new HashSet<BarcodeTypes> { BarcodeTypes.QrCode } },
-            });
-
-            Assert.Equal(2, Pages(bill.Document.DocData).Count);
-            var lines = Encoding.UTF8.GetString(qr.Barcodes.Single().BarcodeData).Split('\n').Select(l => l.Trim()).ToList();
-            Assert.Equal(new[] { "SPC", "0200", "1", "CH4431999123000889012", "S", "Robert Schneider AG" }, lines.Take(6));
-            Assert.Contains("1949.75", lines);
-            Assert.Contains("210000000003139471430009017", lines);
-        }
-
-        [Fact]
-        public async Task RunJobFlowRunsTheActionsInOrderOnTheOutputOfTheOneBefore()
-        {
-            var flow = new ActionFlow
-            {
-                Actions = new HashSet<ValbetraAction>
-                {
-                    new ValbetraAction { ActionId = Guid.NewGuid(), ActionType = ValbetraActionActionType.Stamp, ActionConfig = JsonConvert.SerializeObject(new StampAction { Text = new Text { Value = "FLOW" }, PageSequence = "all" }) },
-                    new ValbetraAction { ActionId = Guid.NewGuid(), ActionType = ValbetraActionActionType.Split, ActionConfig = JsonConvert.SerializeObject(new SplitAction { SplitAfterPage = 1 }) },
-                },
-            };
-
-            var res = await new JobClient(_http).RunJobFlowAsync(new RunJobFlow { Documents = new HashSet<Document> { Doc(Pdf(3)) }, ActionFlow = flow });
-
-            Assert.Equal(new[] { 1, 2 }, res.Documents.Select(d => Pages(d.DocData).Count));
-            Assert.All(res.Documents.SelectMany(d => Pages(d.DocData)), text => Assert.Contains("FLOW", text));
         }
 
         [Fact]
