@@ -125,13 +125,13 @@ namespace Valbetra.Tests
         }
 
         /// <summary>
-        /// Waits until no row and no child row is being worked on (status empty, "Finished" or
-        /// "Error: ..."), and gives the rows.
+        /// Waits until there are rows and none, nor any child row, is being worked on (status
+        /// empty, "Finished" or "Error: ..."), and gives the rows.
         /// </summary>
         public List<PdfFile> WaitForRows(int seconds = 120)
         {
             Func<PdfFile, bool> done = r => string.IsNullOrEmpty(r.Status) || r.Status == "Finished" || r.Status.StartsWith("Error");
-            WaitFor(f => Rows.All(r => done(r) && (r.InnerFiles ?? new List<PdfFile>()).All(done)), "the rows to be done", seconds);
+            WaitFor(f => Rows.Count > 0 && Rows.All(r => done(r) && (r.InnerFiles ?? new List<PdfFile>()).All(done)), "the rows to be done", seconds);
             return Rows;
         }
 
