@@ -11,6 +11,10 @@ using PdfApp;
 using PdfApp.Model;
 using Xunit;
 
+// The app, the service and the client tests in this process share WelvoTec.Valbetra.Instance (one
+// API address and token), so the collections run one after another.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Valbetra.Tests
 {
     /// <summary>
