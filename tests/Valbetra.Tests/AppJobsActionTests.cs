@@ -53,7 +53,7 @@ namespace Valbetra.Tests
             { "ribbonTabStamp", "report.pdf", f => AppFixture.Field<Telerik.WinControls.UI.RadTextBox>(AppFixture.Field<StampControl>(f, "stampControl"), "tbText").Text = "APPROVED", new[] { "APPROVED" } },
             { "ribbonTabSplit", "five.pdf", f => WorkingSet.Instance.SplitAction = new SplitAction { SplitAfterPage = 2 }, new[] { "2: Page 1|Page 2", "3: Page 3|Page 4|Page 5" } },
             { "ribbonTabBarCode", "barcode.pdf", f => { }, new[] { "SEP-1" } },
-            { "ribbonTabSplitByBarcode", "barcode.pdf", f => WorkingSet.Instance.SplitByBarcodeAction = new SplitByBarcodeAction { BarcodeFilter = SplitByBarcodeActionBarcodeFilter.StartsWith, BarcodeString = "SEP", SplitBarcodePage = SplitByBarcodeActionSplitBarcodePage.Remove }, new[] { "2: Page 1|Page 2", "1: Page 4" } },
+            { "ribbonTabSplitByBarcode", "barcode.pdf", f => WorkingSet.Instance.SplitByBarcodeAction = new SplitByBarcodeAction { BarcodeFilter = SplitByBarcodeActionBarcodeFilter.StartsWith, BarcodeType = SplitByBarcodeActionBarcodeType.All, BarcodeString = "SEP", SplitBarcodePage = SplitByBarcodeActionSplitBarcodePage.Remove }, new[] { "2: Page 1|Page 2", "1: Page 4" } },
             // The Swiss QR bill tab is offered to a CH customer (the seed account's).
             { "ribbonTabSwissQRBill", "report.pdf", f => { Assert.Equal(ElementVisibility.Visible, AppFixture.Field<RadPageViewPage>(f, "radPageViewSwissQRBill").Item.Visibility); WorkingSet.Instance.SwissQrCreatorAction = Bill(); }, new[] { "4: Page 1|Page 2|Page 3|Receipt" } },
             { "ribbonTabJobFlow", "report.pdf", f => WorkingSet.Instance.JobFlowAction.Id = ExtractThenStamp(), new[] { "2: Page 2FLOW|Page 3FLOW" } },
