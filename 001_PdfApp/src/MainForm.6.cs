@@ -108,18 +108,26 @@ namespace PdfApp
         }
 
         /// <summary>
-        /// Runs the action given at start (the Explorer menu's switch) on the files given at start.
-        /// The menu says createimage and ocr where UploadFile knows image and convertfrompdf.
+        /// Runs the action given at start (the Explorer menu's switch) on the files given at start:
+        /// they become rows as dropped files do, and the action runs on them as from its tab. The
+        /// menu says createimage, ocr and split where the tabs run image, convertfrompdf and Split;
+        /// with no switch, UploadFile's default, optimize, runs.
         /// </summary>
         internal void LoadDocument(string actionName, List<string> filePaths)
         {
             if (filePaths == null || filePaths.Count == 0)
                 return;
-            string option = actionName == "createimage" ? "image" : actionName == "ocr" ? "convertfrompdf" : actionName;
+            string option = actionName == "createimage" ? "image" : actionName == "ocr" ? "convertfrompdf" : actionName == "split" ? "Split" : string.IsNullOrEmpty(actionName) ? "optimize" : actionName;
             // RunActions repaints currentTab when a file is done; no tab has been clicked yet.
             currentTab = currentTab ?? ribbonTabDummy;
+            List<Guid> ids = new List<Guid>();
             foreach (string filePath in filePaths)
-                UploadFile(filePath, string.IsNullOrEmpty(option) ? null : new List<string> { option }, null);
+            {
+                PdfFile file = new PdfFile { JobId = WorkingSet.Instance.CurrentJobId, DocumentId = Guid.NewGuid(), FullPath = filePath, Name = System.IO.Path.GetFileName(filePath), Status = "" };
+                ids.Add(file.DocumentId);
+                UpdateData(new List<PdfFile> { file }, true, null);
+            }
+            RunRows(ddFiles.Where(r => ids.Contains(r.DocumentId)).ToList(), option);
         }
 
         /// <summary>Tells the user which files were refused for the last action, and why.</summary>
@@ -197,23 +205,28 @@ namespace PdfApp
                     RadMessageBox.Show(this, "Please select files for action");
                     return;
                 }
-                foreach (PdfFile row in rows.Where(r => IsProcessAllowable(r.FullPath, action)))
-                {
-                    IsProcessing = true;
-                    currentTab.BackColor = Color.DarkRed;
-                    if (action == "Split" || action == "SplitByBarcode")
-                        RunActions(new List<PdfFile> { new PdfFile { JobId = WorkingSet.Instance.CurrentJobId, DocumentId = Guid.NewGuid(), FullPath = row.FullPath, Name = row.Name, Size = row.Size } }, action, row);
-                    else
-                        UploadFile(row.FullPath, new List<string> { action }, row);
-                }
-                raiseMessages();
-                inValidFiles.Clear();
+                RunRows(rows, action);
             }
             catch (Exception ex)
             {
                 _logger.Error($"RunSelectedRows Exception  -> {ex}");
                 AiLogger.LogError(WorkingSet.Instance.MainForm.LogTrace, $"WelvoTec MainForm RunSelectedRows Exception  {ex.Message}");
             }
+        }
+
+        private void RunRows(List<PdfFile> rows, string action)
+        {
+            foreach (PdfFile row in rows.Where(r => IsProcessAllowable(r.FullPath, action)))
+            {
+                IsProcessing = true;
+                currentTab.BackColor = Color.DarkRed;
+                if (action == "Split" || action == "SplitByBarcode")
+                    RunActions(new List<PdfFile> { new PdfFile { JobId = WorkingSet.Instance.CurrentJobId, DocumentId = Guid.NewGuid(), FullPath = row.FullPath, Name = row.Name, Size = row.Size } }, action, row);
+                else
+                    UploadFile(row.FullPath, new List<string> { action }, row);
+            }
+            raiseMessages();
+            inValidFiles.Clear();
         }
 
         /// <summary>The ribbon is minimised, so a settings tab's group opens in this popup.</summary>

@@ -95,14 +95,18 @@ namespace Valbetra.Tests
                 builder.AddPage(PageSize.A4);
             var source = _app.WriteFile("explorer.pdf", builder.Build());
 
-            // Program hands Valbetra.exe "<file>" -optimize to MainForm as the action and the files.
-            _app.Start(true, "optimize", source);
-            var row = _app.WaitForRows().Single();
-            Assert.Equal(("explorer.pdf", "Finished", 3), (row.Name, row.Status, row.PageNr));
-            // The row opens the result, written to the temp folder.
-            Assert.StartsWith(Path.Combine(_app.Temp, "ValbeTra"), row.FullPath);
-            using (var pdf = PdfDocument.Open(row.FullPath))
-                Assert.Equal(3, pdf.NumberOfPages);
+            // Program hands Valbetra.exe "<file>" -createimage to MainForm as the action and the
+            // files; the app's name for it is image, whose results are listed under the file's row.
+            _app.Start(true, "createimage", source);
+            _app.WaitFor(f =>
+            {
+                var rows = AppFixture.Field<System.Collections.Generic.List<PdfApp.Model.PdfFile>>(f, "ddFiles");
+                return rows.Count == 1 && rows[0].InnerFiles?.Count == 3 && rows[0].InnerFiles.All(c => c.Status == "Finished");
+            }, "three images under the row");
+            var row = _app.Rows.Single();
+            Assert.Equal("explorer.pdf", row.Name);
+            // The images are written to the temp folder.
+            Assert.All(row.InnerFiles, c => Assert.True(c.FullPath.StartsWith(Path.Combine(_app.Temp, "ValbeTra")) && c.FullPath.EndsWith(".png") && File.Exists(c.FullPath)));
         }
     }
 }
