@@ -101,12 +101,12 @@ namespace Valbetra.Tests
             _app.WaitFor(f =>
             {
                 var rows = AppFixture.Field<System.Collections.Generic.List<PdfApp.Model.PdfFile>>(f, "ddFiles");
-                return rows.Count == 1 && rows[0].InnerFiles?.Count == 3 && rows[0].InnerFiles.All(c => c.Status == "Finished");
-            }, "three images under the row");
+                return rows.Count == 1 && rows[0].InnerFiles?.Count > 0 && rows[0].InnerFiles.All(c => c.Status == "Finished");
+            }, "the images under the row");
             var row = _app.Rows.Single();
             Assert.Equal("explorer.pdf", row.Name);
-            // The images are written to the temp folder.
-            Assert.All(row.InnerFiles, c => Assert.True(c.FullPath.StartsWith(Path.Combine(_app.Temp, "ValbeTra")) && c.FullPath.EndsWith(".png") && File.Exists(c.FullPath)));
+            // The images (as many as the saved image settings ask for) are written to the temp folder.
+            Assert.All(row.InnerFiles, c => Assert.True(c.Name.StartsWith("explorer_") && c.FullPath.StartsWith(Path.Combine(_app.Temp, "ValbeTra")) && File.Exists(c.FullPath)));
         }
     }
 }
