@@ -23,6 +23,7 @@ using Telerik.WinControls.UI;
 using Telerik.WinControls.UI.Localization;
 using log4net;
 using WelvoTec;
+using AuthType = WelvoTec.AuthType;
 using Timer = System.Windows.Forms.Timer;
 
 #endregion
