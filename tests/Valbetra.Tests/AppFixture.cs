@@ -4,12 +4,14 @@ using System.Configuration;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using Newtonsoft.Json;
 using PdfApp;
 using PdfApp.Model;
 using Xunit;
+using ZXing;
 
 // The app, the service and the client tests in this process share WelvoTec.Valbetra.Instance (one
 // API address and token), so the collections run one after another.
@@ -27,6 +29,12 @@ namespace Valbetra.Tests
     {
         private readonly Thread _ui;
         private Control _marshal;
+
+        /// <summary>
+        /// Why the UI thread ended or stopped answering: Mono lets an exception of a WinForms
+        /// timer's Tick leave Application.Run, which ends the thread.
+        /// </summary>
+        private string _uiLost;
 
         public ApiServerFixture Server { get; } = new ApiServerFixture();
 
@@ -48,20 +56,29 @@ namespace Valbetra.Tests
             var ready = new ManualResetEventSlim();
             _ui = new Thread(() =>
             {
-                _marshal = new Control();
-                _marshal.CreateControl();
-                ready.Set();
-                Application.Run(new ApplicationContext());
+                try
+                {
+                    _marshal = new Control();
+                    _marshal.CreateControl();
+                    ready.Set();
+                    Application.Run(new ApplicationContext());
+                }
+                catch (Exception ex)
+                {
+                    _uiLost = "the UI thread ended with " + ex;
+                }
             }) { IsBackground = true, Name = "app UI" };
             _ui.SetApartmentState(ApartmentState.STA);
             _ui.Start();
-            ready.Wait();
+            if (!ready.Wait(TimeSpan.FromSeconds(60)))
+                throw new TimeoutException("The app's UI thread did not start: " + (_uiLost ?? "no answer"));
             Start();
         }
 
         /// <summary>
-        /// (Re)starts the app as Program does: a new MainForm, shown; it waits until the window
-        /// shows the main panel (signed in) or, when not signed in, the sign-in screen. signedIn
+        /// (Re)starts the app as Program does: a new MainForm, shown; it waits until its start has
+        /// run (the fixed border is set at its end) and the window shows the main panel (signed
+        /// in) or, when not signed in, the sign-in screen. signedIn
         /// writes the saved settings with the seed token first, else they are removed.
         /// </summary>
         public void Start(bool signedIn = true, string action = null, params string[] files)
@@ -73,12 +90,12 @@ namespace Valbetra.Tests
                 File.WriteAllText(saved, JsonConvert.SerializeObject(new ValbetraSettings { ApiToken = ApiServerFixture.SeedToken, ApiUri = Server.BaseUri }));
             else
                 File.Delete(saved);
-            _marshal.Invoke((Action)(() =>
+            Ui(f =>
             {
                 Form = new MainForm(action, files.ToList());
                 Form.Show();
-            }));
-            WaitFor(f => f.Visible && (Field<Control>(f, "radPanelMain").Visible
+            });
+            WaitFor(f => f.Visible && f.FormBorderStyle == FormBorderStyle.FixedSingle && (Field<Control>(f, "radPanelMain").Visible
                 || Field<Control>(f, "radPanelSplash").Controls.Cast<Control>().Any(c => !(c is SplashNew))), "the window");
         }
 
@@ -94,15 +111,39 @@ namespace Valbetra.Tests
             config.AppSettings.Settings.Add(key, value);
         }
 
-        /// <summary>Runs code on the UI thread and gives its result.</summary>
+        /// <summary>
+        /// Runs code on the UI thread and gives its result. A UI thread that has ended, or has not
+        /// answered within two minutes, fails this call and every later one.
+        /// </summary>
         public T Ui<T>(Func<MainForm, T> code)
         {
-            return (T)_marshal.Invoke(code, Form);
+            return (T)RunOnUi(code);
         }
 
         public void Ui(Action<MainForm> code)
         {
-            _marshal.Invoke(code, Form);
+            RunOnUi(code);
+        }
+
+        private object RunOnUi(Delegate code)
+        {
+            if (!_marshal.InvokeRequired)
+                return code.DynamicInvoke(Form);
+            if (_uiLost == null)
+            {
+                var call = _marshal.BeginInvoke(code, Form);
+                var deadline = DateTime.UtcNow.AddMinutes(2);
+                while (!call.AsyncWaitHandle.WaitOne(100) && _uiLost == null)
+                {
+                    if (!_ui.IsAlive)
+                        _uiLost = "the UI thread ended";
+                    else if (DateTime.UtcNow > deadline)
+                        _uiLost = "the UI thread did not answer within two minutes";
+                }
+                if (_uiLost == null)
+                    return _marshal.EndInvoke(call);
+            }
+            throw new TimeoutException("The app cannot be reached: " + _uiLost);
         }
 
         /// <summary>Waits (on the test thread) until the condition holds on the UI thread.</summary>
@@ -146,6 +187,43 @@ namespace Valbetra.Tests
             Directory.CreateDirectory(Path.GetDirectoryName(path));
             File.WriteAllBytes(path, data);
             return path;
+        }
+
+        /// <summary>A PDF whose page n reads "Page n"; a page of barcodes also carries a Code 128 barcode.</summary>
+        public static byte[] Pdf(int pageCount, Dictionary<int, string> barcodes = null, int repeat = 1)
+        {
+            var objects = new List<string> { "<< /Type /Catalog /Pages 2 0 R >>", null, "<< /Type /Font /Subtype /Type1 /BaseFont /Helvetica >>" };
+            var kids = new List<string>();
+            for (var n = 1; n <= pageCount; n++)
+            {
+                var content = new StringBuilder();
+                for (var i = 0; i < repeat; i++)
+                    content.Append("BT /F1 24 Tf 72 700 Td (Page " + n + ") Tj ET\n");
+                if (barcodes != null && barcodes.TryGetValue(n, out var code))
+                {
+                    var bars = new MultiFormatWriter().encode(code, BarcodeFormat.CODE_128, 0, 0);
+                    for (var x = 0; x < bars.Width; x++)
+                        if (bars[x, 0])
+                            content.Append(72 + x * 2 + " 400 2 80 re\n");
+                    content.Append("f\n");
+                }
+                objects.Add("<< /Length " + content.Length + " >>\nstream\n" + content + "endstream");
+                objects.Add("<< /Type /Page /Parent 2 0 R /MediaBox [0 0 612 792] /Resources << /Font << /F1 3 0 R >> >> /Contents " + objects.Count + " 0 R >>");
+                kids.Add(objects.Count + " 0 R");
+            }
+            objects[1] = "<< /Type /Pages /Kids [" + string.Join(" ", kids) + "] /Count " + pageCount + " >>";
+            var pdf = new StringBuilder("%PDF-1.4\n");
+            var offsets = new List<int>();
+            for (var i = 0; i < objects.Count; i++)
+            {
+                offsets.Add(pdf.Length);
+                pdf.Append(i + 1 + " 0 obj\n" + objects[i] + "\nendobj\n");
+            }
+            var xref = pdf.Length;
+            pdf.Append("xref\n0 " + (objects.Count + 1) + "\n0000000000 65535 f \n");
+            offsets.ForEach(o => pdf.Append(o.ToString("D10") + " 00000 n \n"));
+            pdf.Append("trailer\n<< /Size " + (objects.Count + 1) + " /Root 1 0 R >>\nstartxref\n" + xref + "\n%%EOF\n");
+            return Encoding.ASCII.GetBytes(pdf.ToString());
         }
 
         /// <summary>Drops files on the grid as Explorer does (DragDrop with FileDrop data).</summary>

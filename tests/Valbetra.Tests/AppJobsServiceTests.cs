@@ -166,7 +166,8 @@ namespace Valbetra.Tests
                 try
                 {
                     Assert.Equal($"Version 1.2.0.0 is available at {_app.Server.BaseUri}update/Valbetra.zip. This update is required.", offer);
-                    _app.WaitFor(f => started.Visible, "the window after the offer");
+                    // The offer's box runs inside the start; the window is closed only once the start has run.
+                    _app.WaitFor(f => started.Visible && started.FormBorderStyle == FormBorderStyle.FixedSingle, "the window after the offer");
                     _app.Ui(f => Assert.False(AppFixture.Field<Control>(started, "radPanelMain").Visible));
                 }
                 finally
