@@ -97,9 +97,9 @@ namespace Valbetra.Tests
         {
             var files = new Dictionary<string, byte[]>
             {
-                ["report.pdf"] = ApiOperationTests.Pdf(3),
-                ["five.pdf"] = ApiOperationTests.Pdf(5),
-                ["barcode.pdf"] = ApiOperationTests.Pdf(4, new Dictionary<int, string> { [3] = "SEP-1" }),
+                ["report.pdf"] = AppFixture.Pdf(3),
+                ["five.pdf"] = AppFixture.Pdf(5),
+                ["barcode.pdf"] = AppFixture.Pdf(4, new Dictionary<int, string> { [3] = "SEP-1" }),
                 ["notes.txt"] = Encoding.UTF8.GetBytes("First line\nSecond line"),
             };
             var row = _app.Rows.Count;
@@ -129,7 +129,7 @@ namespace Valbetra.Tests
             var log = new log4net.Appender.MemoryAppender();
             log4net.Config.BasicConfigurator.Configure(log);
             _app.Start();
-            _app.Drop(_app.WriteFile("first.pdf", ApiOperationTests.Pdf(2)), _app.WriteFile("second.pdf", ApiOperationTests.Pdf(1)));
+            _app.Drop(_app.WriteFile("first.pdf", AppFixture.Pdf(2)), _app.WriteFile("second.pdf", AppFixture.Pdf(1)));
 
             _app.Select(0, 1);
             _app.Ui(f => AppFixture.Field<RadMenuItem>(f, "_menuMerge").PerformClick());
@@ -149,7 +149,7 @@ namespace Valbetra.Tests
         public void ARefusalOfTheApi_ShowsOnTheRowAsError()
         {
             var row = _app.Rows.Count;
-            _app.Drop(_app.WriteFile("short.pdf", ApiOperationTests.Pdf(2)), _app.WriteFile("whole.pdf", ApiOperationTests.Pdf(2)));
+            _app.Drop(_app.WriteFile("short.pdf", AppFixture.Pdf(2)), _app.WriteFile("whole.pdf", AppFixture.Pdf(2)));
             WorkingSet.Instance.ExtractAction = new ExtractAction { ExtractPages = new HashSet<int> { 5 } };
             WorkingSet.Instance.SplitAction = new SplitAction();
 

@@ -21,7 +21,7 @@ namespace Valbetra.Tests
         [Fact]
         public void DropAndCtrlV_PutRowsWithNameAndSize()
         {
-            var dropped = _app.WriteFile("dropped.pdf", ApiOperationTests.Pdf(2));
+            var dropped = _app.WriteFile("dropped.pdf", AppFixture.Pdf(2));
             var pasted = _app.WriteFile("pasted.txt", Encoding.UTF8.GetBytes("pasted text"));
             var before = _app.Rows.Count;
 
@@ -40,7 +40,7 @@ namespace Valbetra.Tests
         public void AFileTheActionCannotTake_IsRefusedWithTheReason_TheOthersRun()
         {
             var row = _app.Rows.Count;
-            _app.Drop(_app.WriteFile("letter.pdf", ApiOperationTests.Pdf(1)), _app.WriteFile("memo.txt", Encoding.UTF8.GetBytes("memo")));
+            _app.Drop(_app.WriteFile("letter.pdf", AppFixture.Pdf(1)), _app.WriteFile("memo.txt", Encoding.UTF8.GetBytes("memo")));
 
             _app.Select(row, row + 1);
             var toPdf = _app.Message(f => _app.ClickTab("ribbonTabConvertToPdf"));

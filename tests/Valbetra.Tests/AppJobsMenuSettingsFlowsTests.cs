@@ -106,7 +106,7 @@ namespace Valbetra.Tests
         public void GridMenu_CopiesARow_SavesItElsewhere_MakesAThumbnail_DeletesTheCopy()
         {
             var row = _app.Rows.Count;
-            _app.Drop(_app.WriteFile("menu.pdf", ApiOperationTests.Pdf(2)));
+            _app.Drop(_app.WriteFile("menu.pdf", AppFixture.Pdf(2)));
             var original = _app.WaitForRows()[row];
 
             _app.Select(row);
@@ -154,7 +154,7 @@ namespace Valbetra.Tests
             _app.Start();
             Assert.Equal("Please drag & drop files.", _app.Message(f => AppFixture.Call(f, "copyMenu_Click", null, EventArgs.Empty)));
 
-            _app.Drop(_app.WriteFile("unselected.pdf", ApiOperationTests.Pdf(1)));
+            _app.Drop(_app.WriteFile("unselected.pdf", AppFixture.Pdf(1)));
             _app.WaitForRows();
             _app.Ui(f => F<RadVirtualGrid>(f, "radGridView1").VirtualGridElement.Selection.ClearSelection());
             Assert.Equal("Please select files for action", _app.Message(f => AppFixture.Call(f, "copyMenu_Click", null, EventArgs.Empty)));
