@@ -108,7 +108,7 @@ namespace Valbetra.Tests
             _app.Select(row);
             _app.ClickTab(tab);
 
-            var children = Done(row);
+            var children = Done(row, results.Length);
             Assert.Equal(results.Length, children.Count);
             for (var i = 0; i < results.Length; i++)
             {
@@ -163,13 +163,16 @@ namespace Valbetra.Tests
             Assert.Equal("Error: No split point given", _app.Rows[row + 1].Status);
         }
 
-        /// <summary>Waits until the row is no longer worked on and each child is done; gives the children by name.</summary>
-        private List<PdfFile> Done(int row)
+        /// <summary>
+        /// Waits until the row is no longer worked on and has the given number of children, each done (a worker
+        /// adds the results one by one); gives the children by name.
+        /// </summary>
+        private List<PdfFile> Done(int row, int count)
         {
             _app.WaitFor(f =>
             {
                 var r = _app.Rows[row];
-                return r.Status != "uploading" && r.InnerFiles?.Count > 0 && r.InnerFiles.All(c => c.Status == "Finished" || c.Status?.StartsWith("Error") == true);
+                return r.Status != "uploading" && r.InnerFiles?.Count >= count && r.InnerFiles.All(c => c.Status == "Finished" || c.Status?.StartsWith("Error") == true);
             }, "the results of row " + row);
             return _app.Rows[row].InnerFiles.OrderBy(c => c.Name).ToList();
         }
