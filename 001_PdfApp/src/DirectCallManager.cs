@@ -24,6 +24,8 @@ namespace  PdfApp
                     // null actionName throws here, and the catch logs it. This only happens when
                     // the list is non-empty.
                     string actionNameLower = actionName.ToLower();
+                    // Merge takes all files of the call at once, after the loop.
+                    List<PdfApp.Model.PdfFile> mergeFiles = new List<PdfApp.Model.PdfFile>();
                     //go through list
                     foreach (string transitPath in filePaths)
                     {
@@ -123,8 +125,13 @@ namespace  PdfApp
                             #endregion
                         }
                         //Actually start an action
-                        Helper.RunDirectAction(file).GetAwaiter().GetResult();
+                        if (file.Action == "Merge")
+                            mergeFiles.Add(file);
+                        else
+                            Helper.RunDirectAction(file).GetAwaiter().GetResult();
                     }
+                    if (mergeFiles.Count > 0)
+                        Helper.CallMerge(mergeFiles).GetAwaiter().GetResult();
                 }
             }
             catch (Exception ex)

@@ -479,7 +479,7 @@ namespace PdfApp
                 File.WriteAllBytes(fn, res.Document.DocData);
                 res.Document.FileName = fn;
                 _logger.Debug("Helper > CallMerge Done > " + fn);
-                AiLogger.LogInfo(WorkingSet.Instance.MainForm.LogTrace, "WelvoTec CallMerge " + fn);
+                AiLogger.LogInfo(WorkingSet.Instance.MainForm?.LogTrace, "WelvoTec CallMerge " + fn);
                 if (openDoc)
                     OpenAnyDoc(fn);
             }

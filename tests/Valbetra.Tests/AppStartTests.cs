@@ -21,7 +21,8 @@ namespace Valbetra.Tests
         }
 
         /// <summary>
-        /// Runs Valbetra.exe "&lt;temp&gt;/report.pdf" -&lt;switch&gt; (a PDF of two pages) as the Explorer menu starts it,
+        /// Runs Valbetra.exe "&lt;temp&gt;/report.pdf" "&lt;temp&gt;/letter.pdf" -&lt;switch&gt; (PDFs of two A4 pages and of one
+        /// Letter page) as the Explorer menu starts it,
         /// with its own temp folder, signed in (the saved token) or not; gives that folder.
         /// </summary>
         private string RunExplorerSwitch(string switchName, bool signedIn)
@@ -35,11 +36,13 @@ namespace Valbetra.Tests
             var builder = new PdfDocumentBuilder();
             builder.AddPage(PageSize.A4);
             builder.AddPage(PageSize.A4);
-            var source = Path.Combine(temp, "report.pdf");
-            File.WriteAllBytes(source, builder.Build());
+            File.WriteAllBytes(Path.Combine(temp, "report.pdf"), builder.Build());
+            builder = new PdfDocumentBuilder();
+            builder.AddPage(PageSize.Letter);
+            File.WriteAllBytes(Path.Combine(temp, "letter.pdf"), builder.Build());
 
             var exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Valbetra.exe");
-            var start = new ProcessStartInfo("mono", $"\"{exe}\" \"{source}\" -{switchName}") { UseShellExecute = false };
+            var start = new ProcessStartInfo("mono", $"\"{exe}\" \"{Path.Combine(temp, "report.pdf")}\" \"{Path.Combine(temp, "letter.pdf")}\" -{switchName}") { UseShellExecute = false };
             start.EnvironmentVariables["TMPDIR"] = temp;
             start.EnvironmentVariables["HOME"] = temp;
             start.EnvironmentVariables["MONO_IOMAP"] = "all";
@@ -51,14 +54,22 @@ namespace Valbetra.Tests
             return temp;
         }
 
-        [Fact]
-        public void ExplorerDirectSwitch_RunsTheActionWithNoWindow_ResultsBesideTheSource()
+        /// <summary>
+        /// A direct switch runs its action with no window: a split on each file, its parts beside it; a merge of
+        /// all the files in their order, written to the app's temp folder (ValbeTra/Temp). Each result is given
+        /// as its file (a pattern) and the widths of its pages (A4 595, Letter 612).
+        /// </summary>
+        [Theory]
+        [InlineData("split_direct_recurring_1", "report_1.pdf:595", "report_2.pdf:595", "letter_1.pdf:612")]
+        [InlineData("direct_merge", "ValbeTra/Temp/Merged_*.pdf:595,595,612")]
+        public void ExplorerDirectSwitch_RunsTheActionWithNoWindow(string switchName, params string[] results)
         {
-            var temp = RunExplorerSwitch("split_direct_recurring_1", true);
-            foreach (var part in new[] { "report_1.pdf", "report_2.pdf" })
+            var temp = RunExplorerSwitch(switchName, true);
+            foreach (var result in results.Select(r => r.Split(':')))
             {
-                using (var pdf = PdfDocument.Open(Path.Combine(temp, part)))
-                    Assert.Equal(1, pdf.NumberOfPages);
+                var file = Directory.GetFiles(Path.Combine(temp, Path.GetDirectoryName(result[0])), Path.GetFileName(result[0])).Single();
+                using (var pdf = PdfDocument.Open(file))
+                    Assert.Equal(result[1], string.Join(",", pdf.GetPages().Select(p => Math.Round(p.Width))));
             }
         }
 
@@ -69,7 +80,7 @@ namespace Valbetra.Tests
         public void ExplorerDirectSwitch_NotSignedInOrUnknown_WritesNothing(string switchName, bool signedIn)
         {
             var temp = RunExplorerSwitch(switchName, signedIn);
-            Assert.Equal(new[] { "report.pdf" }, Directory.GetFiles(temp).Select(Path.GetFileName));
+            Assert.Equal(new[] { "letter.pdf", "report.pdf" }, Directory.GetFiles(temp).Select(Path.GetFileName).OrderBy(n => n));
         }
     }
 }
