@@ -190,15 +190,13 @@ namespace Valbetra.Tests
         }
 
         /// <summary>A PDF whose page n reads "Page n"; a page of barcodes also carries a Code 128 barcode.</summary>
-        public static byte[] Pdf(int pageCount, Dictionary<int, string> barcodes = null, int repeat = 1)
+        public static byte[] Pdf(int pageCount, Dictionary<int, string> barcodes = null)
         {
             var objects = new List<string> { "<< /Type /Catalog /Pages 2 0 R >>", null, "<< /Type /Font /Subtype /Type1 /BaseFont /Helvetica >>" };
             var kids = new List<string>();
             for (var n = 1; n <= pageCount; n++)
             {
-                var content = new StringBuilder();
-                for (var i = 0; i < repeat; i++)
-                    content.Append("BT /F1 24 Tf 72 700 Td (Page " + n + ") Tj ET\n");
+                var content = new StringBuilder("BT /F1 24 Tf 72 700 Td (Page " + n + ") Tj ET\n");
                 if (barcodes != null && barcodes.TryGetValue(n, out var code))
                 {
                     var bars = new MultiFormatWriter().encode(code, BarcodeFormat.CODE_128, 0, 0);

@@ -111,7 +111,7 @@ namespace Valbetra.Tests
             _app.Start(true, "createimage", source);
             _app.WaitFor(f =>
             {
-                var rows = AppFixture.Field<System.Collections.Generic.List<PdfApp.Model.PdfFile>>(f, "ddFiles");
+                var rows = _app.Rows;
                 return rows.Count == 1 && rows[0].InnerFiles?.Count > 0 && rows[0].InnerFiles.All(c => c.Status == "Finished");
             }, "the images under the row");
             var row = _app.Rows.Single();

@@ -54,7 +54,7 @@ namespace Valbetra.Tests
             {
                 Assert.True(await running());
                 Assert.False(WinService.IsJobFlowUpdated(ServiceManager.Instance.GetJobFlows(), JobConfigRepo.Instance.JobFlowConfigs));
-                byte[] pdf = Pdf();
+                byte[] pdf = AppFixture.Pdf(1);
                 File.WriteAllBytes(Path.Combine(source, "report.pdf"), pdf);
                 for (int i = 0; i < 120 && (File.Exists(Path.Combine(source, "report.pdf")) || Directory.GetFiles(target).Length == 0); i++)
                     await Task.Delay(250);
@@ -129,30 +129,6 @@ namespace Valbetra.Tests
             var planSwitchedOff = Reloaded();
             ((JobFlowConfig)planSwitchedOff[1]).JobFlowPlans.First().Enabled = false;
             Assert.True(WinService.IsJobFlowUpdated(planSwitchedOff, new List<JobFlow> { a, b }));
-        }
-
-        /// <summary>A one-page PDF with its cross-reference table.</summary>
-        private static byte[] Pdf()
-        {
-            var objects = new[]
-            {
-                "<< /Type /Catalog /Pages 2 0 R >>",
-                "<< /Type /Pages /Kids [3 0 R] /Count 1 >>",
-                "<< /Type /Page /Parent 2 0 R /MediaBox [0 0 200 200] >>",
-            };
-            var pdf = new StringBuilder("%PDF-1.4\n");
-            var offsets = new List<int>();
-            for (int i = 0; i < objects.Length; i++)
-            {
-                offsets.Add(pdf.Length);
-                pdf.Append(i + 1).Append(" 0 obj\n").Append(objects[i]).Append("\nendobj\n");
-            }
-            int xref = pdf.Length;
-            pdf.Append("xref\n0 ").Append(objects.Length + 1).Append("\n0000000000 65535 f \n");
-            foreach (int offset in offsets)
-                pdf.Append(offset.ToString("D10")).Append(" 00000 n \n");
-            pdf.Append("trailer\n<< /Size ").Append(objects.Length + 1).Append(" /Root 1 0 R >>\nstartxref\n").Append(xref).Append("\n%%EOF\n");
-            return Encoding.ASCII.GetBytes(pdf.ToString());
         }
     }
 }
