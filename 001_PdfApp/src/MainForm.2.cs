@@ -710,9 +710,6 @@ namespace PdfApp
                         if (newDdFiles.Count > 0)
                         {
                             IsProcessing = true;
-                            // RunActions repaints currentTab when the merge is done; a merge may
-                            // come before any tab was clicked.
-                            currentTab = currentTab ?? ribbonTabDummy;
                             RunActions(newDdFiles, "Merge", null);
                         }
 

@@ -118,16 +118,9 @@ namespace PdfApp
             if (filePaths == null || filePaths.Count == 0)
                 return;
             string option = actionName == "createimage" ? "image" : actionName == "ocr" ? "convertfrompdf" : actionName == "split" ? "Split" : string.IsNullOrEmpty(actionName) ? "optimize" : actionName;
-            // RunActions repaints currentTab when a file is done; no tab has been clicked yet.
-            currentTab = currentTab ?? ribbonTabDummy;
-            List<Guid> ids = new List<Guid>();
-            foreach (string filePath in filePaths)
-            {
-                PdfFile file = new PdfFile { JobId = WorkingSet.Instance.CurrentJobId, DocumentId = Guid.NewGuid(), FullPath = filePath, Name = System.IO.Path.GetFileName(filePath), Status = "" };
-                ids.Add(file.DocumentId);
-                UpdateData(new List<PdfFile> { file }, true, null);
-            }
-            RunRows(ddFiles.Where(r => ids.Contains(r.DocumentId)).ToList(), option);
+            List<PdfFile> files = filePaths.Select(p => new PdfFile { JobId = WorkingSet.Instance.CurrentJobId, DocumentId = Guid.NewGuid(), FullPath = p, Name = System.IO.Path.GetFileName(p), Status = "" }).ToList();
+            UpdateData(files, true, null);
+            RunRows(ddFiles.Where(r => files.Any(f => f.DocumentId == r.DocumentId)).ToList(), option);
         }
 
         /// <summary>Tells the user which files were refused for the last action, and why.</summary>

@@ -257,6 +257,9 @@ namespace PdfApp
         public MainForm(String actionName, List<String> filePaths)
         {
             this.InitializeComponent();
+            // RunActions repaints currentTab when a file is done; until a tab is clicked (a merge
+            // from the grid menu, the files given at start) that is the dummy tab.
+            currentTab = ribbonTabDummy;
             Telerik.WinControls.Localization.LocalizationProvider<Telerik.WinControls.UI.Localization.RadVirtualGridLocalizationProvider>.CurrentProvider = new MyRadVirtualGridLocalizationProvider();
             this.radPanelMain.Visible = false;
             this.radPanelSplash.Visible = true;
