@@ -40,6 +40,11 @@ namespace Valbetra.Tests
             var plan = flow.JobFlowPlans.Single();
             plan.JobFlowId = flow.JobFlowId;
             await jobClient.SaveJobFlowPlanAsync(plan);
+            // A second flow on the folder, not yet given its actions: the stamp flow stays the last that runs.
+            var unfinished = Flow("Not set up yet", Plan(source));
+            await jobClient.SaveJobFlowAsync(new JobFlow { JobFlowId = unfinished.JobFlowId, Name = unfinished.Name });
+            unfinished.JobFlowPlans.Single().JobFlowId = unfinished.JobFlowId;
+            await jobClient.SaveJobFlowPlanAsync(unfinished.JobFlowPlans.Single());
             await new UserClient(_server.Client()).SaveUserPreferenceAsync(new UserPreference { PrefKey = "WelvoTec_KeepFile", PreferenceData = "False" });
             // The settings the app saves for the service (Helper.SaveValbetraSettings' second copy).
             string settings = ServiceManager.SettingsFilePath;
@@ -53,6 +58,10 @@ namespace Valbetra.Tests
             try
             {
                 Assert.True(await running());
+                // The timer's tick after a good start does not start the service again.
+                var config = ServiceManager.Instance.Config;
+                AppFixture.Call(service, "timer_Elapsed", null, null);
+                Assert.Same(config, ServiceManager.Instance.Config);
                 Assert.False(WinService.IsJobFlowUpdated(ServiceManager.Instance.GetJobFlows(), JobConfigRepo.Instance.JobFlowConfigs));
                 byte[] pdf = AppFixture.Pdf(1);
                 File.WriteAllBytes(Path.Combine(source, "report.pdf"), pdf);
@@ -66,6 +75,9 @@ namespace Valbetra.Tests
                 Assert.StartsWith("%PDF", Encoding.ASCII.GetString(stamped, 0, 4));
                 Assert.NotEqual(pdf, stamped);
                 Assert.False(File.Exists(Path.Combine(source, "report.pdf")));
+                // A flow that fails on its file (no PDF) leaves it not processed.
+                string broken = Path.Combine(source, "broken.pdf");
+                Assert.False(await new FileProcessor(null).Process(new FileRequest { OriginalFileName = broken, FileName = broken, DocData = Encoding.ASCII.GetBytes("no PDF") }));
             }
             finally
             {

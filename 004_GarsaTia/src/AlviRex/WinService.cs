@@ -14,6 +14,7 @@ namespace AlviRex
         System.Threading.CancellationTokenSource cts = new System.Threading.CancellationTokenSource();
         private System.Timers.Timer timer;
         private bool _status;
+        private readonly object tickLock = new object();
         public WinService()
         {
             InitializeComponent();
@@ -23,10 +24,7 @@ namespace AlviRex
         {
             // A failed start is left for the timer to retry every thirty seconds rather than
             // stopping the service.
-            if (!GarsaTia.ServiceManager.Instance.StartService(cts.Token))
-            {
-                _status = false;
-            }
+            _status = GarsaTia.ServiceManager.Instance.StartService(cts.Token);
 
             // Create a timer and set a thirty second interval.  
             timer = new System.Timers.Timer();
@@ -43,36 +41,48 @@ namespace AlviRex
             // Marks the machine as not alive before the timer stops and pending work is cancelled.
             GarsaTia.ServiceManager.Instance.SaveMachine(false);
             timer.Enabled = false;
+            timer.Elapsed -= timer_Elapsed;
+            timer.Dispose();
             timer = null;
             cts.Cancel();
         }
      
         private void timer_Elapsed(object sender, ElapsedEventArgs e)
         {
-
-            if (!_status)
+            // One tick at a time: a tick that comes while a start or reload still runs is skipped,
+            // so they do not run beside themselves.
+            if (!System.Threading.Monitor.TryEnter(tickLock))
+                return;
+            try
             {
-                _status = GarsaTia.ServiceManager.Instance.StartService(cts.Token);
-            }
-
-            if (_status)
-            {
-
-                GarsaTia.ServiceManager.Instance.IsAlive();
-
-                List<JobFlow> newJobFlows = GarsaTia.ServiceManager.Instance.GetJobFlows();
-                List<JobFlow> oldJobFlows = GarsaTia.JobConfigRepo.Instance.JobFlowConfigs;
-
-                // Only a changed job flow list triggers a reload, so an unchanged poll does no
-                // folder work.
-                if (IsJobFlowUpdated(newJobFlows, oldJobFlows))
+                if (!_status)
                 {
-                    // Folder locations are read before the new configs are stored, so they come
-                    // from the configs being replaced.
-                    List<string> folderLocations = JobConfigRepo.Instance.GetFolderLocationsToTrigger();
-                    GarsaTia.JobConfigRepo.Instance.JobFlowConfigs = newJobFlows;
-                    GarsaTia.ServiceManager.Instance.ReloadServiceData(cts.Token, folderLocations);
+                    _status = GarsaTia.ServiceManager.Instance.StartService(cts.Token);
                 }
+
+                if (_status)
+                {
+
+                    GarsaTia.ServiceManager.Instance.IsAlive();
+
+                    List<JobFlow> newJobFlows = GarsaTia.ServiceManager.Instance.GetJobFlows();
+                    List<JobFlow> oldJobFlows = GarsaTia.JobConfigRepo.Instance.JobFlowConfigs;
+
+                    // Only a changed job flow list triggers a reload, so an unchanged poll does no
+                    // folder work.
+                    if (IsJobFlowUpdated(newJobFlows, oldJobFlows))
+                    {
+                        // Folder locations are read before the new configs are stored, so they come
+                        // from the configs being replaced.
+                        List<string> folderLocations = JobConfigRepo.Instance.GetFolderLocationsToTrigger();
+                        GarsaTia.JobConfigRepo.Instance.JobFlowConfigs = newJobFlows;
+                        GarsaTia.ServiceManager.Instance.ReloadServiceData(cts.Token, folderLocations);
+                    }
+                }
+            }
+            finally
+            {
+                System.Threading.Monitor.Exit(tickLock);
             }
         }
 

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 
 using System.IO;
+using System.Linq;
 using System.Threading.Tasks;
 using WelvoTec;
 
@@ -20,6 +21,7 @@ namespace GarsaTia
             List<JobFlow> jobConfigs = JobConfigRepo.Instance.GetJobConfig(folder);
             bool IsMultipleConfigsAvailable = false;
             int countJobConfigs = 0;
+            bool processed = true;
             // Each job receives the request returned by the previous one, so jobs run as a chain
             // in list order.
             foreach (var jobConfig in jobConfigs)
@@ -29,26 +31,28 @@ namespace GarsaTia
                     countJobConfigs++;
                     // True for every job except the last in the list, counted among those with
                     // actions. With three usable jobs the flag is true, true, false.
-                    if (countJobConfigs > jobConfigs.Count - 1)
+                    if (countJobConfigs > jobConfigs.Count(job => job.ActionFlow != null && job.ActionFlow.Actions != null) - 1)
                         IsMultipleConfigsAvailable = false;
                     else
                         IsMultipleConfigsAvailable = true;
                     try
                     {
                         // Blocks on the result; a failing job is skipped and the chain continues
-                        // with the last good request.
+                        // with the last good request, but the file counts as not processed.
                         FileRequest fileResponse = ExecutionEngine.Instance.RunJobFlowAction(jobConfig, fileRequest,IsMultipleConfigsAvailable).Result;
 
                         fileRequest = fileResponse;
                     }
-                    catch (Exception)
+                    catch (Exception ex)
                     {
+                        ServiceManager.Log("FileProcessor", ex);
+                        processed = false;
                     }
 
                 }
             }
-            // Always reports success, even when every job failed.
-            return true;
+            // False when any job failed.
+            return processed;
         }
     }
 }
