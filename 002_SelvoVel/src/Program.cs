@@ -181,14 +181,14 @@ namespace SelvoVel
 
             key = Registry.ClassesRoot.CreateSubKey(@"*\shell\ValbetraApp\shell\1_optimize");
             key.SetValue("MUIVerb", "Optimize");
-            key.SetValue("MultiSelectModel ", "\"%1\" Single");
+            key.SetValue("MultiSelectModel", "Single");
             key.SetValue("icon", path + "\\valbetra.ico");
             // Same list as the parent filter, with pdf added, so Optimize also works on files that
             // are already PDF.
             key.SetValue("AppliesTo", "System.FileName:\"*.pdf\" OR System.FileName:\"*.doc\" OR System.FileName:\"*.docx\" OR System.FileName:\"*.xls\" OR System.FileName:\"*.xlsx\" OR System.FileName:\"*.txt\" OR System.FileName:\"*.htm\" OR System.FileName:\"*.html\" OR System.FileName:\"*.xml\" OR System.FileName:\"*.png\" OR System.FileName:\"*.jpeg\" OR System.FileName:\"*.jpg\" OR System.FileName:\"*.gif\" OR System.FileName:\"*.tiff\" OR System.FileName:\"*.bmp\" OR System.FileName:\"*.ppt\" OR System.FileName:\"*.pptx\" OR System.FileName:\"*.jb2\" OR System.FileName:\"*.jp2\" OR System.FileName:\"*.jpx\" OR System.FileName:\"*.pbm\"");
 
             key = Registry.ClassesRoot.CreateSubKey(@"*\shell\ValbetraApp\shell\1_optimize\command");
-            key.SetValue("", path + "\\Valbetra.exe \"%1\" -optimize");
+            key.SetValue("", "\"" + path + "\\Valbetra.exe\" \"%1\" -optimize");
 
             key = Registry.ClassesRoot.CreateSubKey(@"*\shell\ValbetraApp\shell\2_converttopdf");
             key.SetValue("MUIVerb", "ConvertToPDF");
@@ -197,7 +197,7 @@ namespace SelvoVel
             key.SetValue("icon", path + "\\valbetra.ico");
 
             key = Registry.ClassesRoot.CreateSubKey(@"*\shell\ValbetraApp\shell\2_converttopdf\command");
-            key.SetValue("", path + "\\Valbetra.exe \"%1\" -converttopdf");
+            key.SetValue("", "\"" + path + "\\Valbetra.exe\" \"%1\" -converttopdf");
 
             key = Registry.ClassesRoot.CreateSubKey(@"*\shell\ValbetraApp\shell\3_ocr");
             key.SetValue("MUIVerb", "OCR");
@@ -206,7 +206,7 @@ namespace SelvoVel
             key.SetValue("icon", path + "\\valbetra.ico");
 
             key = Registry.ClassesRoot.CreateSubKey(@"*\shell\ValbetraApp\shell\3_ocr\command");
-            key.SetValue("", path + "\\Valbetra.exe \"%1\" -ocr");
+            key.SetValue("", "\"" + path + "\\Valbetra.exe\" \"%1\" -ocr");
 
             key = Registry.ClassesRoot.CreateSubKey(@"*\shell\ValbetraApp\shell\4_pdfa");
             key.SetValue("MUIVerb", "PdfA");
@@ -214,7 +214,7 @@ namespace SelvoVel
             key.SetValue("icon", path + "\\valbetra.ico");
 
             key = Registry.ClassesRoot.CreateSubKey(@"*\shell\ValbetraApp\shell\4_pdfa\command");
-            key.SetValue("", path + "\\Valbetra.exe \"%1\" -pdfa");
+            key.SetValue("", "\"" + path + "\\Valbetra.exe\" \"%1\" -pdfa");
 
             key = Registry.ClassesRoot.CreateSubKey(@"*\shell\ValbetraApp\shell\5_stamp");
             key.SetValue("MUIVerb", "Stamp");
@@ -222,7 +222,7 @@ namespace SelvoVel
             key.SetValue("icon", path + "\\valbetra.ico");
 
             key = Registry.ClassesRoot.CreateSubKey(@"*\shell\ValbetraApp\shell\5_stamp\command");
-            key.SetValue("", path + "\\Valbetra.exe \"%1\" -stamp");
+            key.SetValue("", "\"" + path + "\\Valbetra.exe\" \"%1\" -stamp");
 
             key = Registry.ClassesRoot.CreateSubKey(@"*\shell\ValbetraApp\shell\6_createimage");
             key.SetValue("MUIVerb", "CreateImage");
@@ -230,7 +230,7 @@ namespace SelvoVel
             key.SetValue("icon", path + "\\valbetra.ico");
 
             key = Registry.ClassesRoot.CreateSubKey(@"*\shell\ValbetraApp\shell\6_createimage\command");
-            key.SetValue("", path + "\\Valbetra.exe \"%1\" -createimage");
+            key.SetValue("", "\"" + path + "\\Valbetra.exe\" \"%1\" -createimage");
 
             key = Registry.ClassesRoot.CreateSubKey(@"*\shell\ValbetraApp\shell\7_split");
             key.SetValue("MUIVerb", "Split");
@@ -238,7 +238,7 @@ namespace SelvoVel
             key.SetValue("icon", path + "\\valbetra.ico");
 
             key = Registry.ClassesRoot.CreateSubKey(@"*\shell\ValbetraApp\shell\7_split\command");
-            key.SetValue("", path + "\\Valbetra.exe \"%1\" -split");
+            key.SetValue("", "\"" + path + "\\Valbetra.exe\" \"%1\" -split");
 
             key = Registry.ClassesRoot.CreateSubKey(@"*\shell\ValbetraApp\shell\8_extract");
             key.SetValue("MUIVerb", "Extract");
@@ -246,7 +246,7 @@ namespace SelvoVel
             key.SetValue("icon", path + "\\valbetra.ico");
 
             key = Registry.ClassesRoot.CreateSubKey(@"*\shell\ValbetraApp\shell\8_extract\command");
-            key.SetValue("", path + "\\Valbetra.exe \"%1\" -extract");
+            key.SetValue("", "\"" + path + "\\Valbetra.exe\" \"%1\" -extract");
 
             // direct
             key = Registry.ClassesRoot.CreateSubKey(@"Folder\shell\ValbetraDirect");
@@ -272,7 +272,7 @@ namespace SelvoVel
             key.SetValue("icon", path + "\\valbetra.ico");
 
             key = Registry.ClassesRoot.CreateSubKey(@"*\shell\ValbetraDirect\shell\5_converttopdf\command");
-            key.SetValue("", path + "\\Valbetra.exe \"%1\" -direct_converttopdf");
+            key.SetValue("", "\"" + path + "\\Valbetra.exe\" \"%1\" -direct_converttopdf");
 
             key = Registry.ClassesRoot.CreateSubKey(@"*\shell\ValbetraDirect\shell\1_optimize");
             key.SetValue("MUIVerb", "Optimize");
@@ -290,7 +290,7 @@ namespace SelvoVel
             key.SetValue("icon", path + "\\valbetra.ico");
 
             key = Registry.ClassesRoot.CreateSubKey(@"*\shell\ValbetraDirect\shell\1_optimize\shell\1_max\command");
-            key.SetValue("", path + "\\Valbetra.exe \"%1\" -optimize_direct_max");
+            key.SetValue("", "\"" + path + "\\Valbetra.exe\" \"%1\" -optimize_direct_max");
 
             key = Registry.ClassesRoot.CreateSubKey(@"*\shell\ValbetraDirect\shell\1_optimize\shell\2_print");
             key.SetValue("MUIVerb", "Print");
@@ -298,7 +298,7 @@ namespace SelvoVel
 
 
             key = Registry.ClassesRoot.CreateSubKey(@"*\shell\ValbetraDirect\shell\1_optimize\shell\2_print\command");
-            key.SetValue("", path + "\\Valbetra.exe \"%1\" -optimize_direct_print");
+            key.SetValue("", "\"" + path + "\\Valbetra.exe\" \"%1\" -optimize_direct_print");
 
 
 
@@ -317,21 +317,21 @@ namespace SelvoVel
             key.SetValue("icon", path + "\\valbetra.ico");
 
             key = Registry.ClassesRoot.CreateSubKey(@"*\shell\ValbetraDirect\shell\2_splitrecurring\shell\1_page\command");
-            key.SetValue("", path + "\\Valbetra.exe \"%1\" -split_direct_recurring_1");
+            key.SetValue("", "\"" + path + "\\Valbetra.exe\" \"%1\" -split_direct_recurring_1");
 
             key = Registry.ClassesRoot.CreateSubKey(@"*\shell\ValbetraDirect\shell\2_splitrecurring\shell\2_page");
             key.SetValue("MUIVerb", "2 page");
             key.SetValue("icon", path + "\\valbetra.ico");
 
             key = Registry.ClassesRoot.CreateSubKey(@"*\shell\ValbetraDirect\shell\2_splitrecurring\shell\2_page\command");
-            key.SetValue("", path + "\\Valbetra.exe \"%1\" -split_direct_recurring_2");
+            key.SetValue("", "\"" + path + "\\Valbetra.exe\" \"%1\" -split_direct_recurring_2");
 
             key = Registry.ClassesRoot.CreateSubKey(@"*\shell\ValbetraDirect\shell\2_splitrecurring\shell\3_page");
             key.SetValue("MUIVerb", "3 page");
             key.SetValue("icon", path + "\\valbetra.ico");
 
             key = Registry.ClassesRoot.CreateSubKey(@"*\shell\ValbetraDirect\shell\2_splitrecurring\shell\3_page\command");
-            key.SetValue("", path + "\\Valbetra.exe \"%1\" -split_direct_recurring_3");
+            key.SetValue("", "\"" + path + "\\Valbetra.exe\" \"%1\" -split_direct_recurring_3");
 
 
 
@@ -350,21 +350,21 @@ namespace SelvoVel
             key.SetValue("icon", path + "\\valbetra.ico");
 
             key = Registry.ClassesRoot.CreateSubKey(@"*\shell\ValbetraDirect\shell\3_splitafterpage\shell\1_page\command");
-            key.SetValue("", path + "\\Valbetra.exe \"%1\" -split_direct_afterpage_1");
+            key.SetValue("", "\"" + path + "\\Valbetra.exe\" \"%1\" -split_direct_afterpage_1");
 
             key = Registry.ClassesRoot.CreateSubKey(@"*\shell\ValbetraDirect\shell\3_splitafterpage\shell\2_page");
             key.SetValue("MUIVerb", "2 page");
             key.SetValue("icon", path + "\\valbetra.ico");
 
             key = Registry.ClassesRoot.CreateSubKey(@"*\shell\ValbetraDirect\shell\3_splitafterpage\shell\2_page\command");
-            key.SetValue("", path + "\\Valbetra.exe \"%1\" -split_direct_afterpage_2");
+            key.SetValue("", "\"" + path + "\\Valbetra.exe\" \"%1\" -split_direct_afterpage_2");
 
             key = Registry.ClassesRoot.CreateSubKey(@"*\shell\ValbetraDirect\shell\3_splitafterpage\shell\3_page");
             key.SetValue("MUIVerb", "3 page");
             key.SetValue("icon", path + "\\valbetra.ico");
 
             key = Registry.ClassesRoot.CreateSubKey(@"*\shell\ValbetraDirect\shell\3_splitafterpage\shell\3_page\command");
-            key.SetValue("", path + "\\Valbetra.exe \"%1\" -split_direct_afterpage_3");
+            key.SetValue("", "\"" + path + "\\Valbetra.exe\" \"%1\" -split_direct_afterpage_3");
 
             key = Registry.ClassesRoot.CreateSubKey(@"*\shell\ValbetraDirect\shell\4_ocr");
             key.SetValue("MUIVerb", "OCR");
@@ -372,7 +372,7 @@ namespace SelvoVel
             key.SetValue("icon", path + "\\valbetra.ico");
 
             key = Registry.ClassesRoot.CreateSubKey(@"*\shell\ValbetraDirect\shell\4_ocr\command");
-            key.SetValue("", path + "\\Valbetra.exe \"%1\" -direct_ocr");
+            key.SetValue("", "\"" + path + "\\Valbetra.exe\" \"%1\" -direct_ocr");
 
         }
         /// <summary>
