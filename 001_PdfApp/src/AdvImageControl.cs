@@ -103,10 +103,10 @@ namespace PdfApp
 
         private void SaveUserPreference()
         {
-            // This points _imageAction at the shared WorkingSet object, replacing any config
-            // loaded by SetAction.
-            _imageAction = WorkingSet.Instance.ImageAction;
-            string imageActionAction = Newtonsoft.Json.JsonConvert.SerializeObject(_imageAction);
+            // A local, not the field: SetAction is still reading the step's settings from the
+            // field when the handlers it sets off call this.
+            var imageAction = WorkingSet.Instance.ImageAction;
+            string imageActionAction = Newtonsoft.Json.JsonConvert.SerializeObject(imageAction);
 
             Helper.SaveUserPref("WelvoTec_Image", imageActionAction);
         }

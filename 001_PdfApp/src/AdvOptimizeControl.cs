@@ -68,9 +68,9 @@ namespace PdfApp
             // Profile is nullable. It must hold a value here, because .Value throws
             // InvalidOperationException when it is null.
             if (optimizeaction.Profile.Value.ToString() == "Default")
-                cbOptimizeProfile.SelectedItem.Text = OptimizeActionProfile.Default.ToString();
+                cbOptimizeProfile.SelectedValue = OptimizeActionProfile.Default;
             else
-                cbOptimizeProfile.SelectedItem.Text = optimizeaction.Profile.Value.ToString();
+                cbOptimizeProfile.SelectedValue = optimizeaction.Profile.Value;
 
             chkUseProfile.Checked = optimizeaction.UseProfile;
             // Options that are missing (null) show as unchecked.

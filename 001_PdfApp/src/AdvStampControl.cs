@@ -167,10 +167,10 @@ namespace PdfApp
         /// </summary>
         private void SaveUserPreference()
         {
-            // After any edit, _stampAction refers to the shared WorkingSet object, not to a
-            // private copy.
-            _stampAction = WorkingSet.Instance.StampAction;
-            string json = Newtonsoft.Json.JsonConvert.SerializeObject(_stampAction);
+            // A local, not the field: SetAction is still reading the step's settings from the
+            // field when the handlers it sets off call this.
+            StampAction stampAction = WorkingSet.Instance.StampAction;
+            string json = Newtonsoft.Json.JsonConvert.SerializeObject(stampAction);
             Helper.SaveUserPref("WelvoTec_Stamp", json);
         }
 
@@ -231,6 +231,8 @@ namespace PdfApp
                 ddAlignX.SelectedValue = _stampAction.AlignX.ToString();
                 ddAlignY.SelectedValue = _stampAction.AlignY.ToString();
                 if (_stampAction.PageSequence != "all") tbPages.Text = _stampAction.PageSequence;
+                // After the pages text, as in InitValues: the index change copies it into PageSequence.
+                ddlpageSequenceType.SelectedIndex = _stampAction.PageSequence != "all" ? 1 : 0;
                 tbText.Text = _stampAction.Text.Value;
                 seFontSize.Value = Convert.ToInt32(_stampAction.Text.Size);
                 seRotate.Value = _stampAction.Text.Rotate == null ? 0 : Convert.ToInt32(_stampAction.Text.Rotate.Angle);

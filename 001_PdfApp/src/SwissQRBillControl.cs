@@ -46,9 +46,11 @@ namespace PdfApp
 		{
 			// The whole working-set action is serialized, not only the changed field, so the
 			// stored preference carries all three settings.
-			_swissQrCreatorAction = WorkingSet.Instance.SwissQrCreatorAction;
+			// A local, not the field: SetAction is still reading the step's settings from the field
+			// when the handlers it sets off call this.
+			var swissQrCreatorAction = WorkingSet.Instance.SwissQrCreatorAction;
 
-			string json = JsonConvert.SerializeObject(_swissQrCreatorAction);
+			string json = JsonConvert.SerializeObject(swissQrCreatorAction);
 
 			Helper.SaveUserPref("WelvoTec_SwissQRBill", json);
 		}
