@@ -127,9 +127,9 @@ namespace PdfApp
                 this.txtPayableToTown.Text = swissQrCreatorAction.BillingData.Cr_City;
                 this.txtPayableToHouseNo.Text = swissQrCreatorAction.BillingData.Cr_BuildNoOrAddressLine2;
 
-                // Enum values are written as names, and save turns SelectedValue back into the
-                // enum with Enum.Parse.
-                this.ddlCurrency.SelectedValue = swissQrCreatorAction.BillingData.Currency.ToString();
+                // The items are the enum values, so the value itself selects its item; save turns
+                // SelectedValue back into the enum with Enum.Parse.
+                this.ddlCurrency.SelectedValue = swissQrCreatorAction.BillingData.Currency;
                 this.txtAmount.Text = swissQrCreatorAction.BillingData.Amount.ToString();
                 this.txtCreditorRef.Text = swissQrCreatorAction.BillingData.Reference;
                 this.txtAdditionalInfo.Text = swissQrCreatorAction.BillingData.UnstructuredMessage;
@@ -143,8 +143,8 @@ namespace PdfApp
                 this.txtPayableByHouseNo.Text = swissQrCreatorAction.BillingData.Ud_BuildNoOrAddressLine2;
             }
 
-            this.ddlLanguage.SelectedValue = swissQrCreatorAction.LanguageType.ToString();
-            this.ddlSeparatorLines.SelectedValue = swissQrCreatorAction.SeperatorLine.ToString();
+            this.ddlLanguage.SelectedValue = swissQrCreatorAction.LanguageType;
+            this.ddlSeparatorLines.SelectedValue = swissQrCreatorAction.SeperatorLine;
 
             this.menuNavigation1.InitValues(ValbetraActionActionType.SwissQRBill, this as UserControl);
         }
@@ -165,10 +165,10 @@ namespace PdfApp
                 // stored preference values.
                 this._swissQrCreatorAction = JsonConvert.DeserializeObject<SwissQrCreatorAction>(action.ActionConfig);
 
-                this.ddlLanguage.SelectedValue = this._swissQrCreatorAction.LanguageType.ToString();
+                this.ddlLanguage.SelectedValue = this._swissQrCreatorAction.LanguageType;
                 // Requires BillingData in the deserialized config to be non-null.
-                this.ddlCurrency.SelectedValue = this._swissQrCreatorAction.BillingData.Currency.ToString();
-                this.ddlSeparatorLines.SelectedValue = this._swissQrCreatorAction.SeperatorLine.ToString();
+                this.ddlCurrency.SelectedValue = this._swissQrCreatorAction.BillingData.Currency;
+                this.ddlSeparatorLines.SelectedValue = this._swissQrCreatorAction.SeperatorLine;
             }
         }
 
@@ -641,6 +641,7 @@ namespace PdfApp
             this.txtPayableByCountry.Location = new System.Drawing.Point(16, 130);
             this.txtPayableByCountry.Name = "txtPayableByCountry";
             this.txtPayableByCountry.ReadOnly = true;
+            this.txtPayableByCountry.Text = "CH";
             this.txtPayableByCountry.Size = new System.Drawing.Size(70, 24);
             this.txtPayableByCountry.TabIndex = 19;
             this.txtPayableByCountry.ThemeName = "VisualStudio2012Dark";
@@ -917,6 +918,7 @@ namespace PdfApp
             this.txtPayableToCountry.Location = new System.Drawing.Point(13, 207);
             this.txtPayableToCountry.Name = "txtPayableToCountry";
             this.txtPayableToCountry.ReadOnly = true;
+            this.txtPayableToCountry.Text = "CH";
             this.txtPayableToCountry.Size = new System.Drawing.Size(70, 24);
             this.txtPayableToCountry.TabIndex = 12;
             this.txtPayableToCountry.ThemeName = "VisualStudio2012Dark";

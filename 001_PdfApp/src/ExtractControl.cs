@@ -83,7 +83,8 @@ namespace PdfApp
             }
 
             _extractAction.ExtractPages = new HashSet<int>(tbPages);
-            WorkingSet.Instance.ExtractAction = _extractAction;
+            if (!_jfCall)
+                WorkingSet.Instance.ExtractAction = _extractAction;
             if (_action != null)
             {
                 _action.ActionConfig = JsonConvert.SerializeObject(_extractAction);

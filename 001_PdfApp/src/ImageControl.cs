@@ -78,6 +78,7 @@ namespace PdfApp
             // configuration nor closes the form.
             _action = null;
             _imageAction = null;
+            _jfCall = false;
             var action = WorkingSet.Instance.ImageAction;
             ddImageFormat.SelectedValue = action.ImageExtension.ToString();
             tbPages.Text = string.Join(",", action.PageSelection.PageNrs);

@@ -97,10 +97,10 @@ namespace PdfApp
             this._splitByBarcodeAction = null;
             var userConfig = WorkingSet.Instance.SplitByBarcodeAction;
             txtBarcodeString.Text = userConfig.BarcodeString;
-            ddBarcodeFilter.SelectedValue = userConfig.BarcodeFilter.Value.ToString();
-            ddBarcodeType.SelectedValue = userConfig.BarcodeType.Value.ToString();
+            ddBarcodeFilter.SelectedValue = userConfig.BarcodeFilter.Value;
+            ddBarcodeType.SelectedValue = userConfig.BarcodeType.Value;
             if(userConfig.SplitBarcodePage.HasValue)
-                ddBarcodePage.SelectedValue = userConfig.SplitBarcodePage.Value.ToString();
+                ddBarcodePage.SelectedValue = userConfig.SplitBarcodePage.Value;
         }
 
         /// <summary>
@@ -117,10 +117,10 @@ namespace PdfApp
             {
                 this._splitByBarcodeAction = JsonConvert.DeserializeObject<SplitByBarcodeAction>(action.ActionConfig);
                 txtBarcodeString.Text = this._splitByBarcodeAction.BarcodeString;
-                ddBarcodeFilter.SelectedValue = this._splitByBarcodeAction.BarcodeFilter.Value.ToString();
-                ddBarcodeType.SelectedValue = this._splitByBarcodeAction.BarcodeType.Value.ToString();
+                ddBarcodeFilter.SelectedValue = this._splitByBarcodeAction.BarcodeFilter.Value;
+                ddBarcodeType.SelectedValue = this._splitByBarcodeAction.BarcodeType.Value;
                 if (this._splitByBarcodeAction.SplitBarcodePage.HasValue)
-                    ddBarcodePage.SelectedValue = this._splitByBarcodeAction.SplitBarcodePage.Value.ToString();
+                    ddBarcodePage.SelectedValue = this._splitByBarcodeAction.SplitBarcodePage.Value;
             }
         }
 

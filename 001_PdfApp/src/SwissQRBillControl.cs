@@ -106,9 +106,9 @@ namespace PdfApp
 			_action = null;
 			_swissQrCreatorAction = null;
 			var swissQrCreatorAction = WorkingSet.Instance.SwissQrCreatorAction;
-			ddlLanguage.SelectedValue = swissQrCreatorAction.LanguageType.ToString();
-			ddlCurrency.SelectedValue = swissQrCreatorAction.BillingData.Currency.ToString();
-			ddlSeparatorLines.SelectedValue = swissQrCreatorAction.SeperatorLine.ToString();
+			ddlLanguage.SelectedValue = swissQrCreatorAction.LanguageType;
+			ddlCurrency.SelectedValue = swissQrCreatorAction.BillingData.Currency;
+			ddlSeparatorLines.SelectedValue = swissQrCreatorAction.SeperatorLine;
 		}
 
 		public void SetAction(JobFlow jobConfig, ValbetraAction action)
@@ -123,9 +123,9 @@ namespace PdfApp
 			if (!string.IsNullOrEmpty(action.ActionConfig))
 			{
 				_swissQrCreatorAction = JsonConvert.DeserializeObject<SwissQrCreatorAction>(action.ActionConfig);
-				ddlLanguage.SelectedValue = _swissQrCreatorAction.LanguageType.ToString();
-				ddlCurrency.SelectedValue = _swissQrCreatorAction.BillingData.Currency.ToString();
-				ddlSeparatorLines.SelectedValue = _swissQrCreatorAction.SeperatorLine.ToString();
+				ddlLanguage.SelectedValue = _swissQrCreatorAction.LanguageType;
+				ddlCurrency.SelectedValue = _swissQrCreatorAction.BillingData.Currency;
+				ddlSeparatorLines.SelectedValue = _swissQrCreatorAction.SeperatorLine;
 			}
 		}
 	}
