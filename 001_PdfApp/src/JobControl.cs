@@ -406,13 +406,13 @@ namespace PdfApp
                             {
                                 // The hidden JobFlowId goes in cell 0, which edit and delete read
                                 // back. Actions read like "ConvertToPdf,Ocr,Stamp", with
-                                // OcrDocument shortened to Ocr. A flow without an ActionFlow shows
-                                // an empty string.
+                                // OcrDocument shortened to Ocr. A flow without an ActionFlow or
+                                // without its Actions set shows an empty string.
                                 gvJobFlow.Rows.Add(new object[]
                                 {
                                 jobFlow.JobFlowId,
                                 jobFlow.Name,
-                                jobFlow.ActionFlow == null ? string.Empty  : string.Join(",",jobFlow.ActionFlow.Actions.Select(o=> o.ActionType == WelvoTec.ValbetraActionActionType.OcrDocument ? "Ocr" :  o.ActionType.ToString()))
+                                jobFlow.ActionFlow?.Actions == null ? string.Empty  : string.Join(",",jobFlow.ActionFlow.Actions.Select(o=> o.ActionType == WelvoTec.ValbetraActionActionType.OcrDocument ? "Ocr" :  o.ActionType.ToString()))
                                 });
                             }
 
@@ -432,7 +432,7 @@ namespace PdfApp
                                 {
                                 jobFlow.JobFlowId,
                                 jobFlow.Name,
-                                jobFlow.ActionFlow == null ? string.Empty :  string.Join(",",jobFlow.ActionFlow.Actions.Select(o=> o.ActionType == WelvoTec.ValbetraActionActionType.OcrDocument ? "Ocr" : o.ActionType.ToString())),
+                                jobFlow.ActionFlow?.Actions == null ? string.Empty :  string.Join(",",jobFlow.ActionFlow.Actions.Select(o=> o.ActionType == WelvoTec.ValbetraActionActionType.OcrDocument ? "Ocr" : o.ActionType.ToString())),
 
                                 });
                         }
@@ -553,7 +553,7 @@ namespace PdfApp
                     {
                         jobFlow.JobFlowId,
                         jobFlow.Name,
-                        jobFlow.ActionFlow == null ? string.Empty  : string.Join(",",jobFlow.ActionFlow.Actions.Select(o=> o.ActionType == WelvoTec.ValbetraActionActionType.OcrDocument ? "Ocr" :  o.ActionType.ToString())),
+                        jobFlow.ActionFlow?.Actions == null ? string.Empty  : string.Join(",",jobFlow.ActionFlow.Actions.Select(o=> o.ActionType == WelvoTec.ValbetraActionActionType.OcrDocument ? "Ocr" :  o.ActionType.ToString())),
 
                     });
                 }

@@ -313,7 +313,7 @@ namespace PdfApp
                 txtName.Text = _jobFlowTemp.Name;
 
                 gvActions.Rows.Clear();
-                if (_jobFlowTemp.ActionFlow != null)
+                if (_jobFlowTemp.ActionFlow?.Actions != null)
                 {
                     foreach (var action in _jobFlowTemp.ActionFlow.Actions)
                     {

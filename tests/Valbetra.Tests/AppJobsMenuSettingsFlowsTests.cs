@@ -246,12 +246,17 @@ namespace Valbetra.Tests
             Assert.Empty(Jobs.GetAllJobFlowsAsync().Result.JobFlows ?? new HashSet<JobFlow>());
 
             // Plans: no flow chosen; the same source and target; a source another plan watches.
-            var flow = new JobFlow { JobFlowId = Guid.NewGuid(), Name = "Checked", ActionFlow = new ActionFlow { Actions = new HashSet<ValbetraAction>() } };
+            // The flow has an ActionFlow without an Actions set, as the add handler expects one may.
+            var flow = new JobFlow { JobFlowId = Guid.NewGuid(), Name = "Checked", ActionFlow = new ActionFlow() };
             Jobs.SaveJobFlowAsync(flow).Wait();
             var used = Path.Combine(_app.Temp, "watched");
             Jobs.SaveJobFlowPlanAsync(new JobFlowPlan { JobFlowPlanId = Guid.NewGuid(), JobFlowId = flow.JobFlowId, MachineId = MachineIdentity.GetMachineId(),
                 SourceFolder = new StorageFolder { FolderName = used }, TargetFolder = new StorageFolder { FolderName = used + "-out" } }).Wait();
             _app.Ui(f => { AppFixture.Call(job, "BtnRefreshJobFlow_Click", null, EventArgs.Empty); AppFixture.Call(job, "BtnRefreshFlowPlan_Click", null, EventArgs.Empty); });
+            _app.Ui(f => SelectRow(F<RadGridView>(job, "gvJobFlow"), 0));
+            editor = Open<JobFlowControl>(job, "btnEditJobFlow_Click");
+            Assert.Equal("Checked", _app.Ui(f => F<RadTextBox>(editor, "txtName").Text));
+            _app.Ui(f => F<RadButton>(editor, "btnCancel").PerformClick());
             var plan = Open<JobFlowPlanControl>(job, "btnAddJobFlowPlan_Click");
             foreach (var (chosen, source, target) in new[] { (-1, "a", "b"), (0, "same", "same"), (0, used, "b") })
             {
