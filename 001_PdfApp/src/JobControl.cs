@@ -396,7 +396,7 @@ namespace PdfApp
                 if (!gvJobFlow.IsHandleCreated) gvJobFlow.CreateControl();
                 if (gvJobFlow.InvokeRequired)
                 {
-                    gvJobFlow.Rows.Clear();
+                    gvJobFlow.Invoke((MethodInvoker)delegate () { gvJobFlow.Rows.Clear(); });
                     if (jobFlowRes != null && jobFlowRes.JobFlows != null && jobFlowRes.JobFlows.Count > 0)
                     {
                         _jobFlows = jobFlowRes.JobFlows.OrderBy(o => o.Name).ToList();
@@ -569,7 +569,7 @@ namespace PdfApp
         {
             GetJobFlowPlanRes jobFlowPlanRes = WelvoTec.Valbetra.Instance.JobClient.GetAllJobFlowPlansAsync().GetAwaiter().GetResult();
             gvJobFlowPlan.Rows.Clear();
-            if (jobFlowPlanRes != null && jobFlowPlanRes.JobFlowPlans.Count > 0 && _jobFlows != null)
+            if (jobFlowPlanRes != null && jobFlowPlanRes.JobFlowPlans != null && jobFlowPlanRes.JobFlowPlans.Count > 0 && _jobFlows != null)
             {
                 _jobFlowPlans = jobFlowPlanRes.JobFlowPlans;
                 foreach (var jobFlowPlan in jobFlowPlanRes.JobFlowPlans)
@@ -628,7 +628,7 @@ namespace PdfApp
 
             try
             {
-                Process proc = new System.Diagnostics.Process();
+                using Process proc = new System.Diagnostics.Process();
                 proc.StartInfo.FileName = "sc.exe ";
                 proc.StartInfo.Arguments = "query ValbetraService";
                 proc.StartInfo.CreateNoWindow = false;
@@ -1018,6 +1018,11 @@ namespace PdfApp
                     {
                         e.CellElement.ForeColor = Color.Red;
                         e.CellElement.ToolTipText = "Source folder does not exists";
+                    }
+                    else
+                    {
+                        e.CellElement.ResetValue(LightVisualElement.ForeColorProperty, Telerik.WinControls.ValueResetFlags.Local);
+                        e.CellElement.ToolTipText = null;
                     }
                 }
                 else

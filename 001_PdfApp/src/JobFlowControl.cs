@@ -163,6 +163,7 @@ namespace PdfApp
                 actionForm.GetControlValue += ActionForm_GetControlValue;
                 actionForm.StartPosition = FormStartPosition.CenterParent;
                 actionForm.ShowDialog();
+                actionForm.Dispose();
             }
             catch (Exception exp)
             {
@@ -267,6 +268,7 @@ namespace PdfApp
             GridViewSelectedRowsCollection row = gvActions.SelectedRows;
 
             GridViewRowInfo rowToDel = row.FirstOrDefault();
+            if (rowToDel == null) return;
             Guid actionId = (Guid)rowToDel.Cells["ActionId"].Value;
 
             var action = _jobFlowTemp.ActionFlow.Actions.FirstOrDefault(a => a.ActionId == actionId);
@@ -341,9 +343,9 @@ namespace PdfApp
         {
             try
             {
-                // An empty name stops the save and marks the field. A valid name clears any
+                // An empty or blank name stops the save and marks the field. A valid name clears any
                 // earlier mark.
-                if (string.IsNullOrEmpty(txtName.Text))
+                if (string.IsNullOrWhiteSpace(txtName.Text))
                 {
                     errorProvider1.SetError(txtName, "Name required");
                     txtName.Focus();
@@ -464,6 +466,7 @@ namespace PdfApp
                 actionForm.GetControlValue += ActionForm_GetControlValue;
                 actionForm.StartPosition = FormStartPosition.CenterParent;
                 actionForm.ShowDialog();
+                actionForm.Dispose();
             }
         }
         #endregion

@@ -176,12 +176,14 @@ namespace PdfApp
         {
             string path = string.Empty;
             // A new dialog each time; the folderBrowserDialog1 field is not used here.
-            FolderBrowserDialog folderBrowserDialog1 = new FolderBrowserDialog();
-            folderBrowserDialog1.SelectedPath = tbox.Text;
-            // Cancel or a blank selection leaves the text box as it was and returns an empty
-            // string.
-            if ((folderBrowserDialog1.ShowDialog() == DialogResult.OK) && (!string.IsNullOrWhiteSpace(folderBrowserDialog1.SelectedPath)))
-                path = folderBrowserDialog1.SelectedPath;
+            using (FolderBrowserDialog folderBrowserDialog1 = new FolderBrowserDialog())
+            {
+                folderBrowserDialog1.SelectedPath = tbox.Text;
+                // Cancel or a blank selection leaves the text box as it was and returns an empty
+                // string.
+                if ((folderBrowserDialog1.ShowDialog() == DialogResult.OK) && (!string.IsNullOrWhiteSpace(folderBrowserDialog1.SelectedPath)))
+                    path = folderBrowserDialog1.SelectedPath;
+            }
             if (tbox != null && !string.IsNullOrEmpty(path))
             {
                 tbox.Text = path;
