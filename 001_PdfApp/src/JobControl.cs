@@ -689,6 +689,8 @@ namespace PdfApp
             {
                 Guid flowId = new Guid(gridrow.Cells[0].Value.ToString());
                 WelvoTec.JobFlow jobFlow = _jobFlows.FirstOrDefault(a => a.JobFlowId?.Equals(flowId) ?? false);
+                // The flow whose step settings ActionForm_GetControlValue copies in.
+                _jobConfig = jobFlow;
                 var jobForm = new ActionForm(false);
                 jobForm.StartPosition = FormStartPosition.CenterParent;
                 jobForm.SetJobFlow(jobFlow);
