@@ -187,7 +187,9 @@ namespace PdfApp
                         PdfFile file = new PdfFile
                         {
                             Action = ddFile.Action,
-                            DocumentId = _doc.DocumentId != null ? Guid.Parse(_doc.DocumentId) : (Guid)ddFile.DocumentId,
+                            // Results without an id of their own: the first takes the run's row, the
+                            // others are new rows.
+                            DocumentId = _doc.DocumentId != null ? Guid.Parse(_doc.DocumentId) : doclist.Count == 0 ? (Guid)ddFile.DocumentId : Guid.NewGuid(),
                             FullPath = ddFile.FullPath,
                             InnerFiles = ddFile.InnerFiles,
                             JobId = ddFile.JobId,
@@ -913,7 +915,8 @@ namespace PdfApp
                     string _fileName = string.Format("{0}_{1}.txt", Path.GetFileNameWithoutExtension(ddFile.Name), count);
                     SaveFile(_fileName, br.BarcodeData);
                     string svPath = sync ? new FileInfo(ddFile.FullPath).Directory.FullName : WorkingSet.Instance.TempFolder;
-                    string fn = svPath + "\\" + Path.GetFileNameWithoutExtension(ddFile.Name) + "_" + GetFileNumber() + ".txt";
+                    // The barcode's number keeps apart the files written within one millisecond.
+                    string fn = svPath + "\\" + Path.GetFileNameWithoutExtension(ddFile.Name) + "_" + GetFileNumber() + "_" + count + ".txt";
                     File.WriteAllBytes(fn, br.BarcodeData);
                     count++;
                     documentList.Add(new Document
@@ -1030,17 +1033,19 @@ namespace PdfApp
                     {
                         foreach (var pg in doc.Pages)
                         {
+                            SaveFile(doc.DocumentId + "_" + pg.PageNumber, pg.Thumbnail);
+                            string svPath = sync ? new FileInfo(ddFile.FullPath).Directory.FullName : WorkingSet.Instance.TempFolder;
+                            // The result's number keeps apart the files written within one millisecond.
+                            string fn = svPath + "\\" + Path.GetFileNameWithoutExtension(ddFile.Name) + "_" + GetFileNumber() + "_" + documentList.Count + "." + pg.ImageFormat;
+                            File.WriteAllBytes(fn, pg.Thumbnail);
+                            // The result names the file written, which the row opens.
                             documentList.Add(new Document
                             {
                                 DocData = pg.Thumbnail,
                                 Name = doc.DocumentId + "_" + pg.PageNumber + "." + pg.ImageFormat,
-                                FileName = doc.DocumentId + "_" + pg.PageNumber + "." + pg.ImageFormat,
+                                FileName = fn,
                                 FileExtension = pg.ImageFormat
                             });
-                            SaveFile(doc.DocumentId + "_" + pg.PageNumber, pg.Thumbnail);
-                            string svPath = sync ? new FileInfo(ddFile.FullPath).Directory.FullName : WorkingSet.Instance.TempFolder;
-                            string fn = svPath + "\\" + Path.GetFileNameWithoutExtension(ddFile.Name) + "_" + GetFileNumber() + "." + pg.ImageFormat;
-                            File.WriteAllBytes(fn, pg.Thumbnail);
                             // This is overwritten for each page, so it ends up holding the last
                             // page's path.
                             doc.FileName = fn;
@@ -1058,7 +1063,7 @@ namespace PdfApp
                                 string _fileName = string.Format("{0}_{1}.txt", Path.GetFileNameWithoutExtension(ddFile.Name), count);
                                 SaveFile(_fileName, br.BarcodeData);
                                 string svPath = sync ? new FileInfo(ddFile.FullPath).Directory.FullName : WorkingSet.Instance.TempFolder;
-                                string fn = svPath + "\\" + Path.GetFileNameWithoutExtension(ddFile.Name) + "_" + GetFileNumber() + ".txt";
+                                string fn = svPath + "\\" + Path.GetFileNameWithoutExtension(ddFile.Name) + "_" + GetFileNumber() + "_" + documentList.Count + ".txt";
                                 File.WriteAllBytes(fn, br.BarcodeData);
                                 count++;
                                 documentList.Add(new Document
@@ -1077,7 +1082,7 @@ namespace PdfApp
                     {
                         SaveFile(doc.DocumentId + "_" + doc.Name, doc.DocData);
                         string svPath = sync ? new FileInfo(ddFile.FullPath).Directory.FullName : WorkingSet.Instance.TempFolder;
-                        string fn = svPath + "\\" + Path.GetFileNameWithoutExtension(ddFile.Name) + "_" + GetFileNumber() + ".pdf";
+                        string fn = svPath + "\\" + Path.GetFileNameWithoutExtension(ddFile.Name) + "_" + GetFileNumber() + "_" + documentList.Count + ".pdf";
                         doc.FileName = fn;
                         File.WriteAllBytes(fn, doc.DocData);
                         documentList.Add(new Document

@@ -37,6 +37,9 @@ namespace PdfApp
             {
                 actionToExec = "profile";
             }
+            // The upload path passes the action type's names (merge, split, splitByBarcode); the
+            // branches below and UpdateDdFile know them as Merge, Split and SplitByBarcode.
+            actionToExec = new[] { "Merge", "Split", "SplitByBarcode" }.FirstOrDefault(a => a.Equals(actionToExec, StringComparison.OrdinalIgnoreCase)) ?? actionToExec;
 
             // Merge sends all files to the service in a single call and yields one new top-level
             // row. Every other action runs once per file.
@@ -165,14 +168,20 @@ namespace PdfApp
                                 UpdateDdFiles(updatedDdFiles, referedfile);
                             }
                             else
-                                UpdateDdFiles(updatedDdFiles);
+                                // A file split without a parent is its own row (added above), so
+                                // the parts are listed under it.
+                                UpdateDdFiles(updatedDdFiles, ddfile);
 
                                 // Clearing the action keeps the final UpdateDdFile call out of the
                                 // Split branch, so it goes through the "Spliting" branch instead.
                                 // That branch resets the marker and re-expands the row.
                                 ddfile.Action = null;
 
-                            if (parentFile.Parent != null)
+                            // Without a parent the file's own row leaves "uploading" as a split
+                            // parent's row does.
+                            if (parentFile == null)
+                                ddfile.Status = String.Empty;
+                            else if (parentFile.Parent != null)
                                 referedfile = parentFile.ReferedFile;
                             else
                                 referedfile = parentFile;
@@ -816,6 +825,13 @@ namespace PdfApp
         /// </summary>
         private void UpdateDdFiles(List<PdfFile> PdfFiles, PdfFile parentFile = null)
         {
+            // The actions' workers call this from the thread pool; the rows and the grid belong
+            // to the UI thread, so the call is handed to it.
+            if (InvokeRequired)
+            {
+                Invoke((MethodInvoker)(() => UpdateDdFiles(PdfFiles, parentFile)));
+                return;
+            }
             bool isAddInnerfiles = false;
             if (parentFile != null)
             {
@@ -913,6 +929,12 @@ namespace PdfApp
         /// </summary>
         private void UpdateDdFile(PdfFile ddFile, PdfFile parentFile = null)
         {
+            // As in UpdateDdFiles, a worker's call runs on the UI thread.
+            if (InvokeRequired)
+            {
+                Invoke((MethodInvoker)(() => UpdateDdFile(ddFile, parentFile)));
+                return;
+            }
             bool isexapand = false;
 
             if (ddFile != null && ddFile.Action == "Merge")
@@ -1062,6 +1084,13 @@ namespace PdfApp
                     }
 
                     fd.InnerFiles.Add(ddFile);
+                    isexapand = true;
+                }
+                else
+                {
+                    // A run's further results without an id of their own (barcodes, a job flow's
+                    // documents) are listed beside its first one, which took the run's row.
+                    getFile(ddFiles, parentFile.Parent ?? parentFile).InnerFiles.Add(ddFile);
                     isexapand = true;
                 }
             }
