@@ -53,7 +53,7 @@ namespace PdfApp
                 ValbetraSettings appSettings = new ValbetraSettings();
                 string jsonResult = File.ReadAllText(fullFilePath);
                 // Can return null, for example when the file holds JSON null. CheckNewVersion
-                // tests for that.
+                // then starts from empty settings.
                 appSettings = JsonConvert.DeserializeObject<ValbetraSettings>(jsonResult);
                 return appSettings;
             }
@@ -353,7 +353,7 @@ namespace PdfApp
         {        
             var task1 = Task.Run(() =>
             {
-                ValbetraSettings settings = GetValbetraSettings();
+                ValbetraSettings settings = GetValbetraSettings() ?? new ValbetraSettings();
                 string cur_version = Assembly.GetExecutingAssembly().GetName().Version.ToString();
 
                 var init = false;
@@ -677,11 +677,9 @@ namespace PdfApp
                     DocData = docData,
                     Name = ddFile.Name
                 },
-                ImageAction = WorkingSet.Instance.ImageAction
+                // A copy: the six assignments below leave the user's image settings as they are.
+                ImageAction = JsonConvert.DeserializeObject<ImageAction>(JsonConvert.SerializeObject(WorkingSet.Instance.ImageAction))
             };
-            // These six assignments overwrite the shared WorkingSet ImageAction in place, so a
-            // later CallCreateImage also sees 100 quality, JPEG2000, 1500 px, PNG, 72 dpi and page
-            // 1 unless the settings are set again.
             req.ImageAction.ImageQuality = 100;
             req.ImageAction.Compression = ImageActionCompression.JPEG2000;
             req.ImageAction.WidthPixel = 1500;
@@ -1156,7 +1154,8 @@ namespace PdfApp
         public static void SaveUserPref(string key, string value)
         {
             _logger.Debug("Helper > SaveUserPref");
-            KeySet.Add(key);
+            lock (KeySet)
+                KeySet.Add(key);
             UserPreference pref;
             var dpref = WorkingSet.Instance.UserPreferences.FirstOrDefault(o => o.PrefKey == key);
             if (dpref != null)
@@ -1197,8 +1196,12 @@ namespace PdfApp
                     // Copy the pending keys, then clear them, so keys added while the upload runs
                     // wait for the next tick. Keys are removed before sending, so a failed upload
                     // is not sent again by this timer.
-                    HashSet<string> _prefSet = new HashSet<string>(KeySet);
-                    KeySet.Clear();
+                    HashSet<string> _prefSet;
+                    lock (KeySet)
+                    {
+                        _prefSet = new HashSet<string>(KeySet);
+                        KeySet.Clear();
+                    }
                     foreach (var key in _prefSet)
                     {
                         var pref = WorkingSet.Instance.UserPreferences.FirstOrDefault(o => o.PrefKey == key);
