@@ -447,6 +447,7 @@ namespace PdfApp
             {
                 _logger.Error(string.Format("InitMainForm Exception  -> {0}", ex));
                 AiLogger.LogError(WorkingSet.Instance.MainForm.LogTrace, "WelvoTec InitMainForm Exception  " + ex.Message);
+                retVal = false;
             }
             return retVal;
         }

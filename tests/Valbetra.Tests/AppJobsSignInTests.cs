@@ -1,6 +1,9 @@
+using System.Collections.Generic;
 using System.Configuration;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using Newtonsoft.Json;
 using PdfApp;
 using Xunit;
 
@@ -45,6 +48,25 @@ namespace Valbetra.Tests
             });
             _app.WaitFor(f => AppFixture.Field<Control>(f, "radPanelMain").Visible, "the main window");
             Assert.Equal(ApiServerFixture.SeedToken, Helper.GetValbetraSettings().ApiToken);
+        }
+
+        /// <summary>A saved token that the API no longer takes fails the start: the main window stays closed.</summary>
+        [Fact]
+        public void ASavedTokenTheApiRefuses_DoesNotOpenTheMainWindow()
+        {
+            File.WriteAllText(Path.Combine(_app.Temp, "ValbeTra", "clientsettings.json"),
+                JsonConvert.SerializeObject(new ValbetraSettings { ApiToken = "vbt-revoked", ApiUri = _app.Server.BaseUri }));
+            var form = _app.Ui(f =>
+            {
+                var started = new MainForm(null, new List<string>());
+                started.Show();
+                return started;
+            });
+            _app.WaitFor(f => form.FormBorderStyle == FormBorderStyle.FixedSingle, "the start's end");
+            var opened = _app.Ui(f => AppFixture.Field<Control>(form, "radPanelMain").Visible);
+            _app.Ui(f => form.Close());
+            _app.Start();
+            Assert.False(opened);
         }
 
         [Fact]
