@@ -32,15 +32,15 @@ namespace PdfApp
             bool isHigh = false;
             try
             {
-                // Detached so the removes and inserts below don't fire tab-selection handling
-                // mid-move; it is reattached only inside the maxIndex branch, so an exception
-                // before that leaves the handler detached.
-                radRibbonBar1.CommandTabSelecting -= radRibbonBar1_CommandTabSelecting;
                 int maxIndex = radRibbonBar1.CommandTabs.Count - 1;
                 // Reordering only happens with more than four command tabs, i.e. at least three
                 // action/settings pairs.
                 if (maxIndex > 3)
                 {
+                    // Detached so the removes and inserts below don't fire tab-selection handling
+                    // mid-move; it is reattached at the end of this branch, so an exception
+                    // before that leaves the handler detached.
+                    radRibbonBar1.CommandTabSelecting -= radRibbonBar1_CommandTabSelecting;
                     switch (actionType)
                     {
                         case ValbetraActionActionType.Optimize:
@@ -352,7 +352,7 @@ namespace PdfApp
             ProcessStatus processStatus = ProcessStatus.undef;
             try
             {
-                var p = new Process();
+                using var p = new Process();
                 p.StartInfo.FileName = "sc.exe ";
                 p.StartInfo.Arguments = "query ValbetraService";
                 p.StartInfo.CreateNoWindow = false;

@@ -255,7 +255,7 @@ namespace PdfApp
                     innerPanel.Controls.Add(this.radGridView1);
                 }
                 if (radRibbonBarChunkOptimize.Children[2].Children.Count <= 0
-                    || radRibbonBarChunkOptimize.Children[2].Children[0].Name != "OptimizeControl") {
+                    || (radRibbonBarChunkOptimize.Children[2].Children[0] as Telerik.WinControls.RadHostItem)?.HostedControl?.Name != "OptimizeControl") {
                     radRibbonBarChunkOptimize.GetChildAt(2).Children.Insert(0, new Telerik.WinControls.RadHostItem(optimizeControl));
                     radRibbonBarChunkOptimize.GetChildAt(2).Padding = new System.Windows.Forms.Padding(5);
                     radRibbonBarChunkOptimize.GetChildAt(2).BorderThickness = new System.Windows.Forms.Padding(0);
@@ -276,7 +276,7 @@ namespace PdfApp
                     innerPanel.Controls.Add(this.radGridView1);
                 }
                 if (radRibbonBarChunkConvertToPdf.Children[2].Children.Count <= 0
-                    || radRibbonBarChunkConvertToPdf.Children[2].Children[0].Name != "ConvertToPdfControl")
+                    || (radRibbonBarChunkConvertToPdf.Children[2].Children[0] as Telerik.WinControls.RadHostItem)?.HostedControl?.Name != "ConvertToPdfControl")
                 {
                     radRibbonBarChunkConvertToPdf.GetChildAt(2).Children.Insert(0, new Telerik.WinControls.RadHostItem(convertToPdfControl));
                     radRibbonBarChunkConvertToPdf.GetChildAt(2).Padding = new System.Windows.Forms.Padding(5);
@@ -298,7 +298,7 @@ namespace PdfApp
                     innerPanel.Controls.Add(this.radGridView1);
                 }
                 if (radRibbonBarChunkPdfA.Children[2].Children.Count <= 0
-                    || radRibbonBarChunkPdfA.Children[2].Children[0].Name != "PdfAControl")
+                    || (radRibbonBarChunkPdfA.Children[2].Children[0] as Telerik.WinControls.RadHostItem)?.HostedControl?.Name != "PdfAControl")
                 {
                     radRibbonBarChunkPdfA.GetChildAt(2).Children.Insert(0, new Telerik.WinControls.RadHostItem(pdfAControl));
                     radRibbonBarChunkPdfA.GetChildAt(2).Padding = new System.Windows.Forms.Padding(5);
@@ -328,7 +328,7 @@ namespace PdfApp
                     innerPanel.Controls.Add(this.radGridView1);
                 }
                 if (radRibbonBarChunkStampSettings.Children[2].Children.Count <= 0
-                    || radRibbonBarChunkStampSettings.Children[2].Children[0].Name != "StampControl")
+                    || (radRibbonBarChunkStampSettings.Children[2].Children[0] as Telerik.WinControls.RadHostItem)?.HostedControl?.Name != "StampControl")
                 {
                     radRibbonBarChunkStampSettings.GetChildAt(2).Children.Insert(0, new Telerik.WinControls.RadHostItem(stampControl));
                     radRibbonBarChunkStampSettings.GetChildAt(2).Padding = new System.Windows.Forms.Padding(5);
@@ -350,7 +350,7 @@ namespace PdfApp
                     innerPanel.Controls.Add(this.radGridView1);
                 }
                 if (radRibbonBarChunkJobFlowSettings.Children[2].Children.Count <= 0
-                    || radRibbonBarChunkJobFlowSettings.Children[2].Children[0].Name != "JobFlowsControl")
+                    || (radRibbonBarChunkJobFlowSettings.Children[2].Children[0] as Telerik.WinControls.RadHostItem)?.HostedControl?.Name != "JobFlowsControl")
                 {
                     radRibbonBarChunkJobFlowSettings.GetChildAt(2).Children.Insert(0, new Telerik.WinControls.RadHostItem(jobFlowsControl));
                     radRibbonBarChunkJobFlowSettings.GetChildAt(2).Padding = new System.Windows.Forms.Padding(5);
@@ -372,7 +372,7 @@ namespace PdfApp
                     innerPanel.Controls.Add(this.radGridView1);
                 }
                 if (radRibbonBarChunkCreateImageSettings.Children[2].Children.Count <= 0
-                    || radRibbonBarChunkCreateImageSettings.Children[2].Children[0].Name != "ImageControl")
+                    || (radRibbonBarChunkCreateImageSettings.Children[2].Children[0] as Telerik.WinControls.RadHostItem)?.HostedControl?.Name != "ImageControl")
                 {
                     radRibbonBarChunkCreateImageSettings.GetChildAt(2).Children.Insert(0, new Telerik.WinControls.RadHostItem(imageControl));
                     radRibbonBarChunkCreateImageSettings.GetChildAt(2).Padding = new System.Windows.Forms.Padding(5);
@@ -394,7 +394,7 @@ namespace PdfApp
                     innerPanel.Controls.Add(this.radGridView1);
                 }
                 if (radRibbonBarChunkOcrDocumentSettings.Children[2].Children.Count <= 0
-                    || radRibbonBarChunkOcrDocumentSettings.Children[2].Children[0].Name != "OcrDocumentControl")
+                    || (radRibbonBarChunkOcrDocumentSettings.Children[2].Children[0] as Telerik.WinControls.RadHostItem)?.HostedControl?.Name != "OcrDocumentControl")
                 {
                     radRibbonBarChunkOcrDocumentSettings.GetChildAt(2).Children.Insert(0, new Telerik.WinControls.RadHostItem(ocrDocumentControl));
                     radRibbonBarChunkOcrDocumentSettings.GetChildAt(2).Padding = new System.Windows.Forms.Padding(5);
@@ -416,7 +416,7 @@ namespace PdfApp
                     innerPanel.Controls.Add(this.radGridView1);
                 }
                 if (radRibbonBarChunkExtractSettings.Children[2].Children.Count <= 0
-                    || radRibbonBarChunkExtractSettings.Children[2].Children[0].Name != "ExtractControl")
+                    || (radRibbonBarChunkExtractSettings.Children[2].Children[0] as Telerik.WinControls.RadHostItem)?.HostedControl?.Name != "ExtractControl")
                 {
                     radRibbonBarChunkExtractSettings.GetChildAt(2).Children.Insert(0, new Telerik.WinControls.RadHostItem(extractControl));
                     radRibbonBarChunkExtractSettings.GetChildAt(2).Padding = new System.Windows.Forms.Padding(5);
@@ -439,7 +439,7 @@ namespace PdfApp
                     innerPanel.Controls.Add(this.radGridView1);
                 }
                 if (radRibbonBarChunkSplitSettings.Children[2].Children.Count <= 0
-                    || radRibbonBarChunkSplitSettings.Children[2].Children[0].Name != "SplitControl")
+                    || (radRibbonBarChunkSplitSettings.Children[2].Children[0] as Telerik.WinControls.RadHostItem)?.HostedControl?.Name != "SplitControl")
                 {
                     radRibbonBarChunkSplitSettings.GetChildAt(2).Children.Insert(0, new Telerik.WinControls.RadHostItem(splitControl));
                     radRibbonBarChunkSplitSettings.GetChildAt(2).Padding = new System.Windows.Forms.Padding(5);
@@ -461,7 +461,7 @@ namespace PdfApp
                     innerPanel.Controls.Add(this.radGridView1);
                 }
                 if (radRibbonBarChunkBarCodeSettings.Children[2].Children.Count <= 0
-                    || radRibbonBarChunkBarCodeSettings.Children[2].Children[0].Name != "BarCodeControl")
+                    || (radRibbonBarChunkBarCodeSettings.Children[2].Children[0] as Telerik.WinControls.RadHostItem)?.HostedControl?.Name != "BarCodeControl")
                 {
                     radRibbonBarChunkBarCodeSettings.GetChildAt(2).Children.Insert(0, new Telerik.WinControls.RadHostItem(barcodeControl));
                     radRibbonBarChunkBarCodeSettings.GetChildAt(2).Padding = new System.Windows.Forms.Padding(5);
@@ -488,7 +488,7 @@ namespace PdfApp
                     innerPanel.Controls.Add(this.radGridView1);
                 }
                 if (radRibbonBarChunkSplitByBarcodeSettings.Children[2].Children.Count <= 0
-                    || radRibbonBarChunkSplitByBarcodeSettings.Children[2].Children[0].Name != "SplitByBarcodeControl")
+                    || (radRibbonBarChunkSplitByBarcodeSettings.Children[2].Children[0] as Telerik.WinControls.RadHostItem)?.HostedControl?.Name != "SplitByBarcodeControl")
                 {
                     radRibbonBarChunkSplitByBarcodeSettings.GetChildAt(2).Children.Insert(0, new Telerik.WinControls.RadHostItem(splitByBarcodeControl));
                     radRibbonBarChunkSplitByBarcodeSettings.GetChildAt(2).Padding = new System.Windows.Forms.Padding(5);
