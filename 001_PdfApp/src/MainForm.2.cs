@@ -34,7 +34,7 @@ namespace PdfApp
                     break;
                 case "converttopdf":
                     // These are the source types accepted for conversion to PDF. A path passes if
-                    // it contains any one of them.
+                    // its extension is any one of them.
                     var imageTypes = new[] { ".csv", ".doc", ".docx", ".xls", ".xlsx", ".txt", ".htm", ".html", ".xml", ".png", ".jpeg", ".jpg", ".gif",
                 ".tiff",
                 ".bmp",
@@ -77,8 +77,8 @@ namespace PdfApp
         /// </summary>
         private bool ValidatePDF(string pdfFilePath, string msg)
         {
-            // The lowercased path is checked, so ".PDF" and ".pdf" are treated the same.
-            if (pdfFilePath.ToLower().Contains(".pdf"))
+            // The lowercased extension is checked, so ".PDF" and ".pdf" are treated the same.
+            if (Path.GetExtension(pdfFilePath).ToLower() == ".pdf")
             {
                 return true;
             }
@@ -96,7 +96,7 @@ namespace PdfApp
         {
             foreach (var file in fileType)
             {
-                if (pdfFilePath.ToLower().Contains(file))
+                if (Path.GetExtension(pdfFilePath).ToLower() == file)
                 {
                     return true;
                 }
@@ -186,7 +186,6 @@ namespace PdfApp
 
             RadMenuItem intro = new RadMenuItem("Drag And Drop");
             intro.ForeColor = Color.Red;
-            intro.Click += deleteMenu_Click;
             RadMenuItem svcMenu = new RadMenuItem("Valbetra Service");
             SvcMenuStart = new RadMenuItem("Start");
             SvcMenuStart.Click += iconMenu_SvcStart;
@@ -763,11 +762,13 @@ namespace PdfApp
         private void radGridView1_DragDrop(object sender, DragEventArgs e)
         {
             List<PdfFile> ddFiles = new List<PdfFile>();
-            // FileDrop data gives full paths. Each path's size is read from disk, and a dropped
-            // folder makes FileInfo.Length throw.
+            // FileDrop data gives full paths. Each file's size is read from disk; a dropped folder
+            // is no file and is left out.
             string[] files = (string[])e.Data.GetData(DataFormats.FileDrop, false);
             for (int i = 0; i < files.Length; i++)
             {
+                if (Directory.Exists(files[i]))
+                    continue;
                 ddFiles.Add(new PdfFile
                 {
                     JobId = WorkingSet.Instance.CurrentJobId,

@@ -180,6 +180,9 @@ namespace PdfApp
                     System.Collections.Generic.List<Model.PdfFile> ddFilesPaste = new System.Collections.Generic.List<Model.PdfFile>();
                     foreach (string strFile in str)
                     {
+                        // A copied folder is no file and is left out, as in the drop handler.
+                        if (System.IO.Directory.Exists(strFile))
+                            continue;
                         Model.PdfFile f = new Model.PdfFile()
                         {
                             JobId = WorkingSet.Instance.CurrentJobId,

@@ -1,8 +1,10 @@
 using System.Collections.Specialized;
+using System.IO;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using PdfApp;
+using Telerik.WinControls.UI;
 using Xunit;
 
 namespace Valbetra.Tests
@@ -23,14 +25,19 @@ namespace Valbetra.Tests
         {
             var dropped = _app.WriteFile("dropped.pdf", AppFixture.Pdf(2));
             var pasted = _app.WriteFile("pasted.txt", Encoding.UTF8.GetBytes("pasted text"));
+            // A folder dropped or pasted with the files is left out.
+            var folder = Path.GetDirectoryName(dropped);
             var before = _app.Rows.Count;
 
-            _app.Drop(dropped);
+            _app.Drop(folder, dropped);
             _app.Ui(f =>
             {
-                Clipboard.SetFileDropList(new StringCollection { pasted });
+                Clipboard.SetFileDropList(new StringCollection { folder, pasted });
                 AppFixture.Call(f, "MainForm_KeyUp", f, new KeyEventArgs(Keys.Control | Keys.V));
             });
+            // The tray menu's red "Drag And Drop" item only tells how files are added: the selected rows stay.
+            _app.Select(before, before + 1);
+            _app.Ui(f => AppFixture.Field<RadContextMenu>(f, "iconContextMenu").Items[0].PerformClick());
 
             var rows = _app.Rows.Skip(before).Select(r => r.Name + " " + r.SizeStr);
             Assert.Equal(new[] { "dropped.pdf " + new System.IO.FileInfo(dropped).Length + " B", "pasted.txt 11 B" }, rows);
