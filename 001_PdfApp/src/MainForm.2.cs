@@ -235,13 +235,12 @@ namespace PdfApp
                 VirtualGridSelection virtualGrid = radGridView1.Selection;
                 List<string> options = new List<string>();
                 SelectionRegion region = radGridView1.VirtualGridElement.Selection.SelectedRegion;
-                // Maps each display name to its source path. Dictionary.Add throws on a duplicate
-                // name, and the outer handler catches and logs that, so no dialogs open.
-                Dictionary<string, string> fileSaveNameMapping = new Dictionary<string, string>();
+                // Pairs each display name with its source path; two files may share a name.
+                List<KeyValuePair<string, string>> fileSaveNameMapping = new List<KeyValuePair<string, string>>();
                 if (radGridView1.RowCount > 0)
                 {
                     bool IsRowsSelected = false;
-                    for (int i = 0; i < radGridView1.RowCount; i++)
+                    for (int i = 0; i < virtualGrid.SelectedRegion.ViewInfo.RowCount; i++)
                     {
                         if (virtualGrid.RowContainsSelection(i, virtualGrid.SelectedRegion.ViewInfo))
                         {
@@ -249,7 +248,7 @@ namespace PdfApp
                             // At level 0, the grid row index equals the ddFiles index.
                             if (virtualGrid.SelectedRegion.ViewInfo.HierarchyLevel == 0)
                             {
-                                fileSaveNameMapping.Add(ddFiles[i].Name, ddFiles[i].FullPath);
+                                fileSaveNameMapping.Add(new KeyValuePair<string, string>(ddFiles[i].Name, ddFiles[i].FullPath));
                             }
                             else if (virtualGrid.SelectedRegion.ViewInfo.HierarchyLevel > 0 && virtualGrid.SelectedRegion.ViewInfo.ParentRowIndex > -1)
                             {
@@ -260,7 +259,7 @@ namespace PdfApp
                                     // InnerFiles.
                                     if (virtualGrid.RowContainsSelection(j, radGridView1.VirtualGridElement.MasterViewInfo.GetChildViewInfo(virtualGrid.SelectedRegion.ViewInfo.ParentRowIndex)))
                                     {
-                                        fileSaveNameMapping.Add(ddFiles[virtualGrid.SelectedRegion.ViewInfo.ParentRowIndex].InnerFiles[j].Name, ddFiles[virtualGrid.SelectedRegion.ViewInfo.ParentRowIndex].InnerFiles[j].FullPath);
+                                        fileSaveNameMapping.Add(new KeyValuePair<string, string>(ddFiles[virtualGrid.SelectedRegion.ViewInfo.ParentRowIndex].InnerFiles[j].Name, ddFiles[virtualGrid.SelectedRegion.ViewInfo.ParentRowIndex].InnerFiles[j].FullPath));
                                     }
 
                                 }
@@ -272,12 +271,12 @@ namespace PdfApp
                     }
                     // When no region selection was found, the current child row is used instead.
                     // Index 0 is not taken by this fallback.
-                    if (fileSaveNameMapping.Count < 1 && virtualGrid.CurrentRowIndex > 0 && virtualGrid.CurrentViewInfo != null)
+                    if (fileSaveNameMapping.Count < 1 && virtualGrid.CurrentRowIndex > 0 && virtualGrid.CurrentViewInfo != null && virtualGrid.CurrentViewInfo.ParentRowIndex > -1)
                     {
                         if (ddFiles[virtualGrid.CurrentViewInfo.ParentRowIndex].InnerFiles != null && ddFiles[virtualGrid.CurrentViewInfo.ParentRowIndex].InnerFiles.Count > virtualGrid.CurrentRowIndex)
                         {
                             IsRowsSelected = true;
-                            fileSaveNameMapping.Add(ddFiles[virtualGrid.SelectedRegion.ViewInfo.ParentRowIndex].InnerFiles[virtualGrid.CurrentRowIndex].Name, ddFiles[virtualGrid.CurrentViewInfo.ParentRowIndex].InnerFiles[virtualGrid.CurrentRowIndex].FullPath);
+                            fileSaveNameMapping.Add(new KeyValuePair<string, string>(ddFiles[virtualGrid.CurrentViewInfo.ParentRowIndex].InnerFiles[virtualGrid.CurrentRowIndex].Name, ddFiles[virtualGrid.CurrentViewInfo.ParentRowIndex].InnerFiles[virtualGrid.CurrentRowIndex].FullPath));
                         }
                     }
                     foreach (var fileName in fileSaveNameMapping)
@@ -323,7 +322,7 @@ namespace PdfApp
                 if (radGridView1.RowCount > 0)
                 {
                     bool IsRowsSelected = false;
-                    for (int i = 0; i < radGridView1.RowCount; i++)
+                    for (int i = 0; i < virtualGrid.SelectedRegion.ViewInfo.RowCount; i++)
                     {
                         if (virtualGrid.RowContainsSelection(i, virtualGrid.SelectedRegion.ViewInfo))
                         {
@@ -415,7 +414,7 @@ namespace PdfApp
                 if (radGridView1.RowCount > 0)
                 {
                     bool IsRowsSelected = false;
-                    for (int i = 0; i < radGridView1.RowCount; i++)
+                    for (int i = 0; i < virtualGrid.SelectedRegion.ViewInfo.RowCount; i++)
                     {
                         if (virtualGrid.RowContainsSelection(i, virtualGrid.SelectedRegion.ViewInfo))
                         {
@@ -434,12 +433,15 @@ namespace PdfApp
                                     }
 
                                 }
+                                // A child selection lies under a single parent, so scanning stops
+                                // after that parent.
+                                break;
                             }
                         }
                     }
                     // This fallback to the current child row applies only when the region scan
                     // found nothing.
-                    if (strPath.Count < 1 && virtualGrid.CurrentRowIndex > 0 && virtualGrid.CurrentViewInfo != null)
+                    if (strPath.Count < 1 && virtualGrid.CurrentRowIndex > 0 && virtualGrid.CurrentViewInfo != null && virtualGrid.CurrentViewInfo.ParentRowIndex > -1)
                     {
                         if (ddFiles[virtualGrid.CurrentViewInfo.ParentRowIndex].InnerFiles != null && ddFiles[virtualGrid.CurrentViewInfo.ParentRowIndex].InnerFiles.Count > virtualGrid.CurrentRowIndex)
                         {
@@ -480,7 +482,7 @@ namespace PdfApp
                 if (radGridView1.RowCount > 0)
                 {
                     bool IsRowsSelected = false;
-                    for (int i = 0; i < radGridView1.RowCount; i++)
+                    for (int i = 0; i < virtualGrid.SelectedRegion.ViewInfo.RowCount; i++)
                     {
                         if (virtualGrid.RowContainsSelection(i, virtualGrid.SelectedRegion.ViewInfo))
                         {
@@ -499,10 +501,13 @@ namespace PdfApp
                                     }
 
                                 }
+                                // A child selection lies under a single parent, so scanning stops
+                                // after that parent.
+                                break;
                             }
                         }
                     }
-                    if (strPath.Count < 1 && virtualGrid.CurrentRowIndex > 0 && virtualGrid.CurrentViewInfo != null)
+                    if (strPath.Count < 1 && virtualGrid.CurrentRowIndex > 0 && virtualGrid.CurrentViewInfo != null && virtualGrid.CurrentViewInfo.ParentRowIndex > -1)
                     {
                         if (ddFiles[virtualGrid.CurrentViewInfo.ParentRowIndex].InnerFiles != null && ddFiles[virtualGrid.CurrentViewInfo.ParentRowIndex].InnerFiles.Count > virtualGrid.CurrentRowIndex)
                         {
@@ -555,7 +560,7 @@ namespace PdfApp
                 if (radGridView1.RowCount > 0)
                 {
                     // Walking from the end keeps the lower indices valid after RemoveAt.
-                    for (int i = ddFiles.Count; i > -1; i--)
+                    for (int i = virtualGrid.SelectedRegion.ViewInfo.RowCount; i > -1; i--)
                     {
                         if (virtualGrid.RowContainsSelection(i, virtualGrid.SelectedRegion.ViewInfo))
                         {
@@ -642,7 +647,7 @@ namespace PdfApp
                 if (radGridView1.RowCount > 0)
                 {
                     bool IsRowsSelected = false;
-                    for (int i = 0; i < radGridView1.RowCount; i++)
+                    for (int i = 0; i < virtualGrid.SelectedRegion.ViewInfo.RowCount; i++)
                     {
                         if (virtualGrid.RowContainsSelection(i, virtualGrid.SelectedRegion.ViewInfo))
                         {

@@ -37,10 +37,10 @@ namespace PdfApp
             if (radGridView1.RowCount > 0)
             {
                 bool rowSelected = false;
-                for (int rowIndex = 0; rowIndex < radGridView1.RowCount; ++rowIndex)
+                for (int rowIndex = 0; rowIndex < gridSelection.SelectedRegion.ViewInfo.RowCount; ++rowIndex)
                 {
-                    // RowContainsSelection is checked against the selected region's view. At level
-                    // 0, rowIndex lines up one-to-one with ddFiles.
+                    // RowContainsSelection is checked against the selected region's view, over
+                    // that view's rows. At level 0, rowIndex lines up one-to-one with ddFiles.
                     if (gridSelection.RowContainsSelection(rowIndex, gridSelection.SelectedRegion.ViewInfo))
                     {
                         rowSelected = true;
@@ -51,19 +51,21 @@ namespace PdfApp
                         else if (gridSelection.SelectedRegion.ViewInfo.HierarchyLevel > 0 && gridSelection.SelectedRegion.ViewInfo.ParentRowIndex > -1)
                         {
                             // This reassigns the outer loop variable to the parent index. The
-                            // outer loop then carries on from the parent row plus one, not from
-                            // where it was. Any change to this loop has to keep that in mind.
+                            // break below ends the outer loop, so the scan does not resume from it.
                             rowIndex = gridSelection.SelectedRegion.ViewInfo.ParentRowIndex;
                             // Indices in a child view count within that parent's InnerFiles list,
                             // not within ddFiles. So the inner pass is over InnerFiles of the
                             // parent.
-                            for (int rowIndex1 = 0; rowIndex1 < radGridView1.RowCount; ++rowIndex1)
+                            for (int rowIndex1 = 0; rowIndex1 < ddFiles[rowIndex].InnerFiles.Count; ++rowIndex1)
                             {
                                 if (gridSelection.RowContainsSelection(rowIndex1, gridSelection.SelectedRegion.ViewInfo))
                                 {
                                     actualFileList.Add(ddFiles[rowIndex].InnerFiles[rowIndex1].FullPath);
                                 }
                             }
+                            // A child selection lies under a single parent, so scanning stops
+                            // after that parent.
+                            break;
                         }
                     }
                 }
@@ -71,7 +73,7 @@ namespace PdfApp
                 // This is the fallback for a double-click on a child row that holds the
                 // current-row focus but no selected region. CurrentRowIndex must be greater than
                 // zero, so a current child at index 0 is not picked up here.
-                if (actualFileList.Count < 1 && gridSelection.CurrentRowIndex > 0 && gridSelection.CurrentViewInfo != null)
+                if (actualFileList.Count < 1 && gridSelection.CurrentRowIndex > 0 && gridSelection.CurrentViewInfo != null && gridSelection.CurrentViewInfo.ParentRowIndex > -1)
                 {
                     // The bounds check against InnerFiles.Count keeps CurrentRowIndex from running
                     // past the parent's inner list.
@@ -81,8 +83,7 @@ namespace PdfApp
                         actualFileList.Add(this.ddFiles[gridSelection.CurrentViewInfo.ParentRowIndex].InnerFiles[gridSelection.CurrentRowIndex].FullPath);
                     }
                 }
-                // Each path is opened separately. A row that shows up in more than one pass is
-                // opened once per appearance.
+                // Each path is opened separately.
                 foreach (var cSelectedRow in actualFileList)
                 {
                     Helper.OpenAnyDoc(cSelectedRow, false);
