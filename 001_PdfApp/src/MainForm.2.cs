@@ -572,7 +572,7 @@ namespace PdfApp
                                 }
                                 else if (ddFiles[i].InnerFiles != null)
                                 {
-                                    for (int j = 0; j < ddFiles[i].InnerFiles.Count; j++)
+                                    for (int j = ddFiles[i].InnerFiles.Count - 1; j > -1; j--)
                                     {
                                         ddFiles[i].InnerFiles.RemoveAt(j);
                                     }

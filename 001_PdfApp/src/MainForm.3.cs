@@ -285,7 +285,7 @@ namespace PdfApp
 
                 if (radGridView1.RowCount > 0)
                 {
-                    for (int i = 0; i < radGridView1.RowCount; i++)
+                    for (int i = 0; i < virtualGridSelection.SelectedRegion.ViewInfo.RowCount; i++)
                     {
 
 
@@ -364,7 +364,7 @@ namespace PdfApp
 
                 if (radGridView1.RowCount > 0)
                 {
-                    for (int i = 0; i < radGridView1.RowCount; i++)
+                    for (int i = 0; i < virtualGridSelection.SelectedRegion.ViewInfo.RowCount; i++)
                     {
                         if (virtualGridSelection.RowContainsSelection(i, virtualGridSelection.SelectedRegion.ViewInfo))
                         {
