@@ -37,9 +37,6 @@ namespace PdfApp
             {
                 actionToExec = "profile";
             }
-            // The upload path passes the action type's names (merge, split, splitByBarcode); the
-            // branches below and UpdateDdFile know them as Merge, Split and SplitByBarcode.
-            actionToExec = new[] { "Merge", "Split", "SplitByBarcode" }.FirstOrDefault(a => a.Equals(actionToExec, StringComparison.OrdinalIgnoreCase)) ?? actionToExec;
 
             // Merge sends all files to the service in a single call and yields one new top-level
             // row. Every other action runs once per file.
@@ -555,19 +552,19 @@ namespace PdfApp
                                 selectedAction = ValbetraActionActionType.stamp.ToString();
                                 break;
                             case "merge":
-                                selectedAction = ValbetraActionActionType.merge.ToString();
+                                selectedAction = ValbetraActionActionType.Merge.ToString();
                                 // A merge result belongs at top level, so the current file is
                                 // dropped and the row is not placed under it.
                                 currentFile = null;
                                 break;
                             case "split":
-                                selectedAction = ValbetraActionActionType.split.ToString();
+                                selectedAction = ValbetraActionActionType.Split.ToString();
                                 break;
                             case "readbarcode":
                                 selectedAction = ValbetraActionActionType.readBarcode.ToString();
                                 break;
                             case "splitbybarcode":
-                                selectedAction = ValbetraActionActionType.splitByBarcode.ToString();
+                                selectedAction = ValbetraActionActionType.SplitByBarcode.ToString();
                                 break;
                             case "jobflow":
                                 selectedAction = ValbetraActionActionType.jobFlow.ToString();
