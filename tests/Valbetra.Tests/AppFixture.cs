@@ -248,6 +248,35 @@ namespace Valbetra.Tests
             Ui(f => Call(Field<Telerik.WinControls.UI.RadRibbonBar>(f, "radRibbonBar1"), "SelectTab", Field<object>(f, tab)));
         }
 
+        /// <summary>Runs code on the UI thread without waiting for it: code that opens a modal window.</summary>
+        public void Later(Action<MainForm> code) => _marshal.BeginInvoke(code, Form);
+
+        /// <summary>A control and all the controls inside it.</summary>
+        public static IEnumerable<Control> All(Control parent)
+            => parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
+
+        /// <summary>Waits for an open window of the app that matches, and gives it.</summary>
+        public Form Window(Func<Form, bool> match, string what)
+        {
+            Form found = null;
+            WaitFor(f => (found = Application.OpenForms.Cast<Form>().LastOrDefault(match)) != null, what);
+            return found;
+        }
+
+        /// <summary>Waits for the ActionForm that holds a control of type T, and gives the control.</summary>
+        public T Dialog<T>() where T : Control
+        {
+            var form = Window(w => w is ActionForm && w.Visible && All(w).OfType<T>().Any(), "the " + typeof(T).Name + " dialog");
+            return Ui(f => All(form).OfType<T>().First());
+        }
+
+        /// <summary>Selects a row of a grid, as a click on it does.</summary>
+        public static void SelectRow(Telerik.WinControls.UI.RadGridView grid, int row)
+        {
+            var view = grid.Controls.OfType<DataGridView>().Single();
+            view.CurrentCell = view.Rows[row].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+        }
+
         /// <summary>Calls a private method of the app's object.</summary>
         public static object Call(object owner, string name, params object[] args)
         {
@@ -262,7 +291,7 @@ namespace Valbetra.Tests
         {
             // A box an earlier test left open is not this one.
             var before = Ui(f => Boxes());
-            _marshal.BeginInvoke(code, Form);
+            Later(code);
             for (var deadline = DateTime.UtcNow.AddSeconds(seconds); DateTime.UtcNow < deadline; Thread.Sleep(100))
             {
                 var text = Ui(f =>

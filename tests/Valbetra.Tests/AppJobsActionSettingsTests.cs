@@ -23,25 +23,6 @@ namespace Valbetra.Tests
 
         private static T F<T>(object owner, string name) => AppFixture.Field<T>(owner, name);
 
-        private static IEnumerable<Control> All(Control parent)
-            => parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
-
-        /// <summary>Runs code that opens a modal ActionForm, and gives the form's control of type T.</summary>
-        private T Dialog<T>(Action<MainForm> open) where T : Control
-        {
-            _app.Form.BeginInvoke(open, _app.Form);
-            T found = null;
-            _app.WaitFor(f => (found = Application.OpenForms.OfType<ActionForm>().Where(w => w.Visible).SelectMany(All).OfType<T>().LastOrDefault()) != null, "the " + typeof(T).Name + " dialog");
-            return found;
-        }
-
-        /// <summary>Selects a row of a grid, as a click on it does.</summary>
-        private static void SelectRow(RadGridView grid, Func<GridViewRowInfo, bool> row)
-        {
-            var view = grid.Controls.OfType<DataGridView>().Single();
-            view.CurrentCell = view.Rows[grid.Rows.First(row).Index].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
-        }
-
         [Fact]
         public void OptimizeSettingsPage_SelectsTheSessionsProfile()
         {
@@ -77,10 +58,12 @@ namespace Valbetra.Tests
                 var job = _app.Ui(f => F<JobControl>(f, "jobControl"));
                 _app.Ui(f => AppFixture.Call(job, "BtnRefreshJobFlow_Click", null, EventArgs.Empty));
                 _app.WaitFor(f => F<RadGridView>(job, "gvJobFlow").Rows.Any(r => r.Cells[0].Value?.ToString() == flow.JobFlowId.ToString()), "the flow's row");
-                _app.Ui(f => SelectRow(F<RadGridView>(job, "gvJobFlow"), r => r.Cells[0].Value?.ToString() == flow.JobFlowId.ToString()));
-                var editor = Dialog<JobFlowControl>(f => AppFixture.Call(job, "btnEditJobFlow_Click", null, EventArgs.Empty));
-                _app.Ui(f => SelectRow(F<RadGridView>(editor, "gvActions"), r => true));
-                var step = Dialog<SwissQRBillControl>(f => AppFixture.Call(editor, "OpenActionConfigure"));
+                _app.Ui(f => { var flows = F<RadGridView>(job, "gvJobFlow"); AppFixture.SelectRow(flows, flows.Rows.First(r => r.Cells[0].Value?.ToString() == flow.JobFlowId.ToString()).Index); });
+                _app.Later(f => AppFixture.Call(job, "btnEditJobFlow_Click", null, EventArgs.Empty));
+                var editor = _app.Dialog<JobFlowControl>();
+                _app.Ui(f => AppFixture.SelectRow(F<RadGridView>(editor, "gvActions"), 0));
+                _app.Later(f => AppFixture.Call(editor, "OpenActionConfigure"));
+                var step = _app.Dialog<SwissQRBillControl>();
 
                 var shown = _app.Ui(f => new[] { "ddlLanguage", "ddlCurrency", "ddlSeparatorLines" }.Select(d => F<RadDropDownList>(step, d).SelectedValue).ToArray());
                 _app.Ui(f => { F<RadButton>(step.FindForm(), "btnClose").PerformClick(); F<RadButton>(editor, "btnCancel").PerformClick(); });

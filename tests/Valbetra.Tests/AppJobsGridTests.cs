@@ -20,9 +20,6 @@ namespace Valbetra.Tests
             _app = app;
         }
 
-        private static IEnumerable<Control> All(Control parent)
-            => parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
-
         [Fact]
         public void Download_OfTheCurrentPartWithNoRowSelected_OffersThePartsName()
         {
@@ -41,11 +38,10 @@ namespace Valbetra.Tests
                 AppFixture.Call(grid.Selection, "Select", 1, 0, grid.MasterViewInfo.GetChildViewInfo(row), false, false);
                 grid.Selection.ClearSelectedRegions();
             });
-            _app.Form.BeginInvoke((Action)(() => AppFixture.Call(_app.Form, "menuDownload_Click", null, EventArgs.Empty)));
-            Form dialog = null;
-            _app.WaitFor(f => (dialog = Application.OpenForms.Cast<Form>().LastOrDefault(w => w.GetType().Name == "DialogForm")) != null, "the save dialog");
-            var names = _app.Ui(f => All(dialog).OfType<ComboBox>().Select(c => c.Text).ToList());
-            _app.Ui(f => All(dialog).OfType<Button>().First(b => b.Text.Replace("&", "") == "Cancel").PerformClick());
+            _app.Later(f => AppFixture.Call(f, "menuDownload_Click", null, EventArgs.Empty));
+            var dialog = _app.Window(w => w.GetType().Name == "DialogForm", "the save dialog");
+            var names = _app.Ui(f => AppFixture.All(dialog).OfType<ComboBox>().Select(c => c.Text).ToList());
+            _app.Ui(f => AppFixture.All(dialog).OfType<Button>().First(b => b.Text.Replace("&", "") == "Cancel").PerformClick());
             Assert.Contains(_app.Rows[row].InnerFiles[1].Name, names);
         }
     }

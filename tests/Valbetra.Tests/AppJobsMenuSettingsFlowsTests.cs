@@ -31,38 +31,17 @@ namespace Valbetra.Tests
 
         private static T F<T>(object owner, string name) => AppFixture.Field<T>(owner, name);
 
-        /// <summary>Runs code on the UI thread without waiting for it: code that opens a modal window.</summary>
-        private void Later(Action<MainForm> code) => _app.Form.BeginInvoke(code, _app.Form);
-
-        private static IEnumerable<Control> All(Control parent)
-            => parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
-
-        /// <summary>Waits for an open window of the app that matches, and gives it.</summary>
-        private Form Window(Func<Form, bool> match, string what)
-        {
-            Form found = null;
-            _app.WaitFor(f => (found = Application.OpenForms.Cast<Form>().LastOrDefault(match)) != null, what);
-            return found;
-        }
-
-        /// <summary>Waits for the ActionForm that holds a control of type T, and gives the control.</summary>
-        private T Dialog<T>() where T : Control
-        {
-            var form = Window(w => w is ActionForm && w.Visible && All(w).OfType<T>().Any(), "the " + typeof(T).Name + " dialog");
-            return _app.Ui(f => All(form).OfType<T>().First());
-        }
-
         /// <summary>Answers the open message box with the button of the given result.</summary>
         private void Answer(DialogResult answer)
         {
-            var box = Window(w => w.GetType().Name == "MessageBoxForm", "the question");
+            var box = _app.Window(w => w.GetType().Name == "MessageBoxForm", "the question");
             _app.Ui(f => F<Button[]>(box, "buttons").First(b => b != null && b.Text.Replace("&", "") == answer.ToString()).PerformClick());
         }
 
         /// <summary>A step's settings set in its ActionForm, which the user leaves with Ok.</summary>
         private void Step<T>(Action<T> settings) where T : Control
         {
-            var step = Dialog<T>();
+            var step = _app.Dialog<T>();
             _app.Ui(f =>
             {
                 settings(step);
@@ -82,15 +61,8 @@ namespace Valbetra.Tests
         /// <summary>Clicks a button of the job flows page that opens a dialog, and gives the dialog's control.</summary>
         private T Open<T>(JobControl job, string click) where T : Control
         {
-            Later(f => AppFixture.Call(job, click, null, EventArgs.Empty));
-            return Dialog<T>();
-        }
-
-        /// <summary>Selects a row of a grid, as a click on it does.</summary>
-        private static void SelectRow(RadGridView grid, int row)
-        {
-            var view = grid.Controls.OfType<DataGridView>().Single();
-            view.CurrentCell = view.Rows[row].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+            _app.Later(f => AppFixture.Call(job, click, null, EventArgs.Empty));
+            return _app.Dialog<T>();
         }
 
         private JobClient Jobs => new JobClient(_app.Server.Client());
@@ -122,12 +94,12 @@ namespace Valbetra.Tests
             var target = Path.Combine(_app.Temp, "saved-" + Guid.NewGuid().ToString("N"), "copy.pdf");
             Directory.CreateDirectory(Path.GetDirectoryName(target));
             _app.Select(row + 1);
-            Later(f => AppFixture.Call(f, "menuDownload_Click", null, EventArgs.Empty));
-            var dialog = Window(w => w.GetType().Name == "DialogForm", "the save dialog");
+            _app.Later(f => AppFixture.Call(f, "menuDownload_Click", null, EventArgs.Empty));
+            var dialog = _app.Window(w => w.GetType().Name == "DialogForm", "the save dialog");
             _app.Ui(f =>
             {
-                All(dialog).OfType<ComboBox>().First(c => c.Text == copy.Name).Text = target;
-                All(dialog).OfType<Button>().First(b => b.Text.Replace("&", "") == "Save").PerformClick();
+                AppFixture.All(dialog).OfType<ComboBox>().First(c => c.Text == copy.Name).Text = target;
+                AppFixture.All(dialog).OfType<Button>().First(b => b.Text.Replace("&", "") == "Save").PerformClick();
             });
             WaitFor(() => File.Exists(target), "the saved file");
             Assert.Equal(File.ReadAllBytes(copy.FullPath), File.ReadAllBytes(target));
@@ -161,7 +133,7 @@ namespace Valbetra.Tests
             Assert.Single(_app.Rows);
         }
 
-        private static MenuNavigation Nav(MainForm f, string page) => All(F<Control>(f, page)).OfType<MenuNavigation>().Single();
+        private static MenuNavigation Nav(MainForm f, string page) => AppFixture.All(F<Control>(f, page)).OfType<MenuNavigation>().Single();
 
         private string Preference(string key)
             => new UserClient(_app.Server.Client()).GetUserPreferenceAsync().Result.UserPreferences?.FirstOrDefault(p => p.PrefKey == key)?.PreferenceData;
@@ -253,7 +225,7 @@ namespace Valbetra.Tests
             Jobs.SaveJobFlowPlanAsync(new JobFlowPlan { JobFlowPlanId = Guid.NewGuid(), JobFlowId = flow.JobFlowId, MachineId = MachineIdentity.GetMachineId(),
                 SourceFolder = new StorageFolder { FolderName = used }, TargetFolder = new StorageFolder { FolderName = used + "-out" } }).Wait();
             _app.Ui(f => { AppFixture.Call(job, "BtnRefreshJobFlow_Click", null, EventArgs.Empty); AppFixture.Call(job, "BtnRefreshFlowPlan_Click", null, EventArgs.Empty); });
-            _app.Ui(f => SelectRow(F<RadGridView>(job, "gvJobFlow"), 0));
+            _app.Ui(f => AppFixture.SelectRow(F<RadGridView>(job, "gvJobFlow"), 0));
             editor = Open<JobFlowControl>(job, "btnEditJobFlow_Click");
             Assert.Equal("Checked", _app.Ui(f => F<RadTextBox>(editor, "txtName").Text));
             _app.Ui(f => F<RadButton>(editor, "btnCancel").PerformClick());
@@ -288,7 +260,7 @@ namespace Valbetra.Tests
                 ("Stamp", () => Step<StampControl>(s => F<RadTextBox>(s, "tbText").Text = "DRAFT")),
             })
             {
-                Later(f => AppFixture.Call(editor, "configureActionAdd_Click", new RadMenuItem(type), EventArgs.Empty));
+                _app.Later(f => AppFixture.Call(editor, "configureActionAdd_Click", new RadMenuItem(type), EventArgs.Empty));
                 settings();
             }
             _app.Ui(f => { F<RadTextBox>(editor, "txtName").Text = "Archive"; F<RadButton>(editor, "btnSave").PerformClick(); });
@@ -301,10 +273,10 @@ namespace Valbetra.Tests
 
             // Edited: renamed, and the stamp step's text changed.
             _app.WaitFor(f => F<RadGridView>(job, "gvJobFlow").Rows.Count == 1, "the flow's row");
-            _app.Ui(f => SelectRow(F<RadGridView>(job, "gvJobFlow"), 0));
+            _app.Ui(f => AppFixture.SelectRow(F<RadGridView>(job, "gvJobFlow"), 0));
             editor = Open<JobFlowControl>(job, "btnEditJobFlow_Click");
-            _app.Ui(f => SelectRow(F<RadGridView>(editor, "gvActions"), 1));
-            Later(f => AppFixture.Call(editor, "OpenActionConfigure"));
+            _app.Ui(f => AppFixture.SelectRow(F<RadGridView>(editor, "gvActions"), 1));
+            _app.Later(f => AppFixture.Call(editor, "OpenActionConfigure"));
             Step<StampControl>(s => F<RadTextBox>(s, "tbText").Text = "FINAL");
             _app.Ui(f => { F<RadTextBox>(editor, "txtName").Text = "Archive v2"; F<RadButton>(editor, "btnSave").PerformClick(); });
             WaitFor(() => Jobs.GetAllJobFlowsAsync().Result.JobFlows.Single().Name == "Archive v2", "the edited flow");
@@ -342,12 +314,12 @@ namespace Valbetra.Tests
             Assert.True(Jobs.GetAllJobFlowPlansAsync().Result.JobFlowPlans.Single().Enabled);
 
             // Deleted, each after a Yes: the plan, then the flow.
-            _app.Ui(f => SelectRow(F<RadGridView>(job, "gvJobFlowPlan"), 0));
-            Later(f => AppFixture.Call(job, "btnDeleteJobFlowPlan_Click", null, EventArgs.Empty));
+            _app.Ui(f => AppFixture.SelectRow(F<RadGridView>(job, "gvJobFlowPlan"), 0));
+            _app.Later(f => AppFixture.Call(job, "btnDeleteJobFlowPlan_Click", null, EventArgs.Empty));
             Answer(DialogResult.Yes);
             WaitFor(() => Jobs.GetAllJobFlowPlansAsync().Result.JobFlowPlans.Count == 0, "the plan gone");
-            _app.Ui(f => SelectRow(F<RadGridView>(job, "gvJobFlow"), 0));
-            Later(f => AppFixture.Call(job, "btnDeleteJobFlow_Click", null, EventArgs.Empty));
+            _app.Ui(f => AppFixture.SelectRow(F<RadGridView>(job, "gvJobFlow"), 0));
+            _app.Later(f => AppFixture.Call(job, "btnDeleteJobFlow_Click", null, EventArgs.Empty));
             Answer(DialogResult.Yes);
             WaitFor(() => Jobs.GetAllJobFlowsAsync().Result.JobFlows.Count == 0, "the flow gone");
             _app.WaitFor(f => F<RadGridView>(job, "gvJobFlow").Rows.Count == 0, "the flow's row gone");

@@ -45,7 +45,7 @@ namespace Valbetra.Tests
             // stays busy for a while: a worker that wrote the rows itself would change them under it.
             var written = _app.Ui(f =>
             {
-                AppFixture.Call(AppFixture.Field<Telerik.WinControls.UI.RadRibbonBar>(f, "radRibbonBar1"), "SelectTab", AppFixture.Field<object>(f, "ribbonTabOptimize"));
+                _app.ClickTab("ribbonTabOptimize");
                 for (var deadline = DateTime.UtcNow.AddSeconds(10); DateTime.UtcNow < deadline; Thread.Sleep(50))
                     if (AppFixture.Field<List<PdfApp.Model.PdfFile>>(f, "ddFiles").Skip(row).Any(r => r.InnerFiles.Any(c => c.Status != null)))
                         return true;
