@@ -19,7 +19,7 @@ namespace GarsaTia
         {
             string folder = Path.GetDirectoryName(fileRequest.FileName);
             List<JobFlow> jobConfigs = JobConfigRepo.Instance.GetJobConfig(folder);
-            bool IsMultipleConfigsAvailable = false;
+            bool isMultipleConfigsAvailable = false;
             int countJobConfigs = 0;
             bool processed = true;
             // Each job receives the request returned by the previous one, so jobs run as a chain
@@ -32,14 +32,14 @@ namespace GarsaTia
                     // True for every job except the last in the list, counted among those with
                     // actions. With three usable jobs the flag is true, true, false.
                     if (countJobConfigs > jobConfigs.Count(job => job.ActionFlow != null && job.ActionFlow.Actions != null) - 1)
-                        IsMultipleConfigsAvailable = false;
+                        isMultipleConfigsAvailable = false;
                     else
-                        IsMultipleConfigsAvailable = true;
+                        isMultipleConfigsAvailable = true;
                     try
                     {
                         // Blocks on the result; a failing job is skipped and the chain continues
                         // with the last good request, but the file counts as not processed.
-                        FileRequest fileResponse = ExecutionEngine.Instance.RunJobFlowAction(jobConfig, fileRequest,IsMultipleConfigsAvailable).Result;
+                        FileRequest fileResponse = ExecutionEngine.Instance.RunJobFlowAction(jobConfig, fileRequest,isMultipleConfigsAvailable).Result;
 
                         fileRequest = fileResponse;
                     }
