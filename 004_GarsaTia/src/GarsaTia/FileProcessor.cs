@@ -39,9 +39,7 @@ namespace GarsaTia
                     {
                         // Blocks on the result; a failing job is skipped and the chain continues
                         // with the last good request, but the file counts as not processed.
-                        FileRequest fileResponse = ExecutionEngine.Instance.RunJobFlowAction(jobConfig, fileRequest,isMultipleConfigsAvailable).Result;
-
-                        fileRequest = fileResponse;
+                        fileRequest = ExecutionEngine.Instance.RunJobFlowAction(jobConfig, fileRequest,isMultipleConfigsAvailable).Result;
                     }
                     catch (Exception ex)
                     {
