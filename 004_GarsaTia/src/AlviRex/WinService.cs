@@ -13,7 +13,7 @@ namespace AlviRex
     {
         System.Threading.CancellationTokenSource cts = new System.Threading.CancellationTokenSource();
         private System.Timers.Timer timer;
-        private bool _status;
+        private bool _started;
         private readonly object tickLock = new object();
         public WinService()
         {
@@ -24,7 +24,7 @@ namespace AlviRex
         {
             // A failed start is left for the timer to retry every thirty seconds rather than
             // stopping the service.
-            _status = GarsaTia.ServiceManager.Instance.StartService(cts.Token);
+            _started = GarsaTia.ServiceManager.Instance.StartService(cts.Token);
 
             // Create a timer and set a thirty second interval.  
             timer = new System.Timers.Timer();
@@ -55,12 +55,12 @@ namespace AlviRex
                 return;
             try
             {
-                if (!_status)
+                if (!_started)
                 {
-                    _status = GarsaTia.ServiceManager.Instance.StartService(cts.Token);
+                    _started = GarsaTia.ServiceManager.Instance.StartService(cts.Token);
                 }
 
-                if (_status)
+                if (_started)
                 {
 
                     GarsaTia.ServiceManager.Instance.IsAlive();
