@@ -90,16 +90,16 @@ namespace AlviRex
         /// Comparison is by position: the same flows in a different order count as updated. Throws
         /// if either list is null.
         /// </summary>
-        public static bool IsJobFlowUpdated(List<JobFlow> list1, List<JobFlow> list2)
+        public static bool IsJobFlowUpdated(List<JobFlow> newJobFlows, List<JobFlow> oldJobFlows)
         {
-            if (list1.Count != list2.Count)
+            if (newJobFlows.Count != oldJobFlows.Count)
                 return true;
 
-            for (int i = 0; i < list1.Count; i++)
+            for (int i = 0; i < newJobFlows.Count; i++)
             {
                 // Each pair is compared by its serialized JSON, so any property difference counts
                 // as a change.
-                if (!JsonConvert.SerializeObject(list1[i]).Equals(JsonConvert.SerializeObject(list2[i])))
+                if (!JsonConvert.SerializeObject(newJobFlows[i]).Equals(JsonConvert.SerializeObject(oldJobFlows[i])))
                 {
                     return true;
                 }
