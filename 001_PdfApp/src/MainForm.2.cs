@@ -132,7 +132,7 @@ namespace PdfApp
             {
                 // A failure here is only logged. The list still gets its closing "New Action/Job"
                 // entry, just without job flows.
-                var res = await WelvoTec.Valbetra.Instance.JobClient.GetJobFlowsAsync(CorrelationId: null);
+                var res = await WelvoTec.Valbetra.Instance.JobClient.GetJobFlowsAsync(correlationId: null);
                 foreach (var jobConfig in res)
                 {
                     actions.Add(jobConfig.Name);

@@ -132,8 +132,8 @@ namespace WelvoTec
 	{
 		public JobClient(HttpClient httpClient) : base(httpClient) { }
 		public Task<RunJobRes> RunJobFlowAsync(RunJobFlow body) => PostAsync<RunJobRes>(body);
-		/// <summary>The job flow whose id is CorrelationId, or all of them when it is null.</summary>
-		public Task<HashSet<JobFlow>> GetJobFlowsAsync(string CorrelationId) => GetAsync<HashSet<JobFlow>>(Query("correlationId", CorrelationId));
+		/// <summary>The job flow whose id is correlationId, or all of them when it is null.</summary>
+		public Task<HashSet<JobFlow>> GetJobFlowsAsync(string correlationId) => GetAsync<HashSet<JobFlow>>(Query("correlationId", correlationId));
 		public Task<GetJobFlowRes> GetAllJobFlowsAsync() => GetAsync<GetJobFlowRes>();
 		public Task<GetJobFlowRes> GetJobFlowsByMachineAsync(string machineId) => GetAsync<GetJobFlowRes>(Query("machineId", machineId));
 		public Task<SaveJobFlowRes> SaveJobFlowAsync(JobFlow body) => PostAsync<SaveJobFlowRes>(body);
