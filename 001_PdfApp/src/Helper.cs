@@ -50,12 +50,10 @@ namespace PdfApp
 
             if (File.Exists(fullFilePath))
             {
-                ValbetraSettings appSettings = new ValbetraSettings();
                 string jsonResult = File.ReadAllText(fullFilePath);
                 // Can return null, for example when the file holds JSON null. CheckNewVersion
                 // then starts from empty settings.
-                appSettings = JsonConvert.DeserializeObject<ValbetraSettings>(jsonResult);
-                return appSettings;
+                return JsonConvert.DeserializeObject<ValbetraSettings>(jsonResult);
             }
             else
                 return new ValbetraSettings();
@@ -189,7 +187,7 @@ namespace PdfApp
                             Action = ddFile.Action,
                             // Results without an id of their own: the first takes the run's row, the
                             // others are new rows.
-                            DocumentId = _doc.DocumentId != null ? Guid.Parse(_doc.DocumentId) : doclist.Count == 0 ? (Guid)ddFile.DocumentId : Guid.NewGuid(),
+                            DocumentId = _doc.DocumentId != null ? Guid.Parse(_doc.DocumentId) : doclist.Count == 0 ? ddFile.DocumentId : Guid.NewGuid(),
                             FullPath = ddFile.FullPath,
                             InnerFiles = ddFile.InnerFiles,
                             JobId = ddFile.JobId,
@@ -328,13 +326,11 @@ namespace PdfApp
             catch (ValbetraApiException<ValbetraException> pdfe)
             {
                 // Logs the service's own error message, not the exception text.
-                var error = pdfe.Result.ErrorMessage;
-                _logger.Error("Helper > RunDirectAction " + error);
+                _logger.Error("Helper > RunDirectAction " + pdfe.Result.ErrorMessage);
             }
             catch (Exception e)
             {
-                var error = e.Message;
-                _logger.Error("Helper > RunDirectAction " + error);
+                _logger.Error("Helper > RunDirectAction " + e.Message);
             }
             finally
             {
@@ -351,7 +347,7 @@ namespace PdfApp
         /// </summary>
         internal static void CheckNewVersion()
         {        
-            var task1 = Task.Run(() =>
+            Task.Run(() =>
             {
                 ValbetraSettings settings = GetValbetraSettings() ?? new ValbetraSettings();
                 string cur_version = Assembly.GetExecutingAssembly().GetName().Version.ToString();
@@ -392,8 +388,7 @@ namespace PdfApp
         /// </summary>
         public static WelvoTec.GetUserPrefRes GetUserPref()
         {
-            GetUserPrefRes settings = WelvoTec.Valbetra.Instance.UserClient.GetUserPreferenceAsync().GetAwaiter().GetResult();
-            return settings;
+            return WelvoTec.Valbetra.Instance.UserClient.GetUserPreferenceAsync().GetAwaiter().GetResult();
         }
 
 
@@ -1303,8 +1298,7 @@ namespace PdfApp
         public static Package GetLatestPackage()
         {
             // Blocks until the service answers; the original exception is rethrown unwrapped.
-            var package = WelvoTec.Valbetra.Instance.ManagementClient.GetLatestPackageAsync().GetAwaiter().GetResult();
-            return package;
+            return WelvoTec.Valbetra.Instance.ManagementClient.GetLatestPackageAsync().GetAwaiter().GetResult();
         }
 
         public static CustomerBO GetCustomerInfo()
@@ -1314,8 +1308,7 @@ namespace PdfApp
 
         public static SubscriptionUsage GetSubscriptionUsage()
         {
-            var subscriptionUsage = WelvoTec.Valbetra.Instance.ManagementClient.GetSubscriptionUsageAsync().GetAwaiter().GetResult();
-            return subscriptionUsage;
+            return WelvoTec.Valbetra.Instance.ManagementClient.GetSubscriptionUsageAsync().GetAwaiter().GetResult();
         }
         #endregion
 
@@ -1349,8 +1342,7 @@ namespace PdfApp
         {
             // InvariantCulture keeps the digits and calendar the same whatever the user's regional
             // settings.
-            string strDate = DateTime.UtcNow.ToString("yyyyMMddHHmmssfff", System.Globalization.CultureInfo.InvariantCulture);
-            return strDate;
+            return DateTime.UtcNow.ToString("yyyyMMddHHmmssfff", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         #endregion

@@ -925,7 +925,7 @@ namespace PdfApp
                             // plan, so Off and Indeterminate both disable it.
                             ToggleState toggleState = (ToggleState)editor.Value;
                             jobPlan.Enabled = toggleState == ToggleState.On ? true : false;
-                            var result = WelvoTec.Valbetra.Instance.JobClient.SaveJobFlowPlanAsync(jobPlan).GetAwaiter().GetResult();
+                            WelvoTec.Valbetra.Instance.JobClient.SaveJobFlowPlanAsync(jobPlan).GetAwaiter().GetResult();
                         }
                     }
                 }

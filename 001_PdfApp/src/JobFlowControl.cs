@@ -380,7 +380,7 @@ namespace PdfApp
                 // Blocks the UI thread until the service answers. GetAwaiter().GetResult()
                 // rethrows the original exception, so a failed save lands in the catch, the form
                 // stays open and _jobFlow keeps its previous value.
-                SaveJobFlowRes saveJobFlowRes = WelvoTec.Valbetra.Instance.JobClient.SaveJobFlowAsync(_jobFlowTemp).GetAwaiter().GetResult();
+                WelvoTec.Valbetra.Instance.JobClient.SaveJobFlowAsync(_jobFlowTemp).GetAwaiter().GetResult();
 
                 // GetJobFlow now returns the saved copy.
                 _jobFlow = _jobFlowTemp;

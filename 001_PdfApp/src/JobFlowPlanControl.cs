@@ -289,7 +289,7 @@ namespace PdfApp
                 _actionForm.DataUpdated = true;
                 // Blocks the UI thread until the save finishes; GetResult rethrows the original
                 // exception, not an AggregateException.
-                var rs = WelvoTec.Valbetra.Instance.JobClient.SaveJobFlowPlanAsync(_jobFlowPlan).GetAwaiter().GetResult();
+                WelvoTec.Valbetra.Instance.JobClient.SaveJobFlowPlanAsync(_jobFlowPlan).GetAwaiter().GetResult();
                 // Reached only after a successful save; a failure is logged by the catch and the
                 // dialog stays open.
                 if (_actionForm != null) _actionForm.Close();
