@@ -73,8 +73,8 @@ namespace PdfApp
             // starting with "C:\" gives "C:\", so the second copy goes to "C:\Temp\ValbeTra". If the
             // path has no backslash, IndexOf gives -1 and the prefix is empty, which makes the
             // second path relative.
-            string displayLabel = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData).Substring(0, Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData).IndexOf("\\") + 1);
-            string impersonateFilePath = displayLabel + @"Temp\ValbeTra\clientsettings.json";
+            string driveRoot = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData).Substring(0, Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData).IndexOf("\\") + 1);
+            string impersonateFilePath = driveRoot + @"Temp\ValbeTra\clientsettings.json";
 
             if (!System.IO.Directory.Exists(tempFolder + @"ValbeTra"))
             {
@@ -82,9 +82,9 @@ namespace PdfApp
             }
             File.WriteAllText(fullFilePath, JsonConvert.SerializeObject(clientConfig));
 
-            if (!System.IO.Directory.Exists(displayLabel + Path.Combine("Temp", "ValbeTra")))
+            if (!System.IO.Directory.Exists(driveRoot + Path.Combine("Temp", "ValbeTra")))
             {
-                System.IO.Directory.CreateDirectory(displayLabel + Path.Combine("Temp", "ValbeTra"));
+                System.IO.Directory.CreateDirectory(driveRoot + Path.Combine("Temp", "ValbeTra"));
             }
             // The second copy sits at a fixed drive-root path, separate from the user's temp
             // folder. GetValbetraSettings reads only the first copy.
@@ -180,14 +180,14 @@ namespace PdfApp
                 else if (docs != null)
                 {
                     List<PdfFile> doclist = new List<PdfFile>();
-                    foreach (var _doc in docs)
+                    foreach (var resultDoc in docs)
                     {
                         PdfFile file = new PdfFile
                         {
                             Action = ddFile.Action,
                             // Results without an id of their own: the first takes the run's row, the
                             // others are new rows.
-                            DocumentId = _doc.DocumentId != null ? Guid.Parse(_doc.DocumentId) : doclist.Count == 0 ? ddFile.DocumentId : Guid.NewGuid(),
+                            DocumentId = resultDoc.DocumentId != null ? Guid.Parse(resultDoc.DocumentId) : doclist.Count == 0 ? ddFile.DocumentId : Guid.NewGuid(),
                             FullPath = ddFile.FullPath,
                             InnerFiles = ddFile.InnerFiles,
                             JobId = ddFile.JobId,
@@ -201,13 +201,13 @@ namespace PdfApp
                         };
                         // Entries without data keep status "Uploaded" and the source file's path
                         // and name.
-                        if (_doc.DocData != null)
+                        if (resultDoc.DocData != null)
                         {
                             file.Status = "Finished";
-                            file.Size = _doc.DocData.Length;
+                            file.Size = resultDoc.DocData.Length;
                             file.UploadPercent = 100;
-                            file.FullPath = _doc.FileName;
-                            file.Name = _doc.Name;
+                            file.FullPath = resultDoc.FileName;
+                            file.Name = resultDoc.Name;
                         }
                         else
                         {
@@ -905,8 +905,8 @@ namespace PdfApp
                 {
                     // Name is numbered from 1 per barcode, while the file on disk is timestamped,
                     // so the two names differ.
-                    string _fileName = string.Format("{0}_{1}.txt", Path.GetFileNameWithoutExtension(ddFile.Name), count);
-                    SaveFile(_fileName, br.BarcodeData);
+                    string fileName = string.Format("{0}_{1}.txt", Path.GetFileNameWithoutExtension(ddFile.Name), count);
+                    SaveFile(fileName, br.BarcodeData);
                     string svPath = sync ? new FileInfo(ddFile.FullPath).Directory.FullName : WorkingSet.Instance.TempFolder;
                     // The barcode's number keeps apart the files written within one millisecond.
                     string fn = svPath + "\\" + Path.GetFileNameWithoutExtension(ddFile.Name) + "_" + GetFileNumber() + "_" + count + ".txt";
@@ -915,7 +915,7 @@ namespace PdfApp
                     documentList.Add(new Document
                     {
                         DocData = br.BarcodeData,
-                        Name = _fileName,
+                        Name = fileName,
                         FileName = fn,
                         FileExtension = ".txt"
                     });
@@ -1053,8 +1053,8 @@ namespace PdfApp
                         {
                             foreach (var br in scan.Barcodes)
                             {
-                                string _fileName = string.Format("{0}_{1}.txt", Path.GetFileNameWithoutExtension(ddFile.Name), count);
-                                SaveFile(_fileName, br.BarcodeData);
+                                string fileName = string.Format("{0}_{1}.txt", Path.GetFileNameWithoutExtension(ddFile.Name), count);
+                                SaveFile(fileName, br.BarcodeData);
                                 string svPath = sync ? new FileInfo(ddFile.FullPath).Directory.FullName : WorkingSet.Instance.TempFolder;
                                 string fn = svPath + "\\" + Path.GetFileNameWithoutExtension(ddFile.Name) + "_" + GetFileNumber() + "_" + documentList.Count + ".txt";
                                 File.WriteAllBytes(fn, br.BarcodeData);
@@ -1062,7 +1062,7 @@ namespace PdfApp
                                 documentList.Add(new Document
                                 {
                                     DocData = br.BarcodeData,
-                                    Name = _fileName,
+                                    Name = fileName,
                                     FileName = fn,
                                     FileExtension = ".txt"
                                 });
@@ -1152,10 +1152,10 @@ namespace PdfApp
             lock (KeySet)
                 KeySet.Add(key);
             UserPreference pref;
-            var dpref = WorkingSet.Instance.UserPreferences.FirstOrDefault(o => o.PrefKey == key);
-            if (dpref != null)
+            var existingPref = WorkingSet.Instance.UserPreferences.FirstOrDefault(o => o.PrefKey == key);
+            if (existingPref != null)
             {
-                pref = dpref;
+                pref = existingPref;
                 pref.PreferenceData = value;
             }
             else
@@ -1191,18 +1191,18 @@ namespace PdfApp
                     // Copy the pending keys, then clear them, so keys added while the upload runs
                     // wait for the next tick. Keys are removed before sending, so a failed upload
                     // is not sent again by this timer.
-                    HashSet<string> _prefSet;
+                    HashSet<string> pendingKeys;
                     lock (KeySet)
                     {
-                        _prefSet = new HashSet<string>(KeySet);
+                        pendingKeys = new HashSet<string>(KeySet);
                         KeySet.Clear();
                     }
-                    foreach (var key in _prefSet)
+                    foreach (var key in pendingKeys)
                     {
                         var pref = WorkingSet.Instance.UserPreferences.FirstOrDefault(o => o.PrefKey == key);
                         await WelvoTec.Valbetra.Instance.UserClient.SaveUserPreferenceAsync(pref);
                     }
-                    _prefSet.Clear();
+                    pendingKeys.Clear();
                 }
                 catch (Exception)
                 {

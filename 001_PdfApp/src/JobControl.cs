@@ -86,11 +86,11 @@ namespace PdfApp
         {
             cMenu = new RadContextMenu();
             cMenu.ThemeName = "VisualStudio2012Dark";
-            RadMenuItem item = new Telerik.WinControls.UI.RadMenuItem("Edit");
-            item.Click += new System.EventHandler(this.menuItemEdit_Click);
+            RadMenuItem menuItemEdit = new Telerik.WinControls.UI.RadMenuItem("Edit");
+            menuItemEdit.Click += new System.EventHandler(this.menuItemEdit_Click);
             RadMenuItem menuItemRemove = new Telerik.WinControls.UI.RadMenuItem("Delete");
             menuItemRemove.Click += new System.EventHandler(this.menuItemDelete_Click);
-            cMenu.Items.Add(item);
+            cMenu.Items.Add(menuItemEdit);
             cMenu.Items.Add(menuItemRemove);
         }
 

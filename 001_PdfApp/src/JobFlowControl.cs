@@ -451,12 +451,12 @@ namespace PdfApp
         {
             GridViewSelectedRowsCollection row = gvActions.SelectedRows;
 
-            GridViewRowInfo guidRow = row.FirstOrDefault();
+            GridViewRowInfo selectedRow = row.FirstOrDefault();
 
             // With no row selected, nothing opens.
-            if (guidRow != null)
+            if (selectedRow != null)
             {
-                Guid actionId = (Guid)guidRow.Cells["ActionId"].Value;
+                Guid actionId = (Guid)selectedRow.Cells["ActionId"].Value;
 
                 var action = _jobFlowTemp.ActionFlow.Actions.FirstOrDefault(a => a.ActionId == actionId);
 

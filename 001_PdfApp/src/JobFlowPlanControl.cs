@@ -70,11 +70,11 @@ namespace PdfApp
                     // SelectedIndexChanged and the handler looks up the selected machine's name
                     // before the list is ready.
                     ddlMachines.SelectedIndexChanged -= ddlMachines_SelectedIndexChanged;
-                    var MachineList = new List<Machine>(machines);
+                    var machineList = new List<Machine>(machines);
                     // This machine is picked with the checkbox instead, so it is left out of the
                     // list of other machines.
-                    MachineList.RemoveAll(o => o.MachineIdExt == WorkingSet.Instance.MainForm.MachineId);
-                    ddlMachines.DataSource = MachineList;
+                    machineList.RemoveAll(o => o.MachineIdExt == WorkingSet.Instance.MainForm.MachineId);
+                    ddlMachines.DataSource = machineList;
                     ddlMachines.DisplayMember = "MachineIdExt";
                     ddlMachines.ValueMember = "MachineIdExt";
                     ddlMachines.SelectedIndexChanged += ddlMachines_SelectedIndexChanged;
