@@ -265,9 +265,9 @@ namespace PdfApp
         {
             // Works on the first selected row only, and removes the action from the working copy
             // only. The service sees the change only after Save.
-            GridViewSelectedRowsCollection row = gvActions.SelectedRows;
+            GridViewSelectedRowsCollection selectedRows = gvActions.SelectedRows;
 
-            GridViewRowInfo rowToDel = row.FirstOrDefault();
+            GridViewRowInfo rowToDel = selectedRows.FirstOrDefault();
             if (rowToDel == null) return;
             Guid actionId = (Guid)rowToDel.Cells["ActionId"].Value;
 
@@ -449,9 +449,9 @@ namespace PdfApp
 
         private void OpenActionConfigure()
         {
-            GridViewSelectedRowsCollection row = gvActions.SelectedRows;
+            GridViewSelectedRowsCollection selectedRows = gvActions.SelectedRows;
 
-            GridViewRowInfo selectedRow = row.FirstOrDefault();
+            GridViewRowInfo selectedRow = selectedRows.FirstOrDefault();
 
             // With no row selected, nothing opens.
             if (selectedRow != null)
