@@ -363,7 +363,7 @@ namespace PdfApp
             RadSpinEditor seAlpha = (RadSpinEditor)control.Controls.Find("seAlpha", true).FirstOrDefault();
             RadDropDownList ddAlignX = (RadDropDownList)control.Controls.Find("ddAlignX", true).FirstOrDefault();
             RadDropDownList ddAlignY = (RadDropDownList)control.Controls.Find("ddAlignY", true).FirstOrDefault();
-            RadSpinEditor ddrotate = (RadSpinEditor)control.Controls.Find("seRotate", true).FirstOrDefault();
+            RadSpinEditor seRotate = (RadSpinEditor)control.Controls.Find("seRotate", true).FirstOrDefault();
 
             // A hidden page box means the stamp applies to every page, sent as the sequence "all".
             action.PageSequence = tbPages.Visible ? tbPages.Text : "all";
@@ -374,7 +374,7 @@ namespace PdfApp
             action.Alpha = Convert.ToDouble(seAlpha.Value);
             action.AlignX = (StampActionAlignX)Enum.Parse(typeof(StampActionAlignX), ddAlignX.SelectedItem.Text, true);
             action.AlignY = (StampActionAlignY)Enum.Parse(typeof(StampActionAlignY), ddAlignY.SelectedItem.Text, true);
-            action.Text.Rotate = new RotateConfig { Angle = Convert.ToInt32(ddrotate.Value) };
+            action.Text.Rotate = new RotateConfig { Angle = Convert.ToInt32(seRotate.Value) };
             return action;
         }
 
@@ -433,31 +433,31 @@ namespace PdfApp
         private SplitAction processSplitControl(SplitControl control)
         {
             SplitAction action = new SplitAction();
-            RadTextBox tbPages = (RadTextBox)control.Controls.Find("tbSequence", true).FirstOrDefault();
-            RadSpinEditor seWidth = (RadSpinEditor)control.Controls.Find("sePageNo", true).FirstOrDefault();
-            RadDropDownList ddImageFormat = (RadDropDownList)control.Controls.Find("ddSplitType", true).FirstOrDefault();
+            RadTextBox tbSequence = (RadTextBox)control.Controls.Find("tbSequence", true).FirstOrDefault();
+            RadSpinEditor sePageNo = (RadSpinEditor)control.Controls.Find("sePageNo", true).FirstOrDefault();
+            RadDropDownList ddSplitType = (RadDropDownList)control.Controls.Find("ddSplitType", true).FirstOrDefault();
 
             // The split mode is chosen by the drop-down's exact caption, and exactly one of the
             // three targets is filled while the others are cleared. Any other caption leaves the
             // action as newly constructed.
-            if (ddImageFormat.Text == "Split After Page")
+            if (ddSplitType.Text == "Split After Page")
             {
                 // sePageNo supplies the page number here and the interval in the Recurring branch,
                 // e.g. 3 splits after page 3 or after every third page.
-                action.SplitAfterPage = Convert.ToInt32(seWidth.Value);
+                action.SplitAfterPage = Convert.ToInt32(sePageNo.Value);
                 action.RecurringSplitAfterPage = null;
                 action.SplitSequence = new HashSet<int>();
             }
-            else if (ddImageFormat.Text == "Recurring")
+            else if (ddSplitType.Text == "Recurring")
             {
                 action.SplitAfterPage = null;
-                action.RecurringSplitAfterPage = Convert.ToInt32(seWidth.Value);
+                action.RecurringSplitAfterPage = Convert.ToInt32(sePageNo.Value);
                 action.SplitSequence = new HashSet<int>();
             }
-            else if (ddImageFormat.Text == "Sequence")
+            else if (ddSplitType.Text == "Sequence")
             {
                 // Same rule as the page lists above: "2,4,4,abc" gives {2, 4}.
-                string[] tempValues = tbPages.Text.Split(',');
+                string[] tempValues = tbSequence.Text.Split(',');
                 var pagesList = new List<int>();
                 foreach (var val in tempValues)
                 {
@@ -483,11 +483,11 @@ namespace PdfApp
             // unmatched caption just drops out of the set. With nothing checked, the set is empty.
             IEnumerable<string> selectedItems = cddlBarCodeTypes.CheckedItems.Select(x => x.Text);
             var barCodeTypesList = new List<BarcodeTypes>();
-            BarcodeTypes xyz;
+            BarcodeTypes barcodeType;
             foreach (string val in selectedItems)
             {
-                if (Enum.TryParse(val, true, out xyz))
-                    barCodeTypesList.Add(xyz);
+                if (Enum.TryParse(val, true, out barcodeType))
+                    barCodeTypesList.Add(barcodeType);
             }
             action.BarcodeTypes = new HashSet<BarcodeTypes>(barCodeTypesList);
 
