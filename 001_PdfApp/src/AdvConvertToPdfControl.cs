@@ -69,9 +69,9 @@ namespace PdfApp
         /// </summary>
         internal void InitValues()
         {
-            var isloatciationaction = WorkingSet.Instance.ConvertToPdfAction;
-            cbConformance.SelectedValue = isloatciationaction != null && isloatciationaction.PdfConformance.HasValue ? isloatciationaction.PdfConformance  : default(ConvertToPdfActionPdfConformance);
-            cbConversionMode.SelectedValue = isloatciationaction != null && isloatciationaction.ConversionMode.HasValue ? isloatciationaction.ConversionMode : ConvertToPdfActionConversionMode.Default;
+            var convertToPdfAction = WorkingSet.Instance.ConvertToPdfAction;
+            cbConformance.SelectedValue = convertToPdfAction != null && convertToPdfAction.PdfConformance.HasValue ? convertToPdfAction.PdfConformance  : default(ConvertToPdfActionPdfConformance);
+            cbConversionMode.SelectedValue = convertToPdfAction != null && convertToPdfAction.ConversionMode.HasValue ? convertToPdfAction.ConversionMode : ConvertToPdfActionConversionMode.Default;
         }
 
         /// <summary>

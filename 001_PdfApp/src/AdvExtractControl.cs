@@ -78,8 +78,8 @@ namespace PdfApp
 
         public void InitValues()
         {
-            ExtractAction stampAction = WorkingSet.Instance.ExtractAction;
-            tbExtractPage.Text = string.Join(",", stampAction.ExtractPages.ToArray());
+            ExtractAction extractAction = WorkingSet.Instance.ExtractAction;
+            tbExtractPage.Text = string.Join(",", extractAction.ExtractPages.ToArray());
 
             menuNavigation1.InitValues(ValbetraActionActionType.Extract, this);
         }

@@ -106,9 +106,9 @@ namespace PdfApp
             // A local, not the field: SetAction is still reading the step's settings from the
             // field when the handlers it sets off call this.
             var imageAction = WorkingSet.Instance.ImageAction;
-            string imageActionAction = Newtonsoft.Json.JsonConvert.SerializeObject(imageAction);
+            string configString = Newtonsoft.Json.JsonConvert.SerializeObject(imageAction);
 
-            Helper.SaveUserPref("WelvoTec_Image", imageActionAction);
+            Helper.SaveUserPref("WelvoTec_Image", configString);
         }
 
         private void DdImageFormat_SelectedIndexChanged(object sender, Telerik.WinControls.UI.Data.PositionChangedEventArgs e)

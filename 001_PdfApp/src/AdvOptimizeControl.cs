@@ -85,12 +85,12 @@ namespace PdfApp
             if (chkUseProfile.Checked)
             {
                 cbOptimizeProfile.Enabled = true;
-                setVisibility(false);
+                setOptionsEnabled(false);
             }
             else
             {
                 cbOptimizeProfile.Enabled = false;
-                setVisibility(true);
+                setOptionsEnabled(true);
             }
 
             menuNavigation1.InitValues(ValbetraActionActionType.Optimize, this);
@@ -109,12 +109,12 @@ namespace PdfApp
                  if (chkUseProfile.Checked)
                  {
                       cbOptimizeProfile.Enabled = true;
-                      setVisibility(false);
+                      setOptionsEnabled(false);
                  }
                  else
                  {
                      cbOptimizeProfile.Enabled = false;
-                     setVisibility(true);
+                     setOptionsEnabled(true);
                  }
 
                 WorkingSet.Instance.OptimizeAction.UseProfile = chkUseProfile.Checked;
@@ -133,7 +133,7 @@ namespace PdfApp
         /// This changes Enabled, not Visible. The option controls stay on screen but are greyed
         /// out.
         /// </summary>
-        private void setVisibility(bool enable)
+        private void setOptionsEnabled(bool enable)
         {
             chkSubsetFonts.Enabled = enable;
             chkRemoveReduantObjects.Enabled = enable;
@@ -162,8 +162,8 @@ namespace PdfApp
                 if (_optAction.UseProfile)
                 {
                     // The matching item is found by comparing the string forms of the enum values.
-                    foreach (var tt in cbOptimizeProfile.Items)
-                        tt.Selected = tt.Value.ToString() == _optAction.Profile.Value.ToString();
+                    foreach (var item in cbOptimizeProfile.Items)
+                        item.Selected = item.Value.ToString() == _optAction.Profile.Value.ToString();
 
                     // In profile mode the individual options are cleared. Through their handlers,
                     // false is also written to WorkingSet.
@@ -258,22 +258,22 @@ namespace PdfApp
         {
             // A local, not the field: SetAction is still reading the step's settings from the
             // field when the handlers it sets off call this.
-            var _optAction = new OptimizeAction();
+            var optAction = new OptimizeAction();
 
-            _optAction.UseProfile = cbOptimizeProfile.Enabled;
-            _optAction.Profile = (OptimizeActionProfile)Enum.Parse(typeof(OptimizeActionProfile), cbOptimizeProfile.SelectedItem.Text, true);
-            _optAction.SubsetFonts = chkSubsetFonts.Checked;
-            _optAction.RemoveRedundantObjects = chkRemoveReduantObjects.Checked;
-            _optAction.OptimizeResources = chkOptimizeResources.Checked;
-            _optAction.MergeEmbeddedFonts = chkMergeEmbeddedFonts.Checked;
+            optAction.UseProfile = cbOptimizeProfile.Enabled;
+            optAction.Profile = (OptimizeActionProfile)Enum.Parse(typeof(OptimizeActionProfile), cbOptimizeProfile.SelectedItem.Text, true);
+            optAction.SubsetFonts = chkSubsetFonts.Checked;
+            optAction.RemoveRedundantObjects = chkRemoveReduantObjects.Checked;
+            optAction.OptimizeResources = chkOptimizeResources.Checked;
+            optAction.MergeEmbeddedFonts = chkMergeEmbeddedFonts.Checked;
             if (!string.IsNullOrEmpty(tbThresholdDPI.Text))
             {
                 int dpi = 0;
                 int.TryParse(tbThresholdDPI.Text, out dpi);
-                _optAction.ThresholdDPI = dpi;
+                optAction.ThresholdDPI = dpi;
             }
 
-            string configString = JsonConvert.SerializeObject(_optAction);
+            string configString = JsonConvert.SerializeObject(optAction);
 
             Helper.SaveUserPref("WelvoTec_Optimize", configString);
             

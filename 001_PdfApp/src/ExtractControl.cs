@@ -33,17 +33,17 @@ namespace PdfApp
         {
             if (!_jfCall)
             {
-                var tbText = tbExtractPage.Text.Split(',');
+                var entries = tbExtractPage.Text.Split(',');
 
-                var tbPages = new List<int>();
-                foreach (var s in tbText)
+                var pages = new List<int>();
+                foreach (var s in entries)
                 {
                     if (int.TryParse(s.Trim(), out var result))
-                        tbPages.Add(result);
+                        pages.Add(result);
                 }
 
 
-                WorkingSet.Instance.ExtractAction.ExtractPages = new HashSet<int>(tbPages);
+                WorkingSet.Instance.ExtractAction.ExtractPages = new HashSet<int>(pages);
             }
         }
 
@@ -70,19 +70,19 @@ namespace PdfApp
         private void btSave_Click(object sender, EventArgs e)
         {
             _extractAction = new ExtractAction();
-            var tbText = tbExtractPage.Text.Split(',');
+            var entries = tbExtractPage.Text.Split(',');
 
-            var tbPages = new List<int>();
-            foreach (var s in tbText)
+            var pages = new List<int>();
+            foreach (var s in entries)
             {
                 // A failed parse leaves result at 0, so unreadable entries and 0 itself are both
                 // dropped. Duplicates collapse in the set.
                 int.TryParse(s.Trim(), out var result);
                 if (result != 0)
-                    tbPages.Add(result);
+                    pages.Add(result);
             }
 
-            _extractAction.ExtractPages = new HashSet<int>(tbPages);
+            _extractAction.ExtractPages = new HashSet<int>(pages);
             if (!_jfCall)
                 WorkingSet.Instance.ExtractAction = _extractAction;
             if (_action != null)

@@ -48,10 +48,10 @@ namespace PdfApp
         {
             if (!_jfCall)
             {
-                var tbText = tbPages.Text.Split(',');
+                var entries = tbPages.Text.Split(',');
 
                 var pages = new List<int>();
-                foreach (var s in tbText)
+                foreach (var s in entries)
                 {
                     // A failed parse leaves result at 0, so unreadable entries and 0 are dropped.
                     // For example, "1, x,3,3" gives {1,3}.
@@ -112,10 +112,10 @@ namespace PdfApp
                 ImageQuality = 100,
                 Compression = ImageActionCompression.None
             };
-            var tbText = tbPages.Text.Split(',');
+            var entries = tbPages.Text.Split(',');
 
             var pages = new List<int>();
-            foreach (var s in tbText)
+            foreach (var s in entries)
             {
                 int.TryParse(s.Trim(), out var result);
                 if (result != 0)

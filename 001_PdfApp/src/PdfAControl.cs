@@ -17,7 +17,7 @@ namespace PdfApp
         private bool _jfCall = false;
         private ActionForm _actionForm;
         private ValbetraAction _action;
-        private PdfAAction _optAction;
+        private PdfAAction _pdfAAction;
         private JobFlow _jobConfig;
 
         private System.ComponentModel.IContainer components = null;
@@ -68,12 +68,12 @@ namespace PdfApp
             // preference.
             if (!String.IsNullOrEmpty(action.ActionConfig))
             {
-                _optAction = JsonConvert.DeserializeObject<PdfAAction>(action.ActionConfig);
+                _pdfAAction = JsonConvert.DeserializeObject<PdfAAction>(action.ActionConfig);
 
-                cbOutputIntentProfile.SelectedValue = _optAction.OutputIntentProfile;
-                cbCompliance.SelectedValue = _optAction.Compliance;
-                cbAllowDowngrade.Checked = _optAction.AllowDowngrade.GetValueOrDefault();
-                cbAllowUpgrade.Checked = _optAction.AllowUpgrade.GetValueOrDefault();
+                cbOutputIntentProfile.SelectedValue = _pdfAAction.OutputIntentProfile;
+                cbCompliance.SelectedValue = _pdfAAction.Compliance;
+                cbAllowDowngrade.Checked = _pdfAAction.AllowDowngrade.GetValueOrDefault();
+                cbAllowUpgrade.Checked = _pdfAAction.AllowUpgrade.GetValueOrDefault();
             }
         }
 
@@ -119,10 +119,10 @@ namespace PdfApp
         {
             // The whole working-set action is serialized, so every change stores all four settings
             // together under one key.
-            _optAction = WorkingSet.Instance.PdfAAction;
+            _pdfAAction = WorkingSet.Instance.PdfAAction;
 
             string optionsConfig = "";
-            optionsConfig = Newtonsoft.Json.JsonConvert.SerializeObject(_optAction);
+            optionsConfig = Newtonsoft.Json.JsonConvert.SerializeObject(_pdfAAction);
             Helper.SaveUserPref("WelvoTec_PdfA", optionsConfig);
         }
 
