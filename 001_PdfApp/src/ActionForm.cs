@@ -164,7 +164,7 @@ namespace PdfApp
                 {
                     // While a whole workflow is being edited, closing returns nothing through
                     // GetControlValue. Only plan editing and single-step editing raise the event.
-                    if (null != (jobFlowControl))
+                    if (null != jobFlowControl)
                         return;
                     switch (evtArgs.EventAction.ActionType)
                     {

@@ -146,7 +146,7 @@ namespace PdfApp
             this.ddlLanguage.SelectedValue = swissQrCreatorAction.LanguageType;
             this.ddlSeparatorLines.SelectedValue = swissQrCreatorAction.SeperatorLine;
 
-            this.menuNavigation1.InitValues(ValbetraActionActionType.SwissQRBill, this as UserControl);
+            this.menuNavigation1.InitValues(ValbetraActionActionType.SwissQRBill, this);
         }
 
         /// <summary>

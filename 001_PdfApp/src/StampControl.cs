@@ -81,7 +81,7 @@ namespace PdfApp
                 // here. The angle is a whole number from -360 to 360.
                 WorkingSet.Instance.StampAction.Text.Rotate = new RotateConfig()
                 {
-                    Angle = (double)Convert.ToInt32(this.seRotate.Value)
+                    Angle = Convert.ToInt32(this.seRotate.Value)
                 } ;
                 this.SaveUserPreference();
             }
@@ -319,7 +319,7 @@ namespace PdfApp
             _stampAction.Alpha = Convert.ToDouble(this.seAlpha.Value);
             _stampAction.Text.Rotate = new RotateConfig()
             {
-                Angle = (double)Convert.ToInt32(this.seRotate.Value)
+                Angle = Convert.ToInt32(this.seRotate.Value)
             };
             WorkingSet.Instance.StampAction = _stampAction;
             if (_action != null)
