@@ -176,8 +176,8 @@ namespace PdfApp
                 {
                     chkSubsetFonts.Checked = _optAction.SubsetFonts.GetValueOrDefault();
                     chkRemoveReduantObjects.Checked = _optAction.RemoveRedundantObjects.GetValueOrDefault();
-                    chkOptimizeResources.Checked = _optAction.OptimizeResources.GetValueOrDefault(); ;
-                    chkMergeEmbeddedFonts.Checked = _optAction.MergeEmbeddedFonts.GetValueOrDefault(); ;
+                    chkOptimizeResources.Checked = _optAction.OptimizeResources.GetValueOrDefault();
+                    chkMergeEmbeddedFonts.Checked = _optAction.MergeEmbeddedFonts.GetValueOrDefault();
                 }
                 // The DPI threshold is restored in both modes.
                 tbThresholdDPI.Text = _optAction.ThresholdDPI.ToString();

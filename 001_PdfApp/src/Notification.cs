@@ -29,7 +29,6 @@ namespace PdfApp
 
 		public async Task StartListener()
 		{
-			var conId = string.Empty;
 		}
 
 		/// <summary>

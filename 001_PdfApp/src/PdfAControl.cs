@@ -121,8 +121,7 @@ namespace PdfApp
             // together under one key.
             _pdfAAction = WorkingSet.Instance.PdfAAction;
 
-            string optionsConfig = "";
-            optionsConfig = Newtonsoft.Json.JsonConvert.SerializeObject(_pdfAAction);
+            string optionsConfig = Newtonsoft.Json.JsonConvert.SerializeObject(_pdfAAction);
             Helper.SaveUserPref("WelvoTec_PdfA", optionsConfig);
         }
 

@@ -137,8 +137,7 @@ namespace PdfApp
                 tbSequence.Visible = true;
                 sePageNo.Visible = false;
                 ddSplitType.SelectedIndex = 2;
-                var sSeq = WorkingSet.Instance.SplitAction;
-                var strSeq = string.Join(",", sSeq.SplitSequence.ToArray());
+                var strSeq = string.Join(",", userConfig.SplitSequence.ToArray());
                 // A stored set {3, 7} is shown as "3,7".
                 tbSequence.Text = strSeq.Trim(',').Trim();
             }
