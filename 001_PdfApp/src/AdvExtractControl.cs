@@ -66,8 +66,8 @@ namespace PdfApp
                 // keystroke.
                 WorkingSet.Instance.ExtractAction.ExtractPages = new HashSet<int>(numberlist);
                 _extractAction = WorkingSet.Instance.ExtractAction;
-                var serializedJobConfig = Newtonsoft.Json.JsonConvert.SerializeObject(_extractAction);
-                Helper.SaveUserPref("WelvoTec_Extract", serializedJobConfig);
+                var configString = Newtonsoft.Json.JsonConvert.SerializeObject(_extractAction);
+                Helper.SaveUserPref("WelvoTec_Extract", configString);
             }
             catch (Exception ex)
             {
