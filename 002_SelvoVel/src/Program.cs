@@ -389,8 +389,7 @@ namespace SelvoVel
             var regAsm = new RegAsm();
             // The registration bitness follows the operating system. On 64-bit Windows Explorer is
             // 64-bit, so a 32-bit registration would not be loaded by it.
-            var bRegistered = Environment.Is64BitOperatingSystem ? regAsm.Register64(path, true) : regAsm.Register32(path, true);
-            return bRegistered;
+            return Environment.Is64BitOperatingSystem ? regAsm.Register64(path, true) : regAsm.Register32(path, true);
         }
         /// <summary>
         /// Mirrors InstallShellExtension: same DLL path, same bitness choice. Returns false when no
@@ -404,8 +403,7 @@ namespace SelvoVel
             }
             path = path + "\\ValbetraSharpShell.dll";
             var regAsm = new RegAsm();
-            var bRegistered = Environment.Is64BitOperatingSystem ? regAsm.Unregister64(path) : regAsm.Unregister32(path);
-            return bRegistered;
+            return Environment.Is64BitOperatingSystem ? regAsm.Unregister64(path) : regAsm.Unregister32(path);
         }
 
     }
