@@ -11,20 +11,20 @@ namespace SelvoVel
         {
             if (args != null)
             {
-                for (var v = 0; v < args.Count(); v++)
+                for (var i = 0; i < args.Count(); i++)
                 {
                     // StartsWith rather than equality, so any argument beginning with this switch
                     // triggers the step. Each occurrence reruns the cleanup and the registration,
                     // and each one takes the argument after it as the install folder.
-                    if (args[v].StartsWith("-SetContextMenu"))
+                    if (args[i].StartsWith("-SetContextMenu"))
                     {
                         // The install folder is the argument that follows the switch. If the
                         // switch is the last argument, path is null and InstallShellExtension
                         // returns false without registering, but DeleteRegKeys still runs.
-                        var path = v + 1 < args.Length ? args[v + 1] : null;
+                        var path = i + 1 < args.Length ? args[i + 1] : null;
                         // Skips the folder argument so it is not checked as a switch on the next
                         // pass.
-                        v += 1;
+                        i += 1;
                         // Old menu keys are removed before the extension is registered, so the
                         // extension is not shown next to leftover static entries.
                         DeleteRegKeys();
