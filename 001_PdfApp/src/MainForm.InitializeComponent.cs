@@ -8,7 +8,7 @@ using Telerik.WinControls.UI;
 namespace PdfApp
 {
     /// <summary>
-    /// The designer part of MainForm. The fields live in MainForm.cs and Dispose in MainForm.5.cs.
+    /// The designer part of MainForm. The fields live in MainForm.cs and Dispose in MainForm.MenuPosition.cs.
     /// Controls that the code makes itself (the ribbon's action controls, the grid and tray menus,
     /// the backstage pages' controls) are not made here.
     /// </summary>
