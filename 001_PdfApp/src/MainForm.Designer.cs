@@ -186,7 +186,7 @@ namespace PdfApp
             this.ribbonTabSwissQRBillSettings.Click += new System.EventHandler(this.ribbonTabSwissQRBillSettings_Click);
             this.ribbonTabSplitByBarcodeSettings.Click += new System.EventHandler(this.ribbonTabSplitByBarcodeSettings_Click);
             this.ribbonTabJobFlowSettings.Click += new System.EventHandler(this.ribbonTabJobFlowSettings_Click);
-            this.ribbonTabDummy.Click += new System.EventHandler(this.ribbonTabDummy_1);
+            this.ribbonTabDummy.Click += new System.EventHandler(this.ribbonTabDummy_Click);
             this.radRibbonBar1.BackstageControl = this.radRibbonBarBackstageView1;
             this.radRibbonBar1.Dock = DockStyle.Top;
             this.radRibbonBar1.Name = "radRibbonBar1";
@@ -359,9 +359,9 @@ namespace PdfApp
             this.Text = "ValbeTra";
             this.FormClosing += new FormClosingEventHandler(this.MainForm_FormClosing);
             this.FormClosed += new FormClosedEventHandler(this.MainForm_FormClosed);
-            this.Resize += new System.EventHandler(this.RadForm1_Resize);
+            this.Resize += new System.EventHandler(this.MainForm_Resize);
             this.KeyUp += new KeyEventHandler(this.MainForm_KeyUp);
-            this.KeyDown += new KeyEventHandler(this.MainForm_KeyPress);
+            this.KeyDown += new KeyEventHandler(this.MainForm_KeyDown);
             ((ISupportInitialize)(this.radPanelSplash)).EndInit();
             ((ISupportInitialize)(this.radPanelMain)).EndInit();
             ((ISupportInitialize)(this.radRibbonBar1)).EndInit();

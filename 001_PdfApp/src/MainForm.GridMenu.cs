@@ -554,7 +554,7 @@ namespace PdfApp
             try
             {
                 // Row state is reset before the selection is read.
-                radGridView_RowRest();
+                radGridView_CollapseAll();
                 VirtualGridSelection virtualGrid = radGridView1.Selection;
                 SelectionRegion region = radGridView1.VirtualGridElement.Selection.SelectedRegion;
                 if (radGridView1.RowCount > 0)
@@ -743,7 +743,7 @@ namespace PdfApp
                 e.Effect = DragDropEffects.All;
             else
                 e.Effect = DragDropEffects.None;
-            radGridView_RowRest();
+            radGridView_CollapseAll();
         }
 
         void ribbonTab_MouseHover(object sender, EventArgs e)

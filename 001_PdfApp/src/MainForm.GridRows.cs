@@ -615,7 +615,7 @@ namespace PdfApp
 
                 // All rows are collapsed before reloading, so the expanded state cannot point at
                 // shifted indexes.
-                radGridView_RowRest();
+                radGridView_CollapseAll();
                 LoadOriginalFilesToVirtualGrid();
 
                 radGridView1.RowCount = ddFiles.Count;
@@ -1165,7 +1165,7 @@ namespace PdfApp
         /// <summary>
         /// Collapses every expanded row. This is done before the row list is reloaded.
         /// </summary>
-        private void radGridView_RowRest()
+        private void radGridView_CollapseAll()
         {
             int count = 0;
             foreach (PdfFile f in ddFiles)

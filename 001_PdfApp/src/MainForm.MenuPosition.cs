@@ -412,7 +412,7 @@ namespace PdfApp
         /// Key check by name: only F1 opens the online documentation, and the key is marked handled
         /// so it does not reach other controls.
         /// </summary>
-        private void MainForm_KeyPress(object sender, System.Windows.Forms.KeyEventArgs e)
+        private void MainForm_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
         {
             if (e.KeyCode.ToString() == "F1")
             {

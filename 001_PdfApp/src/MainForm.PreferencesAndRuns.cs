@@ -223,7 +223,7 @@ namespace PdfApp
         }
 
         /// <summary>The ribbon is minimised, so a settings tab's group opens in this popup.</summary>
-        private void radRibbonBar1_PopupOpening(object sender, EventArgs e)
+        private void radRibbonBar1_PopupOpened(object sender, EventArgs e)
         {
             IsPopupOpened = true;
         }

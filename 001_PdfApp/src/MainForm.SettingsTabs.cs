@@ -81,7 +81,7 @@ namespace PdfApp
             this.Show();
             this.WindowState = System.Windows.Forms.FormWindowState.Normal;
         }
-        private void RadForm1_Resize(object sender, EventArgs e)
+        private void MainForm_Resize(object sender, EventArgs e)
         {
             if (this.WindowState == System.Windows.Forms.FormWindowState.Minimized)
             {
@@ -310,7 +310,7 @@ namespace PdfApp
             }
         }
 
-        private void ribbonTabDummy_1(object sender, EventArgs e)
+        private void ribbonTabDummy_Click(object sender, EventArgs e)
         {
             RibbonTab myClickedTab = (RibbonTab)sender;
             if (myClickedTab.IsSelected)

@@ -405,9 +405,7 @@ namespace PdfApp
                 this.radRibbonBar1.GetChildAt(0).GetChildAt(6).GetChildAt(0).As<RadToggleButtonElement>().Visibility = ElementVisibility.Hidden;
 
                 
-                // A PopupOpened event is wired to a handler named for opening, so the handler runs
-                // after the popup is already shown.
-                radRibbonBar1.RibbonBarElement.Popup.PopupOpened += this.radRibbonBar1_PopupOpening;
+                radRibbonBar1.RibbonBarElement.Popup.PopupOpened += this.radRibbonBar1_PopupOpened;
              
 
                 this.radRibbonBar1.RibbonBarElement.Popup.AnimationEnabled = false;
