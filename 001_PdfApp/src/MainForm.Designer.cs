@@ -205,7 +205,7 @@ namespace PdfApp
             this.radRibbonBarBackstageView1.Name = "radRibbonBarBackstageView1";
             this.radRibbonBarBackstageView1.SelectedItem = this.backstageTabSettings;
             this.radRibbonBarBackstageView1.SelectedItemChanged += new BackstageItemChangeEventHandler(this.RadRibbonBarBackstageView1_SelectedItemChanged);
-            this.backstageTabSettings.BackColor = this.greyColor;
+            this.backstageTabSettings.BackColor = this.darkRedColor;
             this.backstageTabSettings.Visibility = ElementVisibility.Hidden;
             this.backstageTabActions.Visibility = ElementVisibility.Hidden;
             foreach (BackstageTabItem item in new[] { this.backstageTabOptimize, this.backstageTabConvertToPDF, this.backstageTabPdfA, this.backstageTabStamp,

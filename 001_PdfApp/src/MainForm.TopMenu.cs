@@ -163,128 +163,128 @@ namespace PdfApp
         }
 
         /// <summary>
-        /// The hover/leave handlers below all follow one rule. Hover turns a backstage tab grey.
-        /// Leave turns it red again unless that tab is the selected one, so the selected tab keeps
-        /// its grey highlight.
+        /// The hover/leave handlers below all follow one rule. Hover turns a backstage tab dark red.
+        /// Leave turns it dark grey again unless that tab is the selected one, so the selected tab keeps
+        /// its dark red highlight.
         /// </summary>
         private void backstageTabAppSettings_MouseLeave(object sender, EventArgs e)
         {
             if (!backstageTabSettings.Selected)
-                backstageTabSettings.BackColor = redColor;
+                backstageTabSettings.BackColor = darkGreyColor;
         }
 
         private void backstageTabAppSettings_MouseHover(object sender, EventArgs e)
         {
-            backstageTabSettings.BackColor = greyColor;
+            backstageTabSettings.BackColor = darkRedColor;
         }
         private void backstageTabActions_MouseLeave(object sender, EventArgs e)
         {
             if (!backstageTabActions.Selected)
-                backstageTabActions.BackColor = redColor;
+                backstageTabActions.BackColor = darkGreyColor;
         }
 
         private void backstageTabActions_MouseHover(object sender, EventArgs e)
         {
-            backstageTabActions.BackColor = greyColor;
+            backstageTabActions.BackColor = darkRedColor;
         }
 
         private void backstageTabOptimize_MouseLeave(object sender, EventArgs e)
         {
             if (!backstageTabOptimize.Selected)
-                backstageTabOptimize.BackColor = redColor;
+                backstageTabOptimize.BackColor = darkGreyColor;
         }
 
         private void backstageTabOptimize_MouseHover(object sender, EventArgs e)
         {
-            backstageTabOptimize.BackColor = greyColor;
+            backstageTabOptimize.BackColor = darkRedColor;
         }
 
         private void backstageTabConvertToPDF_MouseLeave(object sender, EventArgs e)
         {
             if (!backstageTabConvertToPDF.Selected)
-                backstageTabConvertToPDF.BackColor = redColor;
+                backstageTabConvertToPDF.BackColor = darkGreyColor;
         }
 
         private void backstageTabConvertToPDF_MouseHover(object sender, EventArgs e)
         {
-            backstageTabConvertToPDF.BackColor = greyColor;
+            backstageTabConvertToPDF.BackColor = darkRedColor;
         }
 
         private void backstageTabPdfA_MouseLeave(object sender, EventArgs e)
         {
             if (!backstageTabPdfA.Selected)
-                backstageTabPdfA.BackColor = redColor;
+                backstageTabPdfA.BackColor = darkGreyColor;
         }
 
         private void backstageTabPdfA_MouseHover(object sender, EventArgs e)
         {
-            backstageTabPdfA.BackColor = greyColor;
+            backstageTabPdfA.BackColor = darkRedColor;
         }
 
         private void backstageTabStamp_MouseLeave(object sender, EventArgs e)
         {
             if (!backstageTabStamp.Selected)
-                backstageTabStamp.BackColor = redColor;
+                backstageTabStamp.BackColor = darkGreyColor;
         }
 
         private void backstageTabStamp_MouseHover(object sender, EventArgs e)
         {
-            backstageTabStamp.BackColor = greyColor;
+            backstageTabStamp.BackColor = darkRedColor;
         }
 
         private void backstageTabOcr_MouseLeave(object sender, EventArgs e)
         {
             if (!backstageTabOcr.Selected)
-                backstageTabOcr.BackColor = redColor;
+                backstageTabOcr.BackColor = darkGreyColor;
         }
 
         private void backstageTabOcr_MouseHover(object sender, EventArgs e)
         {
-            backstageTabOcr.BackColor = greyColor;
+            backstageTabOcr.BackColor = darkRedColor;
         }
 
         private void backstageTabImage_MouseLeave(object sender, EventArgs e)
         {
             if (!backstageTabImage.Selected)
-                backstageTabImage.BackColor = redColor;
+                backstageTabImage.BackColor = darkGreyColor;
         }
 
         private void backstageTabImage_MouseHover(object sender, EventArgs e)
         {
-            backstageTabImage.BackColor = greyColor;
+            backstageTabImage.BackColor = darkRedColor;
         }
 
         private void backstageTabExtract_MouseLeave(object sender, EventArgs e)
         {
             if (!backstageTabExtract.Selected)
-                backstageTabExtract.BackColor = redColor;
+                backstageTabExtract.BackColor = darkGreyColor;
         }
 
         private void backstageTabExtract_MouseHover(object sender, EventArgs e)
         {
-            backstageTabExtract.BackColor = greyColor;
+            backstageTabExtract.BackColor = darkRedColor;
         }
 
         private void backstageTabSplit_MouseLeave(object sender, EventArgs e)
         {
             if (!backstageTabSplit.Selected)
-                backstageTabSplit.BackColor = redColor;
+                backstageTabSplit.BackColor = darkGreyColor;
         }
 
         private void backstageTabSplit_MouseHover(object sender, EventArgs e)
         {
-            backstageTabSplit.BackColor = greyColor;
+            backstageTabSplit.BackColor = darkRedColor;
         }
 
         private void backstageTabBarcode_MouseLeave(object sender, EventArgs e)
         {
             if (!backstageTabBarcode.Selected)
-                backstageTabBarcode.BackColor = redColor;
+                backstageTabBarcode.BackColor = darkGreyColor;
         }
 
         private void backstageTabBarcode_MouseHover(object sender, EventArgs e)
         {
-            backstageTabBarcode.BackColor = greyColor;
+            backstageTabBarcode.BackColor = darkRedColor;
         }
 
         /// <summary>
@@ -329,13 +329,13 @@ namespace PdfApp
         {
             if (radRibbonBarBackstageView1.SelectedItem == backstageTabSettings)
             {
-                backstageTabSettings.BackColor = greyColor;
-                backstageTabActions.BackColor = redColor;
+                backstageTabSettings.BackColor = darkRedColor;
+                backstageTabActions.BackColor = darkGreyColor;
             }
             else if (radRibbonBarBackstageView1.SelectedItem == backstageTabActions)
             {
-                backstageTabSettings.BackColor = redColor;
-                backstageTabActions.BackColor = greyColor;
+                backstageTabSettings.BackColor = darkGreyColor;
+                backstageTabActions.BackColor = darkRedColor;
             }
         }
 

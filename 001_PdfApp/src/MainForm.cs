@@ -208,13 +208,13 @@ namespace PdfApp
         internal string MachineId = string.Empty; 
         internal string UserEmail = String.Empty;
 
-        private Color greyColor
+        private Color darkRedColor
         {
             get { return Color.FromArgb(142, 0, 2); }
         }
 
         // Main = darkgrey
-        private Color redColor
+        private Color darkGreyColor
         {
             get { return Color.FromArgb(45, 45, 48); }
         }
