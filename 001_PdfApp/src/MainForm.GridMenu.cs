@@ -148,29 +148,29 @@ namespace PdfApp
 
         private void radDropDownList1_VisualListItemFormatting(object sender, VisualItemFormattingEventArgs args)
         {
-            RadListVisualItem s = args.VisualItem;
+            RadListVisualItem visualItem = args.VisualItem;
 
-            if (s != null)
+            if (visualItem != null)
             {
                 // Items with empty text become disabled, 10-pixel-high separators with a 2-pixel
                 // line.
-                if (s.Text == "")
+                if (visualItem.Text == "")
                 {
-                    s.Enabled = false;
-                    s.ShowHorizontalLine = true;
-                    s.HorizontalLineWidth = 2;
-                    s.UseDefaultDisabledPaint = false;
-                    s.StretchVertically = false;
-                    s.BackColor = Color.White;
-                    s.Size = new Size(0, 10);
+                    visualItem.Enabled = false;
+                    visualItem.ShowHorizontalLine = true;
+                    visualItem.HorizontalLineWidth = 2;
+                    visualItem.UseDefaultDisabledPaint = false;
+                    visualItem.StretchVertically = false;
+                    visualItem.BackColor = Color.White;
+                    visualItem.Size = new Size(0, 10);
                 }
                 else
                 {
                     // List visual items are reused while scrolling. The separator line settings
                     // must be reset locally when the same element shows a normal item, or the line
                     // stays on it.
-                    s.ResetValue(LightVisualElement.ShowHorizontalLineProperty, Telerik.WinControls.ValueResetFlags.Local);
-                    s.ResetValue(LightVisualElement.HorizontalLineWidthProperty, Telerik.WinControls.ValueResetFlags.Local);
+                    visualItem.ResetValue(LightVisualElement.ShowHorizontalLineProperty, Telerik.WinControls.ValueResetFlags.Local);
+                    visualItem.ResetValue(LightVisualElement.HorizontalLineWidthProperty, Telerik.WinControls.ValueResetFlags.Local);
                 }
             }
         }
@@ -283,11 +283,11 @@ namespace PdfApp
                     {
                         // A separate dialog opens for each file. Cancelling one skips only that
                         // file, and an existing target file is overwritten.
-                        using (var wb = new SaveFileDialog())
+                        using (var saveDialog = new SaveFileDialog())
                         {
-                            wb.FileName = fileName.Key;
-                            if (wb.ShowDialog(this) == DialogResult.OK)
-                                File.Copy(fileName.Value, wb.FileName, true);
+                            saveDialog.FileName = fileName.Key;
+                            if (saveDialog.ShowDialog(this) == DialogResult.OK)
+                                File.Copy(fileName.Value, saveDialog.FileName, true);
                         }
                     }
                     // This message appears only when neither the region scan nor the fallback
@@ -626,13 +626,13 @@ namespace PdfApp
         void iconMenu_SvcStart(object sender, EventArgs e)
         {
             // Each click creates a new ProfileControl to start or stop the service.
-            var pc = new ProfileControl();
-            pc.StartProcessService();
+            var profileControl = new ProfileControl();
+            profileControl.StartProcessService();
         }
         void iconMenu_SvcStop(object sender, EventArgs e)
         {
-            var pc = new ProfileControl();
-            pc.StopProcessService();
+            var profileControl = new ProfileControl();
+            profileControl.StopProcessService();
         }
         void menuMerge_Click(object sender, EventArgs e)
         {

@@ -469,12 +469,12 @@ namespace PdfApp
             if (!radGridView1.MasterViewInfo.ShowHeaderRow)
                 radGridView1.MasterViewInfo.ShowHeaderRow = true;
 
-            VirtualGridCellElement vgcheckBox = radGridView1.VirtualGridElement.GetCellElement(e.RowElement.RowIndex, 0, radGridView1.MasterViewInfo);
+            VirtualGridCellElement nameCell = radGridView1.VirtualGridElement.GetCellElement(e.RowElement.RowIndex, 0, radGridView1.MasterViewInfo);
 
             // Rows whose first cell starts with "merge" and is longer than five characters, such
             // as "merged.pdf", get no cell context menu on their children. The files that went
             // into a merge then cannot be acted on from there.
-            if (vgcheckBox != null && vgcheckBox.Value != null && vgcheckBox.Value.ToString().Length > 5 && vgcheckBox.Value.ToString().Substring(0, 5).ToLower() == "merge")
+            if (nameCell != null && nameCell.Value != null && nameCell.Value.ToString().Length > 5 && nameCell.Value.ToString().Substring(0, 5).ToLower() == "merge")
             {
                 VirtualGridViewInfo viewinfo = radGridView1.MasterViewInfo.GetChildViewInfo(e.RowElement.RowIndex);
                 if (viewinfo != null)

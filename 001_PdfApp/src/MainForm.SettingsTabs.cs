@@ -176,20 +176,20 @@ namespace PdfApp
                 if (System.Windows.Forms.Clipboard.ContainsFileDropList())
                 {
                     // Retrieve the files from the Clipboard, that were copied from Windows
-                    System.Collections.Specialized.StringCollection str = System.Windows.Forms.Clipboard.GetFileDropList();
+                    System.Collections.Specialized.StringCollection fileDropList = System.Windows.Forms.Clipboard.GetFileDropList();
                     System.Collections.Generic.List<Model.PdfFile> ddFilesPaste = new System.Collections.Generic.List<Model.PdfFile>();
-                    foreach (string strFile in str)
+                    foreach (string filePath in fileDropList)
                     {
                         // A copied folder is no file and is left out, as in the drop handler.
-                        if (System.IO.Directory.Exists(strFile))
+                        if (System.IO.Directory.Exists(filePath))
                             continue;
                         Model.PdfFile f = new Model.PdfFile()
                         {
                             JobId = WorkingSet.Instance.CurrentJobId,
                             DocumentId = Guid.NewGuid(),
-                            FullPath = strFile,
-                            Name = System.IO.Path.GetFileName(strFile),
-                            Size = (int)new System.IO.FileInfo(strFile).Length
+                            FullPath = filePath,
+                            Name = System.IO.Path.GetFileName(filePath),
+                            Size = (int)new System.IO.FileInfo(filePath).Length
                         };
                         ddFilesPaste.Add(f);
                     }

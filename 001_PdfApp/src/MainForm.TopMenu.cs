@@ -56,11 +56,11 @@ namespace PdfApp
                             // Indices in a child view count within that parent's InnerFiles list,
                             // not within ddFiles. So the inner pass is over InnerFiles of the
                             // parent.
-                            for (int rowIndex1 = 0; rowIndex1 < ddFiles[rowIndex].InnerFiles.Count; ++rowIndex1)
+                            for (int childRowIndex = 0; childRowIndex < ddFiles[rowIndex].InnerFiles.Count; ++childRowIndex)
                             {
-                                if (gridSelection.RowContainsSelection(rowIndex1, gridSelection.SelectedRegion.ViewInfo))
+                                if (gridSelection.RowContainsSelection(childRowIndex, gridSelection.SelectedRegion.ViewInfo))
                                 {
-                                    actualFileList.Add(ddFiles[rowIndex].InnerFiles[rowIndex1].FullPath);
+                                    actualFileList.Add(ddFiles[rowIndex].InnerFiles[childRowIndex].FullPath);
                                 }
                             }
                             // A child selection lies under a single parent, so scanning stops
@@ -84,9 +84,9 @@ namespace PdfApp
                     }
                 }
                 // Each path is opened separately.
-                foreach (var cSelectedRow in actualFileList)
+                foreach (var filePath in actualFileList)
                 {
-                    Helper.OpenAnyDoc(cSelectedRow, false);
+                    Helper.OpenAnyDoc(filePath, false);
                 }
                 // rowSelected is set even when the list stays empty. The prompt only shows when no
                 // row matched the selection at all.

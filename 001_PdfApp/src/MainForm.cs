@@ -274,12 +274,12 @@ namespace PdfApp
             this.radPanelSplash.Controls[0].Location = new System.Drawing.Point(0, 0);
             this.FormBorderStyle = FormBorderStyle.None;
 
-            Timer timer1 = new Timer { Interval = 1 };
-            timer1.Tick += (s, e) =>
+            Timer initTimer = new Timer { Interval = 1 };
+            initTimer.Tick += (s, e) =>
             {
                 // The timer is stopped first so the setup body runs only once, even though the
                 // timer object is never disposed.
-                timer1.Stop();
+                initTimer.Stop();
                 // The main panel is revealed only when initialisation fully succeeded. On any
                 // other result (no network, forced update, no or mismatched token, exception) it
                 // stays hidden and the splash panel stays visible.
@@ -298,7 +298,7 @@ namespace PdfApp
                 // after the fixed border is set.
                 this.Visible = true;
             };
-            timer1.Start();
+            initTimer.Start();
         }
 
         /// <summary>
@@ -485,15 +485,15 @@ namespace PdfApp
         {
             // Deferring by one tick lets the current layout pass finish before the popup toggle.
             // Activate then returns focus to the form.
-            Timer timer1 = new Timer { Interval = 1 };
-            timer1.Tick += (s, e) =>
+            Timer popupTimer = new Timer { Interval = 1 };
+            popupTimer.Tick += (s, e) =>
             {
-                timer1.Stop();
+                popupTimer.Stop();
                 radRibbonBar1.BackstageControl.ShowPopup(radRibbonBar1.RibbonBarElement);
                 radRibbonBar1.BackstageControl.HidePopup();
                 this.Activate();
             };
-            timer1.Start();
+            popupTimer.Start();
         }
         #region GetCustomerInfo
         private void GetCustomerInfo()
