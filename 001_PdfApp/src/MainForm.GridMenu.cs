@@ -382,7 +382,7 @@ namespace PdfApp
         /// </summary>
         private PdfFile copyPdfFileObject(PdfFile pdffile)
         {
-            PdfFile _pdfFile = new PdfFile
+            return new PdfFile
             {
                 Action = pdffile.Action,
                 DocumentId = Guid.NewGuid(),
@@ -396,7 +396,6 @@ namespace PdfApp
                 Status = pdffile.Status,
                 UploadPercent = pdffile.UploadPercent
             };
-            return _pdfFile;
         }
         /// <summary>
         /// Uses the same selection rules as download but collects only paths. Each path is opened
@@ -657,7 +656,6 @@ namespace PdfApp
                                 IsRowsSelected = true;
                                 // The grid row's DocumentId is reused for the merge input so
                                 // results can be tied back to the row.
-                                string DocumentId = ddFiles[i].DocumentId.ToString();
                                 // Entries that fail the PDF check are left out of the merge but
                                 // still count as selected.
                                 if (IsProcessAllowable(ddFiles[i].FullPath, "Merge"))
@@ -665,7 +663,7 @@ namespace PdfApp
                                     PdfFile pdfFile = new PdfFile
                                     {
                                         JobId = WorkingSet.Instance.CurrentJobId,
-                                        DocumentId = new Guid(DocumentId),
+                                        DocumentId = ddFiles[i].DocumentId,
                                         FullPath = ddFiles[i].FullPath,
                                         Name = ddFiles[i].Name,
                                         Size = (int)new System.IO.FileInfo(ddFiles[i].FullPath).Length
@@ -686,13 +684,12 @@ namespace PdfApp
                                     for (int j = virtualGrid.MinRowIndex; j <= virtualGrid.MaxRowIndex; j++)
                                     {
                                         IsRowsSelected = true;
-                                        string DocumentId = ddFiles[i].InnerFiles[j].DocumentId.ToString();
                                         if (IsProcessAllowable(ddFiles[i].InnerFiles[j].FullPath, "Merge"))
                                         {
                                             PdfFile pdfFile = new PdfFile
                                             {
                                                 JobId = WorkingSet.Instance.CurrentJobId,
-                                                DocumentId = new Guid(DocumentId),
+                                                DocumentId = ddFiles[i].InnerFiles[j].DocumentId,
                                                 FullPath = ddFiles[i].InnerFiles[j].FullPath,
                                                 Name = ddFiles[i].InnerFiles[j].Name,
                                                 Size = (int)new System.IO.FileInfo(ddFiles[i].InnerFiles[j].FullPath).Length

@@ -453,9 +453,7 @@ namespace PdfApp
                         }
                         else if (e.CellElement.Value.ToString() == "Finished")
                         {
-                            object imageObj = Valbetra.App.Properties.Resources._checked;
-                            Image img = imageObj as Image;
-                            e.CellElement.Image = img;
+                            e.CellElement.Image = Valbetra.App.Properties.Resources._checked;
                             e.CellElement.ImageLayout = ImageLayout.None;
                             e.CellElement.Text = string.Empty;
                             // opacities holds percentages per row, e.g. 40 gives 0.4. Rows beyond
@@ -464,9 +462,7 @@ namespace PdfApp
                         }
                         else if ((e.CellElement.Value.ToString() == "uploading"))
                         {
-                            object imageObj = Valbetra.App.Properties.Resources.upload__1_;
-                            Image img = imageObj as Image;
-                            e.CellElement.Image = img;
+                            e.CellElement.Image = Valbetra.App.Properties.Resources.upload__1_;
                             e.CellElement.ImageLayout = ImageLayout.None;
                             e.CellElement.Text = string.Empty;
                             e.CellElement.ImageOpacity = e.CellElement.RowIndex < opacities.Length ? opacities[e.CellElement.RowIndex] / 100.00 : 0.00;
@@ -477,9 +473,7 @@ namespace PdfApp
                         }
                         else if ((e.CellElement.Value.ToString().Substring(0, (e.CellElement.Value.ToString().IndexOf("Error") > 0 ? 1 : 5)) == "Error"))
                         {
-                            object imageObj = Valbetra.App.Properties.Resources.cancel_icon;
-                            Image img = imageObj as Image;
-                            e.CellElement.Image = img;
+                            e.CellElement.Image = Valbetra.App.Properties.Resources.cancel_icon;
                             e.CellElement.ImageLayout = ImageLayout.None;
                             e.CellElement.Text = "";
                             // The icon replaces the text, so the full error message is kept as a

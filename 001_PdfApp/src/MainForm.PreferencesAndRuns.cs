@@ -141,7 +141,7 @@ namespace PdfApp
         /// </summary>
         private void radRibbonBar1_CommandTabSelecting(object sender, CommandTabSelectingEventArgs args)
         {
-            currentTab = args.NewCommandTab as RibbonTab;
+            currentTab = args.NewCommandTab;
             string action;
             switch (currentTab?.Name)
             {

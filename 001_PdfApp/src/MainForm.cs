@@ -334,9 +334,7 @@ namespace PdfApp
                 HideTopMenu();
                 _clientConfig = Helper.GetValbetraSettings();
                 this.rLCopyRight.Text += DateTime.Today.Year.ToString() + " ValbeTra";
-                var myAssembly = Assembly.GetExecutingAssembly();
-                var myAssemblyName = myAssembly.GetName();
-                var versionString = myAssemblyName.Version.ToString();
+                var versionString = Assembly.GetExecutingAssembly().GetName().Version.ToString();
 
                 this.rlUpdatesAvailble.Text = "Version " + versionString.Substring(0, versionString.LastIndexOf("."));
                 
