@@ -231,10 +231,7 @@ namespace PdfApp
         {
             try
             {
-                List<PdfFile> newDdFiles = new List<PdfFile>();
                 VirtualGridSelection virtualGrid = radGridView1.Selection;
-                List<string> options = new List<string>();
-                SelectionRegion region = radGridView1.VirtualGridElement.Selection.SelectedRegion;
                 // Pairs each display name with its source path; two files may share a name.
                 List<KeyValuePair<string, string>> fileSaveNameMapping = new List<KeyValuePair<string, string>>();
                 if (radGridView1.RowCount > 0)
@@ -316,9 +313,6 @@ namespace PdfApp
             try
             {
                 VirtualGridSelection virtualGrid = radGridView1.Selection;
-                List<string> options = new List<string>();
-                SelectionRegion region = radGridView1.VirtualGridElement.Selection.SelectedRegion;
-                List<PdfFile> newDdFiles = new List<PdfFile>();
                 if (radGridView1.RowCount > 0)
                 {
                     bool IsRowsSelected = false;
@@ -405,10 +399,7 @@ namespace PdfApp
         {
             try
             {
-                List<PdfFile> newDdFiles = new List<PdfFile>();
                 VirtualGridSelection virtualGrid = radGridView1.Selection;
-                List<string> options = new List<string>();
-                SelectionRegion region = radGridView1.VirtualGridElement.Selection.SelectedRegion;
                 List<string> strPath = new List<string>();
                 if (radGridView1.RowCount > 0)
                 {
@@ -473,10 +464,7 @@ namespace PdfApp
         {
             try
             {
-                List<PdfFile> newDdFiles = new List<PdfFile>();
                 VirtualGridSelection virtualGrid = radGridView1.Selection;
-                List<string> options = new List<string>();
-                SelectionRegion region = radGridView1.VirtualGridElement.Selection.SelectedRegion;
                 List<string> strPath = new List<string>();
                 if (radGridView1.RowCount > 0)
                 {
@@ -555,7 +543,6 @@ namespace PdfApp
                 // Row state is reset before the selection is read.
                 radGridView_CollapseAll();
                 VirtualGridSelection virtualGrid = radGridView1.Selection;
-                SelectionRegion region = radGridView1.VirtualGridElement.Selection.SelectedRegion;
                 if (radGridView1.RowCount > 0)
                 {
                     // Walking from the end keeps the lower indices valid after RemoveAt.
@@ -642,7 +629,6 @@ namespace PdfApp
                 // cover only this merge.
                 inValidFiles.Clear();
                 VirtualGridSelection virtualGrid = radGridView1.Selection;
-                SelectionRegion region = radGridView1.VirtualGridElement.Selection.SelectedRegion;
                 if (radGridView1.RowCount > 0)
                 {
                     bool IsRowsSelected = false;

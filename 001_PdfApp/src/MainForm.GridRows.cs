@@ -278,7 +278,6 @@ namespace PdfApp
                 bool startsel = false;
                 bool endsel = false;
                 VirtualGridSelection virtualGridSelection = radGridView1.Selection;
-                SelectionRegion selectionRegion = radGridView1.VirtualGridElement.Selection.SelectedRegion;
 
                 if (radGridView1.RowCount > 0)
                 {
@@ -357,7 +356,6 @@ namespace PdfApp
                 bool startsel = false;
 
                 VirtualGridSelection virtualGridSelection = radGridView1.Selection;
-                SelectionRegion selectionRegion = radGridView1.VirtualGridElement.Selection.SelectedRegion;
 
                 if (radGridView1.RowCount > 0)
                 {
