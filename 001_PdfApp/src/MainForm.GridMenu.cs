@@ -231,32 +231,32 @@ namespace PdfApp
         {
             try
             {
-                VirtualGridSelection virtualGrid = radGridView1.Selection;
+                VirtualGridSelection gridSelection = radGridView1.Selection;
                 // Pairs each display name with its source path; two files may share a name.
                 List<KeyValuePair<string, string>> fileSaveNameMapping = new List<KeyValuePair<string, string>>();
                 if (radGridView1.RowCount > 0)
                 {
                     bool IsRowsSelected = false;
-                    for (int i = 0; i < virtualGrid.SelectedRegion.ViewInfo.RowCount; i++)
+                    for (int i = 0; i < gridSelection.SelectedRegion.ViewInfo.RowCount; i++)
                     {
-                        if (virtualGrid.RowContainsSelection(i, virtualGrid.SelectedRegion.ViewInfo))
+                        if (gridSelection.RowContainsSelection(i, gridSelection.SelectedRegion.ViewInfo))
                         {
                             IsRowsSelected = true;
                             // At level 0, the grid row index equals the ddFiles index.
-                            if (virtualGrid.SelectedRegion.ViewInfo.HierarchyLevel == 0)
+                            if (gridSelection.SelectedRegion.ViewInfo.HierarchyLevel == 0)
                             {
                                 fileSaveNameMapping.Add(new KeyValuePair<string, string>(ddFiles[i].Name, ddFiles[i].FullPath));
                             }
-                            else if (virtualGrid.SelectedRegion.ViewInfo.HierarchyLevel > 0 && virtualGrid.SelectedRegion.ViewInfo.ParentRowIndex > -1)
+                            else if (gridSelection.SelectedRegion.ViewInfo.HierarchyLevel > 0 && gridSelection.SelectedRegion.ViewInfo.ParentRowIndex > -1)
                             {
-                                for (int j = 0; j < ddFiles[virtualGrid.SelectedRegion.ViewInfo.ParentRowIndex].InnerFiles.Count; j++)
+                                for (int j = 0; j < ddFiles[gridSelection.SelectedRegion.ViewInfo.ParentRowIndex].InnerFiles.Count; j++)
                                 {
                                     // Child rows are tested against the parent's child view, not
                                     // the selected region's view, so j indexes the parent's
                                     // InnerFiles.
-                                    if (virtualGrid.RowContainsSelection(j, radGridView1.VirtualGridElement.MasterViewInfo.GetChildViewInfo(virtualGrid.SelectedRegion.ViewInfo.ParentRowIndex)))
+                                    if (gridSelection.RowContainsSelection(j, radGridView1.VirtualGridElement.MasterViewInfo.GetChildViewInfo(gridSelection.SelectedRegion.ViewInfo.ParentRowIndex)))
                                     {
-                                        fileSaveNameMapping.Add(new KeyValuePair<string, string>(ddFiles[virtualGrid.SelectedRegion.ViewInfo.ParentRowIndex].InnerFiles[j].Name, ddFiles[virtualGrid.SelectedRegion.ViewInfo.ParentRowIndex].InnerFiles[j].FullPath));
+                                        fileSaveNameMapping.Add(new KeyValuePair<string, string>(ddFiles[gridSelection.SelectedRegion.ViewInfo.ParentRowIndex].InnerFiles[j].Name, ddFiles[gridSelection.SelectedRegion.ViewInfo.ParentRowIndex].InnerFiles[j].FullPath));
                                     }
 
                                 }
@@ -268,12 +268,12 @@ namespace PdfApp
                     }
                     // When no region selection was found, the current child row is used instead.
                     // Index 0 is not taken by this fallback.
-                    if (fileSaveNameMapping.Count < 1 && virtualGrid.CurrentRowIndex > 0 && virtualGrid.CurrentViewInfo != null && virtualGrid.CurrentViewInfo.ParentRowIndex > -1)
+                    if (fileSaveNameMapping.Count < 1 && gridSelection.CurrentRowIndex > 0 && gridSelection.CurrentViewInfo != null && gridSelection.CurrentViewInfo.ParentRowIndex > -1)
                     {
-                        if (ddFiles[virtualGrid.CurrentViewInfo.ParentRowIndex].InnerFiles != null && ddFiles[virtualGrid.CurrentViewInfo.ParentRowIndex].InnerFiles.Count > virtualGrid.CurrentRowIndex)
+                        if (ddFiles[gridSelection.CurrentViewInfo.ParentRowIndex].InnerFiles != null && ddFiles[gridSelection.CurrentViewInfo.ParentRowIndex].InnerFiles.Count > gridSelection.CurrentRowIndex)
                         {
                             IsRowsSelected = true;
-                            fileSaveNameMapping.Add(new KeyValuePair<string, string>(ddFiles[virtualGrid.CurrentViewInfo.ParentRowIndex].InnerFiles[virtualGrid.CurrentRowIndex].Name, ddFiles[virtualGrid.CurrentViewInfo.ParentRowIndex].InnerFiles[virtualGrid.CurrentRowIndex].FullPath));
+                            fileSaveNameMapping.Add(new KeyValuePair<string, string>(ddFiles[gridSelection.CurrentViewInfo.ParentRowIndex].InnerFiles[gridSelection.CurrentRowIndex].Name, ddFiles[gridSelection.CurrentViewInfo.ParentRowIndex].InnerFiles[gridSelection.CurrentRowIndex].FullPath));
                         }
                     }
                     foreach (var fileName in fileSaveNameMapping)
@@ -312,27 +312,27 @@ namespace PdfApp
         {
             try
             {
-                VirtualGridSelection virtualGrid = radGridView1.Selection;
+                VirtualGridSelection gridSelection = radGridView1.Selection;
                 if (radGridView1.RowCount > 0)
                 {
                     bool IsRowsSelected = false;
-                    for (int i = 0; i < virtualGrid.SelectedRegion.ViewInfo.RowCount; i++)
+                    for (int i = 0; i < gridSelection.SelectedRegion.ViewInfo.RowCount; i++)
                     {
-                        if (virtualGrid.RowContainsSelection(i, virtualGrid.SelectedRegion.ViewInfo))
+                        if (gridSelection.RowContainsSelection(i, gridSelection.SelectedRegion.ViewInfo))
                         {
                             IsRowsSelected = true;
-                            if (virtualGrid.SelectedRegion.ViewInfo.HierarchyLevel == 0)
+                            if (gridSelection.SelectedRegion.ViewInfo.HierarchyLevel == 0)
                             {
                                 ddFiles.Add(copyPdfFileObject(ddFiles[i]));
                             }
-                            else if (virtualGrid.SelectedRegion.ViewInfo.HierarchyLevel > 0 && virtualGrid.SelectedRegion.ViewInfo.ParentRowIndex > -1)
+                            else if (gridSelection.SelectedRegion.ViewInfo.HierarchyLevel > 0 && gridSelection.SelectedRegion.ViewInfo.ParentRowIndex > -1)
                             {
-                                if (virtualGrid.HasSelection && virtualGrid.CurrentRowIndex > -1)
+                                if (gridSelection.HasSelection && gridSelection.CurrentRowIndex > -1)
                                 {
-                                    for (int j = virtualGrid.MinRowIndex; j <= virtualGrid.MaxRowIndex; j++)
+                                    for (int j = gridSelection.MinRowIndex; j <= gridSelection.MaxRowIndex; j++)
                                     {
-                                        PdfFile pdfFile = copyPdfFileObject(ddFiles[virtualGrid.SelectedRegion.ViewInfo.ParentRowIndex].InnerFiles[j]);
-                                        ddFiles[virtualGrid.SelectedRegion.ViewInfo.ParentRowIndex].InnerFiles.Add(pdfFile);
+                                        PdfFile pdfFile = copyPdfFileObject(ddFiles[gridSelection.SelectedRegion.ViewInfo.ParentRowIndex].InnerFiles[j]);
+                                        ddFiles[gridSelection.SelectedRegion.ViewInfo.ParentRowIndex].InnerFiles.Add(pdfFile);
                                     }
                                 }
                                 break;
@@ -399,27 +399,27 @@ namespace PdfApp
         {
             try
             {
-                VirtualGridSelection virtualGrid = radGridView1.Selection;
+                VirtualGridSelection gridSelection = radGridView1.Selection;
                 List<string> strPath = new List<string>();
                 if (radGridView1.RowCount > 0)
                 {
                     bool IsRowsSelected = false;
-                    for (int i = 0; i < virtualGrid.SelectedRegion.ViewInfo.RowCount; i++)
+                    for (int i = 0; i < gridSelection.SelectedRegion.ViewInfo.RowCount; i++)
                     {
-                        if (virtualGrid.RowContainsSelection(i, virtualGrid.SelectedRegion.ViewInfo))
+                        if (gridSelection.RowContainsSelection(i, gridSelection.SelectedRegion.ViewInfo))
                         {
                             IsRowsSelected = true;
-                            if (virtualGrid.SelectedRegion.ViewInfo.HierarchyLevel == 0)
+                            if (gridSelection.SelectedRegion.ViewInfo.HierarchyLevel == 0)
                             {
                                 strPath.Add(ddFiles[i].FullPath);
                             }
-                            else if (virtualGrid.SelectedRegion.ViewInfo.HierarchyLevel > 0 && virtualGrid.SelectedRegion.ViewInfo.ParentRowIndex > -1)
+                            else if (gridSelection.SelectedRegion.ViewInfo.HierarchyLevel > 0 && gridSelection.SelectedRegion.ViewInfo.ParentRowIndex > -1)
                             {
-                                for (int j = 0; j < ddFiles[virtualGrid.SelectedRegion.ViewInfo.ParentRowIndex].InnerFiles.Count; j++)
+                                for (int j = 0; j < ddFiles[gridSelection.SelectedRegion.ViewInfo.ParentRowIndex].InnerFiles.Count; j++)
                                 {
-                                    if (virtualGrid.RowContainsSelection(j, radGridView1.VirtualGridElement.MasterViewInfo.GetChildViewInfo(virtualGrid.SelectedRegion.ViewInfo.ParentRowIndex)))
+                                    if (gridSelection.RowContainsSelection(j, radGridView1.VirtualGridElement.MasterViewInfo.GetChildViewInfo(gridSelection.SelectedRegion.ViewInfo.ParentRowIndex)))
                                     {
-                                        strPath.Add(ddFiles[virtualGrid.SelectedRegion.ViewInfo.ParentRowIndex].InnerFiles[j].FullPath);
+                                        strPath.Add(ddFiles[gridSelection.SelectedRegion.ViewInfo.ParentRowIndex].InnerFiles[j].FullPath);
                                     }
 
                                 }
@@ -431,12 +431,12 @@ namespace PdfApp
                     }
                     // This fallback to the current child row applies only when the region scan
                     // found nothing.
-                    if (strPath.Count < 1 && virtualGrid.CurrentRowIndex > 0 && virtualGrid.CurrentViewInfo != null && virtualGrid.CurrentViewInfo.ParentRowIndex > -1)
+                    if (strPath.Count < 1 && gridSelection.CurrentRowIndex > 0 && gridSelection.CurrentViewInfo != null && gridSelection.CurrentViewInfo.ParentRowIndex > -1)
                     {
-                        if (ddFiles[virtualGrid.CurrentViewInfo.ParentRowIndex].InnerFiles != null && ddFiles[virtualGrid.CurrentViewInfo.ParentRowIndex].InnerFiles.Count > virtualGrid.CurrentRowIndex)
+                        if (ddFiles[gridSelection.CurrentViewInfo.ParentRowIndex].InnerFiles != null && ddFiles[gridSelection.CurrentViewInfo.ParentRowIndex].InnerFiles.Count > gridSelection.CurrentRowIndex)
                         {
                             IsRowsSelected = true;
-                            strPath.Add(ddFiles[virtualGrid.CurrentViewInfo.ParentRowIndex].InnerFiles[virtualGrid.CurrentRowIndex].FullPath);
+                            strPath.Add(ddFiles[gridSelection.CurrentViewInfo.ParentRowIndex].InnerFiles[gridSelection.CurrentRowIndex].FullPath);
                         }
                     }
                     foreach (var str in strPath)
@@ -464,27 +464,27 @@ namespace PdfApp
         {
             try
             {
-                VirtualGridSelection virtualGrid = radGridView1.Selection;
+                VirtualGridSelection gridSelection = radGridView1.Selection;
                 List<string> strPath = new List<string>();
                 if (radGridView1.RowCount > 0)
                 {
                     bool IsRowsSelected = false;
-                    for (int i = 0; i < virtualGrid.SelectedRegion.ViewInfo.RowCount; i++)
+                    for (int i = 0; i < gridSelection.SelectedRegion.ViewInfo.RowCount; i++)
                     {
-                        if (virtualGrid.RowContainsSelection(i, virtualGrid.SelectedRegion.ViewInfo))
+                        if (gridSelection.RowContainsSelection(i, gridSelection.SelectedRegion.ViewInfo))
                         {
                             IsRowsSelected = true;
-                            if (virtualGrid.SelectedRegion.ViewInfo.HierarchyLevel == 0)
+                            if (gridSelection.SelectedRegion.ViewInfo.HierarchyLevel == 0)
                             {
                                 strPath.Add(ddFiles[i].FullPath);
                             }
-                            else if (virtualGrid.SelectedRegion.ViewInfo.HierarchyLevel > 0 && virtualGrid.SelectedRegion.ViewInfo.ParentRowIndex > -1)
+                            else if (gridSelection.SelectedRegion.ViewInfo.HierarchyLevel > 0 && gridSelection.SelectedRegion.ViewInfo.ParentRowIndex > -1)
                             {
-                                for (int j = 0; j < ddFiles[virtualGrid.SelectedRegion.ViewInfo.ParentRowIndex].InnerFiles.Count; j++)
+                                for (int j = 0; j < ddFiles[gridSelection.SelectedRegion.ViewInfo.ParentRowIndex].InnerFiles.Count; j++)
                                 {
-                                    if (virtualGrid.RowContainsSelection(j, radGridView1.VirtualGridElement.MasterViewInfo.GetChildViewInfo(virtualGrid.SelectedRegion.ViewInfo.ParentRowIndex)))
+                                    if (gridSelection.RowContainsSelection(j, radGridView1.VirtualGridElement.MasterViewInfo.GetChildViewInfo(gridSelection.SelectedRegion.ViewInfo.ParentRowIndex)))
                                     {
-                                        strPath.Add(ddFiles[virtualGrid.SelectedRegion.ViewInfo.ParentRowIndex].InnerFiles[j].FullPath);
+                                        strPath.Add(ddFiles[gridSelection.SelectedRegion.ViewInfo.ParentRowIndex].InnerFiles[j].FullPath);
                                     }
 
                                 }
@@ -494,12 +494,12 @@ namespace PdfApp
                             }
                         }
                     }
-                    if (strPath.Count < 1 && virtualGrid.CurrentRowIndex > 0 && virtualGrid.CurrentViewInfo != null && virtualGrid.CurrentViewInfo.ParentRowIndex > -1)
+                    if (strPath.Count < 1 && gridSelection.CurrentRowIndex > 0 && gridSelection.CurrentViewInfo != null && gridSelection.CurrentViewInfo.ParentRowIndex > -1)
                     {
-                        if (ddFiles[virtualGrid.CurrentViewInfo.ParentRowIndex].InnerFiles != null && ddFiles[virtualGrid.CurrentViewInfo.ParentRowIndex].InnerFiles.Count > virtualGrid.CurrentRowIndex)
+                        if (ddFiles[gridSelection.CurrentViewInfo.ParentRowIndex].InnerFiles != null && ddFiles[gridSelection.CurrentViewInfo.ParentRowIndex].InnerFiles.Count > gridSelection.CurrentRowIndex)
                         {
                             IsRowsSelected = true;
-                            strPath.Add(ddFiles[virtualGrid.CurrentViewInfo.ParentRowIndex].InnerFiles[virtualGrid.CurrentRowIndex].FullPath);
+                            strPath.Add(ddFiles[gridSelection.CurrentViewInfo.ParentRowIndex].InnerFiles[gridSelection.CurrentRowIndex].FullPath);
                         }
                     }
                     foreach (var f in strPath)
@@ -542,15 +542,15 @@ namespace PdfApp
             {
                 // Row state is reset before the selection is read.
                 radGridView_CollapseAll();
-                VirtualGridSelection virtualGrid = radGridView1.Selection;
+                VirtualGridSelection gridSelection = radGridView1.Selection;
                 if (radGridView1.RowCount > 0)
                 {
                     // Walking from the end keeps the lower indices valid after RemoveAt.
-                    for (int i = virtualGrid.SelectedRegion.ViewInfo.RowCount; i > -1; i--)
+                    for (int i = gridSelection.SelectedRegion.ViewInfo.RowCount; i > -1; i--)
                     {
-                        if (virtualGrid.RowContainsSelection(i, virtualGrid.SelectedRegion.ViewInfo))
+                        if (gridSelection.RowContainsSelection(i, gridSelection.SelectedRegion.ViewInfo))
                         {
-                            if (virtualGrid.SelectedRegion.ViewInfo.HierarchyLevel == 0)
+                            if (gridSelection.SelectedRegion.ViewInfo.HierarchyLevel == 0)
                             {
                                 if (ddFiles[i].InnerFiles == null)
                                 {
@@ -565,19 +565,19 @@ namespace PdfApp
                                     ddFiles.Remove(ddFiles[i]);
                                 }
                             }
-                            else if (virtualGrid.SelectedRegion.ViewInfo.HierarchyLevel > 0 && virtualGrid.SelectedRegion.ViewInfo.ParentRowIndex > -1)
+                            else if (gridSelection.SelectedRegion.ViewInfo.HierarchyLevel > 0 && gridSelection.SelectedRegion.ViewInfo.ParentRowIndex > -1)
                             {
                                 // Children are also removed from the end so earlier child indices
                                 // stay valid.
-                                for (int j = ddFiles[virtualGrid.SelectedRegion.ViewInfo.ParentRowIndex].InnerFiles.Count; j > -1; j--)
+                                for (int j = ddFiles[gridSelection.SelectedRegion.ViewInfo.ParentRowIndex].InnerFiles.Count; j > -1; j--)
                                 {
-                                    if (virtualGrid.RowContainsSelection(j, radGridView1.VirtualGridElement.MasterViewInfo.GetChildViewInfo(virtualGrid.SelectedRegion.ViewInfo.ParentRowIndex)))
+                                    if (gridSelection.RowContainsSelection(j, radGridView1.VirtualGridElement.MasterViewInfo.GetChildViewInfo(gridSelection.SelectedRegion.ViewInfo.ParentRowIndex)))
                                     {
-                                        ddFiles[virtualGrid.SelectedRegion.ViewInfo.ParentRowIndex].InnerFiles.RemoveAt(j);
+                                        ddFiles[gridSelection.SelectedRegion.ViewInfo.ParentRowIndex].InnerFiles.RemoveAt(j);
                                         // Collapsing and expanding the parent rebuilds its child
                                         // view after a child is removed.
-                                        radGridView1.TableElement.CollapseRow(virtualGrid.SelectedRegion.ViewInfo.ParentRowIndex);
-                                        radGridView1.TableElement.ExpandRow(virtualGrid.SelectedRegion.ViewInfo.ParentRowIndex);
+                                        radGridView1.TableElement.CollapseRow(gridSelection.SelectedRegion.ViewInfo.ParentRowIndex);
+                                        radGridView1.TableElement.ExpandRow(gridSelection.SelectedRegion.ViewInfo.ParentRowIndex);
                                     }
                                 }
                                 // A child selection lies under a single parent, so the outer scan
@@ -628,16 +628,16 @@ namespace PdfApp
                 // inValidFiles is cleared here and again after raiseMessages, so the messages
                 // cover only this merge.
                 inValidFiles.Clear();
-                VirtualGridSelection virtualGrid = radGridView1.Selection;
+                VirtualGridSelection gridSelection = radGridView1.Selection;
                 if (radGridView1.RowCount > 0)
                 {
                     bool IsRowsSelected = false;
-                    for (int i = 0; i < virtualGrid.SelectedRegion.ViewInfo.RowCount; i++)
+                    for (int i = 0; i < gridSelection.SelectedRegion.ViewInfo.RowCount; i++)
                     {
-                        if (virtualGrid.RowContainsSelection(i, virtualGrid.SelectedRegion.ViewInfo))
+                        if (gridSelection.RowContainsSelection(i, gridSelection.SelectedRegion.ViewInfo))
                         {
                             IsRowsSelected = true;
-                            if (virtualGrid.SelectedRegion.ViewInfo.HierarchyLevel == 0)
+                            if (gridSelection.SelectedRegion.ViewInfo.HierarchyLevel == 0)
                             {
                                 IsRowsSelected = true;
                                 // The grid row's DocumentId is reused for the merge input so
@@ -657,17 +657,17 @@ namespace PdfApp
                                     newDdFiles.Add(pdfFile);
                                 }
                             }
-                            else if (virtualGrid.SelectedRegion.ViewInfo.HierarchyLevel > 0 && virtualGrid.SelectedRegion.ViewInfo.ParentRowIndex > -1)
+                            else if (gridSelection.SelectedRegion.ViewInfo.HierarchyLevel > 0 && gridSelection.SelectedRegion.ViewInfo.ParentRowIndex > -1)
                             {
                                 // The outer index is replaced by the parent index for the child
                                 // lookup. The break below ends the outer loop, so the scan does
                                 // not resume from it.
-                                i = virtualGrid.SelectedRegion.ViewInfo.ParentRowIndex;
-                                if (virtualGrid.HasSelection && virtualGrid.CurrentRowIndex > -1)
+                                i = gridSelection.SelectedRegion.ViewInfo.ParentRowIndex;
+                                if (gridSelection.HasSelection && gridSelection.CurrentRowIndex > -1)
                                 {
                                     // The child range comes from the selection's minimum and
                                     // maximum row indices.
-                                    for (int j = virtualGrid.MinRowIndex; j <= virtualGrid.MaxRowIndex; j++)
+                                    for (int j = gridSelection.MinRowIndex; j <= gridSelection.MaxRowIndex; j++)
                                     {
                                         IsRowsSelected = true;
                                         if (IsProcessAllowable(ddFiles[i].InnerFiles[j].FullPath, "Merge"))
