@@ -35,7 +35,7 @@ namespace PdfApp
                 case "converttopdf":
                     // These are the source types accepted for conversion to PDF. A path passes if
                     // its extension is any one of them.
-                    var imageTypes = new[] { ".csv", ".doc", ".docx", ".xls", ".xlsx", ".txt", ".htm", ".html", ".xml", ".png", ".jpeg", ".jpg", ".gif",
+                    var sourceTypes = new[] { ".csv", ".doc", ".docx", ".xls", ".xlsx", ".txt", ".htm", ".html", ".xml", ".png", ".jpeg", ".jpg", ".gif",
                 ".tiff",
                 ".bmp",
                 ".ppt",
@@ -44,7 +44,7 @@ namespace PdfApp
                 ".jp2",
                 ".jpx",
                 ".pbm"  };
-                    return Validate(imageTypes, pdfFilePath, "Please select document files for generating Image");
+                    return Validate(sourceTypes, pdfFilePath, "Please select document files for generating Image");
                 case "convertfrompdf":
                     return ValidatePDF(pdfFilePath, "Please select a PDF files for processing OCR");
                 case "pdfa":
@@ -94,9 +94,9 @@ namespace PdfApp
         /// </summary>
         private bool Validate(string[] fileType, string pdfFilePath, string msg)
         {
-            foreach (var file in fileType)
+            foreach (var extension in fileType)
             {
-                if (Path.GetExtension(pdfFilePath).ToLower() == file)
+                if (Path.GetExtension(pdfFilePath).ToLower() == extension)
                 {
                     return true;
                 }

@@ -291,11 +291,11 @@ namespace PdfApp
                         {
                             if (virtualGridSelection.SelectedRegion.ViewInfo.HierarchyLevel == 0)
                             {
-                                string str = ddFiles[i].FullPath;
+                                string path = ddFiles[i].FullPath;
                                 // The extension is the text after the last dot, compared
                                 // case-insensitively, so "a.PDF" counts. A path with no dot is
                                 // compared whole.
-                                if (str != null && str.Substring(str.LastIndexOf(".") + 1).ToLower() == "pdf")
+                                if (path != null && path.Substring(path.LastIndexOf(".") + 1).ToLower() == "pdf")
                                 {
                                     if (!startsel)
                                         startsel = true;
@@ -318,8 +318,8 @@ namespace PdfApp
                                     for (int rowindex = virtualGridSelection.MinRowIndex; rowindex <= virtualGridSelection.MaxRowIndex; rowindex++)
                                     {
 
-                                        string doc = ddFiles[virtualGridSelection.SelectedRegion.ViewInfo.ParentRowIndex].InnerFiles[rowindex].FullPath;
-                                        if (doc.Substring(doc.LastIndexOf(".") + 1).ToLower() == "pdf")
+                                        string path = ddFiles[virtualGridSelection.SelectedRegion.ViewInfo.ParentRowIndex].InnerFiles[rowindex].FullPath;
+                                        if (path.Substring(path.LastIndexOf(".") + 1).ToLower() == "pdf")
                                         {
                                             if (!startsel)
                                                 startsel = true;
@@ -365,8 +365,8 @@ namespace PdfApp
                         {
                             if (virtualGridSelection.SelectedRegion.ViewInfo.HierarchyLevel == 0)
                             {
-                                string str = ddFiles[i].FullPath;
-                                if (str != null && str.Substring(str.LastIndexOf(".") + 1).ToLower() == "pdf")
+                                string path = ddFiles[i].FullPath;
+                                if (path != null && path.Substring(path.LastIndexOf(".") + 1).ToLower() == "pdf")
                                 {
                                     if (!startsel)
                                     {
@@ -384,7 +384,7 @@ namespace PdfApp
 
                                         // Unlike the top-level check, any selected child enables
                                         // Thumbnail whatever its extension.
-                                        string doc = ddFiles[virtualGridSelection.SelectedRegion.ViewInfo.ParentRowIndex].InnerFiles[rowindex].FullPath;
+                                        string path = ddFiles[virtualGridSelection.SelectedRegion.ViewInfo.ParentRowIndex].InnerFiles[rowindex].FullPath;
                                         if (!startsel)
                                         {
                                             startsel = true;
@@ -519,11 +519,11 @@ namespace PdfApp
 
                 if (options != null)
                 {
-                    var str = options.FirstOrDefault();
+                    var firstOption = options.FirstOrDefault();
                     // Only the first option selects the action. Matching is case-insensitive, and
                     // an unknown value keeps optimize.
-                    if (str != null)
-                        switch (str.ToLower())
+                    if (firstOption != null)
+                        switch (firstOption.ToLower())
                         {
                             case "converttopdf":
                                 selectedAction = ValbetraActionActionType.convertToPdf.ToString();

@@ -29,7 +29,7 @@ namespace PdfApp
         /// </summary>
         internal bool ChangeMenuPosition(ValbetraActionActionType actionType, bool isLeft)
         {
-            bool isHigh = false;
+            bool isInMiddle = false;
             try
             {
                 int maxIndex = radRibbonBar1.CommandTabs.Count - 1;
@@ -184,10 +184,10 @@ namespace PdfApp
                     // The order is saved as a JSON array of action-type names; an empty list is
                     // stored as "[]".
                     Helper.SaveUserPref("WelvoTec_TopMenu", menus.Count > 0 ? JsonConvert.SerializeObject(menus) : "[]");
-                    // isHigh is true for a middle position, so the caller can tell whether both
+                    // isInMiddle is true for a middle position, so the caller can tell whether both
                     // directions are still possible.
                     if (menus.IndexOf(actionType.ToString()) != 0 && menus.IndexOf(actionType.ToString()) != (menus.Count - 1))
-                        isHigh = true;
+                        isInMiddle = true;
                 }
             }
             catch (Exception ex)
@@ -195,7 +195,7 @@ namespace PdfApp
                 _logger.Error($"ChangeMenuPosition Exception  -> {ex}");
                 AiLogger.LogError(WorkingSet.Instance.MainForm.LogTrace, $"WelvoTec MainForm ChangeMenuPosition Exception  {ex.Message}");
             }
-            return isHigh;
+            return isInMiddle;
         }
 
         private void MainForm_FormClosing(object sender, FormClosingEventArgs e)
