@@ -229,16 +229,16 @@ namespace PdfApp
                             // A null result is treated as a service failure. It is turned into the
                             // exception below so that it goes through the same error path as
                             // thrown errors.
-                            List<PdfFile> updatedDdFile = await Helper.RunAction(ddfile);
+                            List<PdfFile> updatedDdFiles = await Helper.RunAction(ddfile);
                             IsProcessing = false;
                             currentTab.BackColor = Color.Transparent;
 
-                            if (updatedDdFile != null)
+                            if (updatedDdFiles != null)
                             {
                                 if (parentFile != null)
-                                    UpdateDdFile(updatedDdFile, parentFile);
+                                    UpdateDdFile(updatedDdFiles, parentFile);
                                 else
-                                    UpdateDdFile(updatedDdFile);
+                                    UpdateDdFile(updatedDdFiles);
                             }
                             else
                             {
@@ -805,11 +805,11 @@ namespace PdfApp
             return null;
         }
 
-        private void UpdateDdFile(List<PdfFile> ddFile, PdfFile parentFile = null)
+        private void UpdateDdFile(List<PdfFile> updatedDdFiles, PdfFile parentFile = null)
         {
             // Each result row is written through the single-file overload, which places it by
             // DocumentId and action.
-            ddFile.ForEach(d => UpdateDdFile(d, parentFile));
+            updatedDdFiles.ForEach(d => UpdateDdFile(d, parentFile));
         }
 
         /// <summary>
