@@ -241,7 +241,7 @@ namespace PdfApp
                     t.BackColor = System.Drawing.Color.Transparent;
                 }
             }
-            myClickedTab.BackColor = System.Drawing.Color.DarkRed; ;
+            myClickedTab.BackColor = System.Drawing.Color.DarkRed;
 
         }
 
